@@ -35,13 +35,13 @@ public partial class CBattle : MonoBehaviour
 		// to decide whether Cursor150 or Cursor300 is the active cursor.
 		GameObject gameObject = GameObject.Find("Cursor150");
 		Vector3 position = gameObject.transform.position;
-		CBattle.BattleLight();
-		if (CBattle.DebugOpt00 == 1)
+		this.BattleLight();
+		if (this.DebugOpt00 == 1)
 		{
 			Btl.BtlDBDisp(0);
-			CBattle.DebugOpt00 = 0;
+			this.DebugOpt00 = 0;
 		}
-		if (CBattle.DebugOpt01)
+		if (this.DebugOpt01)
 		{
 			Btl.BtlDBDisp(1);
 			GUI.Label(new Rect(0f, 0f, 960f, 640f), UDB.wkArea.wkAreaStr[5]);
@@ -54,88 +54,88 @@ public partial class CBattle : MonoBehaviour
 		}
 		// Picks the cursor object that blinks and moves for the current control state. The checks
 		// are independent ifs, so when several match, the last one wins.
-		if (CBattle.CtrlSW == 501)
+		if (this.CtrlSW == 501)
 		{
 			gameObject = GameObject.Find("Arrow");
 		}
-		if (CBattle.CtrlSW >= 1 && CBattle.CtrlSW <= 20)
+		if (this.CtrlSW >= 1 && this.CtrlSW <= 20)
 		{
 			gameObject = GameObject.Find("Cursor150");
 		}
-		if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26)
+		if (this.CtrlSW >= 21 && this.CtrlSW <= 26)
 		{
 			gameObject = GameObject.Find("Cursor480");
 		}
 		// In the command sub-state, Cursor150 and Cursor300 swap roles by z. The one with z <= 0
 		// sits in front and is the active cursor.
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.z <= 0f)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.z <= 0f)
 		{
 			gameObject = GameObject.Find("Cursor150");
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.z > 0f)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.z > 0f)
 		{
 			gameObject = GameObject.Find("Cursor300");
 		}
 		// The spell list uses the same rule between Cursor290 (spell cells) and Cursor190 (bottom
 		// bar). Whichever of the pair has z <= 0 is active.
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2 && GameObject.Find("Cursor290").transform.position.z <= 0f)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2 && GameObject.Find("Cursor290").transform.position.z <= 0f)
 		{
 			gameObject = GameObject.Find("Cursor290");
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2 && GameObject.Find("Cursor290").transform.position.z > 0f)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2 && GameObject.Find("Cursor290").transform.position.z > 0f)
 		{
 			gameObject = GameObject.Find("Cursor190");
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 5)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 5)
 		{
 			gameObject = GameObject.Find("Cursor480");
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 6)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 6)
 		{
 			gameObject = GameObject.Find("Cursor270");
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 		{
 			gameObject = GameObject.Find("Cursor290");
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 2)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 2)
 		{
 			gameObject = GameObject.Find("Cursor210");
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 3)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 3)
 		{
 			gameObject = GameObject.Find("Cursor210");
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 15)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 15)
 		{
 			gameObject = GameObject.Find("Cursor480");
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 16)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 16)
 		{
 			gameObject = GameObject.Find("Cursor270");
 		}
 		// In state 51, Cursor080 (rank column) and Cursor210 (enter/cancel) alternate the same
 		// way. Here the test is z >= 0 on the other cursor. If neither has z >= 0, the cursor from
 		// the Cursor150 default stays selected.
-		if (CBattle.CtrlSW == 51 && GameObject.Find("Cursor210").transform.position.z >= 0f)
+		if (this.CtrlSW == 51 && GameObject.Find("Cursor210").transform.position.z >= 0f)
 		{
 			gameObject = GameObject.Find("Cursor080");
 		}
-		if (CBattle.CtrlSW == 51 && GameObject.Find("Cursor080").transform.position.z >= 0f)
+		if (this.CtrlSW == 51 && GameObject.Find("Cursor080").transform.position.z >= 0f)
 		{
 			gameObject = GameObject.Find("Cursor210");
 		}
-		if (CBattle.CtrlSW == -999)
+		if (this.CtrlSW == -999)
 		{
 			gameObject = GameObject.Find("QuitCursor");
 		}
 		// The blink is suppressed while ErrorSW is set. The Arrow still blinks whenever BtKeyRes
 		// is counting.
-		if (CBattle.ErrorSW == 0)
+		if (this.ErrorSW == 0)
 		{
 			CPositionSet.Tenmetu(gameObject);
 		}
-		if (CBattle.BtKeyRes >= 1)
+		if (this.BtKeyRes >= 1)
 		{
 			CPositionSet.Tenmetu(GameObject.Find("Arrow"));
 		}
@@ -144,16 +144,16 @@ public partial class CBattle : MonoBehaviour
 		position = gameObject.transform.position;
 		// A selection is already committed. Input is locked, and passes are only counted in
 		// EnterCnt until EnterSW is cleared elsewhere.
-		if (CBattle.EnterSW >= 1)
+		if (this.EnterSW >= 1)
 		{
-			CBattle.EnterCnt++;
+			this.EnterCnt++;
 			return;
 		}
 		// Counts BtKeyRes down one per pass, only while it is in 1..300. A value above 300 holds
 		// steady until it is cleared.
-		if (CBattle.BtKeyRes <= 300 && CBattle.BtKeyRes >= 1)
+		if (this.BtKeyRes <= 300 && this.BtKeyRes >= 1)
 		{
-			CBattle.BtKeyRes--;
+			this.BtKeyRes--;
 		}
 		// Pkey[4] == 0 is used as the trigger to lay out the key images again.
 		if (KDB.KDB02CtrlBtn.Pkey[4] == 0f)
@@ -162,7 +162,7 @@ public partial class CBattle : MonoBehaviour
 		}
 		// Music for the 501/502 states. BGM09 starts only once the source has gone silent, so a
 		// track already playing is never cut.
-		if (!GameObject.Find("BGMKanri(Clone)").GetComponent<AudioSource>().isPlaying && (CBattle.CtrlSW == 501 || CBattle.CtrlSW == 502))
+		if (!GameObject.Find("BGMKanri(Clone)").GetComponent<AudioSource>().isPlaying && (this.CtrlSW == 501 || this.CtrlSW == 502))
 		{
 			GameObject.Find("BGMKanri(Clone)").GetComponent<AudioSource>().clip = KDB.BGM09;
 			GameObject.Find("BGMKanri(Clone)").GetComponent<AudioSource>().loop = true;
@@ -192,145 +192,145 @@ public partial class CBattle : MonoBehaviour
 		// On-screen key buttons, drawn invisible through NonSty. Each maps to a fixed code: 1 up,
 		// 2 down, 3 and 4 horizontal, 5 confirm, 6 cancel, 7, and 9. Code 8 comes only from
 		// KeySetProc further down.
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Ukey[4], KDB.KDB02CtrlBtn.Ukey[5], KDB.KDB02CtrlBtn.Ukey[6], KDB.KDB02CtrlBtn.Ukey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Ukey[4], KDB.KDB02CtrlBtn.Ukey[5], KDB.KDB02CtrlBtn.Ukey[6], KDB.KDB02CtrlBtn.Ukey[7]), string.Empty, this.NonSty))
 		{
 			num = 1;
 			CPositionSet.KeyImgDisp(1);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Skey[4], KDB.KDB02CtrlBtn.Skey[5], KDB.KDB02CtrlBtn.Skey[6], KDB.KDB02CtrlBtn.Skey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Skey[4], KDB.KDB02CtrlBtn.Skey[5], KDB.KDB02CtrlBtn.Skey[6], KDB.KDB02CtrlBtn.Skey[7]), string.Empty, this.NonSty))
 		{
 			num = 2;
 			CPositionSet.KeyImgDisp(2);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Hkey[4], KDB.KDB02CtrlBtn.Hkey[5], KDB.KDB02CtrlBtn.Hkey[6], KDB.KDB02CtrlBtn.Hkey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Hkey[4], KDB.KDB02CtrlBtn.Hkey[5], KDB.KDB02CtrlBtn.Hkey[6], KDB.KDB02CtrlBtn.Hkey[7]), string.Empty, this.NonSty))
 		{
 			num = 3;
 			CPositionSet.KeyImgDisp(3);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Mkey[4], KDB.KDB02CtrlBtn.Mkey[5], KDB.KDB02CtrlBtn.Mkey[6], KDB.KDB02CtrlBtn.Mkey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Mkey[4], KDB.KDB02CtrlBtn.Mkey[5], KDB.KDB02CtrlBtn.Mkey[6], KDB.KDB02CtrlBtn.Mkey[7]), string.Empty, this.NonSty))
 		{
 			num = 4;
 			CPositionSet.KeyImgDisp(4);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Akey[4], KDB.KDB02CtrlBtn.Akey[5], KDB.KDB02CtrlBtn.Akey[6], KDB.KDB02CtrlBtn.Akey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Akey[4], KDB.KDB02CtrlBtn.Akey[5], KDB.KDB02CtrlBtn.Akey[6], KDB.KDB02CtrlBtn.Akey[7]), string.Empty, this.NonSty))
 		{
 			num = 5;
 			CPositionSet.KeyImgDisp(5);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Bkey[4], KDB.KDB02CtrlBtn.Bkey[5], KDB.KDB02CtrlBtn.Bkey[6], KDB.KDB02CtrlBtn.Bkey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Bkey[4], KDB.KDB02CtrlBtn.Bkey[5], KDB.KDB02CtrlBtn.Bkey[6], KDB.KDB02CtrlBtn.Bkey[7]), string.Empty, this.NonSty))
 		{
 			num = 6;
 			CPositionSet.KeyImgDisp(6);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Rkey[4], KDB.KDB02CtrlBtn.Rkey[5], KDB.KDB02CtrlBtn.Rkey[6], KDB.KDB02CtrlBtn.Rkey[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Rkey[4], KDB.KDB02CtrlBtn.Rkey[5], KDB.KDB02CtrlBtn.Rkey[6], KDB.KDB02CtrlBtn.Rkey[7]), string.Empty, this.NonSty))
 		{
 			num = 7;
 			CPositionSet.KeyImgDisp(7);
 		}
-		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Manu[4], KDB.KDB02CtrlBtn.Manu[5], KDB.KDB02CtrlBtn.Manu[6], KDB.KDB02CtrlBtn.Manu[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(KDB.KDB02CtrlBtn.Manu[4], KDB.KDB02CtrlBtn.Manu[5], KDB.KDB02CtrlBtn.Manu[6], KDB.KDB02CtrlBtn.Manu[7]), string.Empty, this.NonSty))
 		{
 			num = 9;
 			CPositionSet.KeyImgDisp(9);
 		}
 		// A key queued in Inkey overrides any on-screen key pressed in the same pass. It is
 		// consumed here, so it acts only once.
-		if (CBattle.Inkey != 0)
+		if (this.Inkey != 0)
 		{
-			num = CBattle.Inkey;
-			CBattle.Inkey = 0;
+			num = this.Inkey;
+			this.Inkey = 0;
 		}
 		// While BtKeyRes is counting, a tap anywhere or any of keys 1–6 clears it and swallows the
 		// input. Nothing else happens that pass.
-		if (CBattle.BtKeyRes >= 1)
+		if (this.BtKeyRes >= 1)
 		{
-			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, this.NonSty))
 			{
-				CBattle.BtKeyRes = 0;
+				this.BtKeyRes = 0;
 				return;
 			}
 			if (num >= 1 && num <= 6)
 			{
-				CBattle.BtKeyRes = 0;
+				this.BtKeyRes = 0;
 				return;
 			}
 		}
 		// From here on, buttons tied to the current state can replace num. The later button in
 		// source order wins.
-		if (CBattle.CtrlSW == 1)
+		if (this.CtrlSW == 1)
 		{
-			if (GUI.Button(new Rect(CBattle.ComBt[4], CBattle.ComBt[5], CBattle.ComBt[6], CBattle.ComBt[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.ComBt[4], this.ComBt[5], this.ComBt[6], this.ComBt[7]), string.Empty, this.NonSty))
 			{
 				num = 11;
 			}
-			if (GUI.Button(new Rect(CBattle.ComRn[4], CBattle.ComRn[5], CBattle.ComRn[6], CBattle.ComRn[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.ComRn[4], this.ComRn[5], this.ComRn[6], this.ComRn[7]), string.Empty, this.NonSty))
 			{
 				num = 12;
 			}
-			if (GUI.Button(new Rect(CBattle.ComAt[4], CBattle.ComAt[5], CBattle.ComAt[6], CBattle.ComAt[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.ComAt[4], this.ComAt[5], this.ComAt[6], this.ComAt[7]), string.Empty, this.NonSty))
 			{
 				num = 131;
 			}
-			if (GUI.Button(new Rect(CBattle.ComRk[4], CBattle.ComRk[5], CBattle.ComRk[6], CBattle.ComRk[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.ComRk[4], this.ComRk[5], this.ComRk[6], this.ComRk[7]), string.Empty, this.NonSty))
 			{
 				num = 132;
 			}
 		}
-		if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16)
+		if (this.CtrlSW >= 11 && this.CtrlSW <= 16)
 		{
-			if (GUI.Button(new Rect(CBattle.Com01[4], CBattle.Com01[5], CBattle.Com01[6], CBattle.Com01[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com01[4], this.Com01[5], this.Com01[6], this.Com01[7]), string.Empty, this.NonSty))
 			{
 				num = 21;
 			}
-			if (GUI.Button(new Rect(CBattle.Com02[4], CBattle.Com02[5], CBattle.Com02[6], CBattle.Com02[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com02[4], this.Com02[5], this.Com02[6], this.Com02[7]), string.Empty, this.NonSty))
 			{
 				num = 22;
 			}
-			if (GUI.Button(new Rect(CBattle.Com03[4], CBattle.Com03[5], CBattle.Com03[6], CBattle.Com03[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com03[4], this.Com03[5], this.Com03[6], this.Com03[7]), string.Empty, this.NonSty))
 			{
 				num = 23;
 			}
-			if (GUI.Button(new Rect(CBattle.Com04[4], CBattle.Com04[5], CBattle.Com04[6], CBattle.Com04[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com04[4], this.Com04[5], this.Com04[6], this.Com04[7]), string.Empty, this.NonSty))
 			{
 				num = 24;
 			}
-			if (GUI.Button(new Rect(CBattle.Com05[4], CBattle.Com05[5], CBattle.Com05[6], CBattle.Com05[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com05[4], this.Com05[5], this.Com05[6], this.Com05[7]), string.Empty, this.NonSty))
 			{
 				num = 25;
 			}
-			if (GUI.Button(new Rect(CBattle.Com06[4], CBattle.Com06[5], CBattle.Com06[6], CBattle.Com06[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com06[4], this.Com06[5], this.Com06[6], this.Com06[7]), string.Empty, this.NonSty))
 			{
 				num = 26;
 			}
 		}
-		if (CBattle.CtrlSW == 17 && GUI.Button(new Rect(CBattle.ComBk[4], CBattle.ComBk[5], CBattle.ComBk[6], CBattle.ComBk[7]), string.Empty, CBattle.NonSty))
+		if (this.CtrlSW == 17 && GUI.Button(new Rect(this.ComBk[4], this.ComBk[5], this.ComBk[6], this.ComBk[7]), string.Empty, this.NonSty))
 		{
 			num = 28;
 		}
-		if (CBattle.CtrlSW == 17 && GUI.Button(new Rect(CBattle.ComHk[4], CBattle.ComHk[5], CBattle.ComHk[6], CBattle.ComHk[7]), string.Empty, CBattle.NonSty))
+		if (this.CtrlSW == 17 && GUI.Button(new Rect(this.ComHk[4], this.ComHk[5], this.ComHk[6], this.ComHk[7]), string.Empty, this.NonSty))
 		{
 			num = 29;
 		}
 		// Enemy target rows. Only rows present for the current MnLine get a button: three at 2,
 		// four at 3, five at 4.
-		if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26)
+		if (this.CtrlSW >= 21 && this.CtrlSW <= 26)
 		{
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene01[4], CBattle.Ene01[5], CBattle.Ene01[6], CBattle.Ene01[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene01[4], this.Ene01[5], this.Ene01[6], this.Ene01[7]), string.Empty, this.NonSty))
 			{
 				num = 31;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene02[4], CBattle.Ene02[5], CBattle.Ene02[6], CBattle.Ene02[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene02[4], this.Ene02[5], this.Ene02[6], this.Ene02[7]), string.Empty, this.NonSty))
 			{
 				num = 32;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene03[4], CBattle.Ene03[5], CBattle.Ene03[6], CBattle.Ene03[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene03[4], this.Ene03[5], this.Ene03[6], this.Ene03[7]), string.Empty, this.NonSty))
 			{
 				num = 33;
 			}
-			if (Btl.MnLine >= 3 && GUI.Button(new Rect(CBattle.Ene04[4], CBattle.Ene04[5], CBattle.Ene04[6], CBattle.Ene04[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 3 && GUI.Button(new Rect(this.Ene04[4], this.Ene04[5], this.Ene04[6], this.Ene04[7]), string.Empty, this.NonSty))
 			{
 				num = 34;
 			}
-			if (Btl.MnLine >= 4 && GUI.Button(new Rect(CBattle.Ene05[4], CBattle.Ene05[5], CBattle.Ene05[6], CBattle.Ene05[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 4 && GUI.Button(new Rect(this.Ene05[4], this.Ene05[5], this.Ene05[6], this.Ene05[7]), string.Empty, this.NonSty))
 			{
 				num = 35;
 			}
@@ -347,152 +347,152 @@ public partial class CBattle : MonoBehaviour
 			}
 		}
 		// Command sub-state 1 reuses the Com01–Com04 rectangles and adds Com07 for code 45.
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1)
 		{
-			if (GUI.Button(new Rect(CBattle.Com01[4], CBattle.Com01[5], CBattle.Com01[6], CBattle.Com01[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com01[4], this.Com01[5], this.Com01[6], this.Com01[7]), string.Empty, this.NonSty))
 			{
 				num = 41;
 			}
-			if (GUI.Button(new Rect(CBattle.Com02[4], CBattle.Com02[5], CBattle.Com02[6], CBattle.Com02[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com02[4], this.Com02[5], this.Com02[6], this.Com02[7]), string.Empty, this.NonSty))
 			{
 				num = 42;
 			}
-			if (GUI.Button(new Rect(CBattle.Com03[4], CBattle.Com03[5], CBattle.Com03[6], CBattle.Com03[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com03[4], this.Com03[5], this.Com03[6], this.Com03[7]), string.Empty, this.NonSty))
 			{
 				num = 43;
 			}
-			if (GUI.Button(new Rect(CBattle.Com04[4], CBattle.Com04[5], CBattle.Com04[6], CBattle.Com04[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com04[4], this.Com04[5], this.Com04[6], this.Com04[7]), string.Empty, this.NonSty))
 			{
 				num = 44;
 			}
-			if (GUI.Button(new Rect(CBattle.Com07[4], CBattle.Com07[5], CBattle.Com07[6], CBattle.Com07[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com07[4], this.Com07[5], this.Com07[6], this.Com07[7]), string.Empty, this.NonSty))
 			{
 				num = 45;
 			}
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 		{
 			num2 = 1;
 			// Row taps and wheel steps are read here only for mouse input, or for touch when the
 			// list has 10 or fewer entries. Longer touch lists go through the drag and tap code
 			// further down, so taps are not decided twice.
-			if (CBattle.mouseSW || (!CBattle.mouseSW && CBattle.MgListLen <= 10))
+			if (this.mouseSW || (!this.mouseSW && this.MgListLen <= 10))
 			{
 				// A wheel delta of 0.2 or more in either direction counts as one up (1) or down
 				// (2) step. Both wheel values are then cleared, so one notch gives one step.
-				if (CBattle.InpWhlUpDw >= 0.2f)
+				if (this.InpWhlUpDw >= 0.2f)
 				{
 					num = 1;
-					CBattle.InpWhl = 0f;
-					CBattle.InpWhlUpDw = 0f;
+					this.InpWhl = 0f;
+					this.InpWhlUpDw = 0f;
 				}
-				if (CBattle.InpWhlUpDw <= -0.2f)
+				if (this.InpWhlUpDw <= -0.2f)
 				{
 					num = 2;
-					CBattle.InpWhl = 0f;
-					CBattle.InpWhlUpDw = 0f;
+					this.InpWhl = 0f;
+					this.InpWhlUpDw = 0f;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb1L[4], CBattle.BLsb1L[5], CBattle.BLsb1L[6], CBattle.BLsb1L[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb1L[4], this.BLsb1L[5], this.BLsb1L[6], this.BLsb1L[7]), string.Empty, this.NonSty))
 				{
 					num = 51;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb1R[4], CBattle.BLsb1R[5], CBattle.BLsb1R[6], CBattle.BLsb1R[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb1R[4], this.BLsb1R[5], this.BLsb1R[6], this.BLsb1R[7]), string.Empty, this.NonSty))
 				{
 					num = 52;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb2L[4], CBattle.BLsb2L[5], CBattle.BLsb2L[6], CBattle.BLsb2L[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb2L[4], this.BLsb2L[5], this.BLsb2L[6], this.BLsb2L[7]), string.Empty, this.NonSty))
 				{
 					num = 53;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb2R[4], CBattle.BLsb2R[5], CBattle.BLsb2R[6], CBattle.BLsb2R[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb2R[4], this.BLsb2R[5], this.BLsb2R[6], this.BLsb2R[7]), string.Empty, this.NonSty))
 				{
 					num = 54;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb3L[4], CBattle.BLsb3L[5], CBattle.BLsb3L[6], CBattle.BLsb3L[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb3L[4], this.BLsb3L[5], this.BLsb3L[6], this.BLsb3L[7]), string.Empty, this.NonSty))
 				{
 					num = 55;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb3R[4], CBattle.BLsb3R[5], CBattle.BLsb3R[6], CBattle.BLsb3R[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb3R[4], this.BLsb3R[5], this.BLsb3R[6], this.BLsb3R[7]), string.Empty, this.NonSty))
 				{
 					num = 56;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb4L[4], CBattle.BLsb4L[5], CBattle.BLsb4L[6], CBattle.BLsb4L[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb4L[4], this.BLsb4L[5], this.BLsb4L[6], this.BLsb4L[7]), string.Empty, this.NonSty))
 				{
 					num = 57;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb4R[4], CBattle.BLsb4R[5], CBattle.BLsb4R[6], CBattle.BLsb4R[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb4R[4], this.BLsb4R[5], this.BLsb4R[6], this.BLsb4R[7]), string.Empty, this.NonSty))
 				{
 					num = 58;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb5L[4], CBattle.BLsb5L[5], CBattle.BLsb5L[6], CBattle.BLsb5L[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb5L[4], this.BLsb5L[5], this.BLsb5L[6], this.BLsb5L[7]), string.Empty, this.NonSty))
 				{
 					num = 59;
 				}
-				if (GUI.Button(new Rect(CBattle.BLsb5R[4], CBattle.BLsb5R[5], CBattle.BLsb5R[6], CBattle.BLsb5R[7]), string.Empty, CBattle.NonSty))
+				if (GUI.Button(new Rect(this.BLsb5R[4], this.BLsb5R[5], this.BLsb5R[6], this.BLsb5R[7]), string.Empty, this.NonSty))
 				{
 					num = 60;
 				}
 			}
 			// The three bottom-bar buttons of the spell list work in every input mode.
-			if (GUI.Button(new Rect(CBattle.BLstS1[4], CBattle.BLstS1[5], CBattle.BLstS1[6], CBattle.BLstS1[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BLstS1[4], this.BLstS1[5], this.BLstS1[6], this.BLstS1[7]), string.Empty, this.NonSty))
 			{
 				num = 61;
 			}
-			if (GUI.Button(new Rect(CBattle.BLstS2[4], CBattle.BLstS2[5], CBattle.BLstS2[6], CBattle.BLstS2[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BLstS2[4], this.BLstS2[5], this.BLstS2[6], this.BLstS2[7]), string.Empty, this.NonSty))
 			{
 				num = 62;
 			}
-			if (GUI.Button(new Rect(CBattle.BLstS3[4], CBattle.BLstS3[5], CBattle.BLstS3[6], CBattle.BLstS3[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BLstS3[4], this.BLstS3[5], this.BLstS3[6], this.BLstS3[7]), string.Empty, this.NonSty))
 			{
 				num = 63;
 			}
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3)
 		{
-			if (GUI.Button(new Rect(CBattle.Com01[4], CBattle.Com01[5], CBattle.Com01[6], CBattle.Com01[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com01[4], this.Com01[5], this.Com01[6], this.Com01[7]), string.Empty, this.NonSty))
 			{
 				num = 64;
 			}
-			if (GUI.Button(new Rect(CBattle.Com02[4], CBattle.Com02[5], CBattle.Com02[6], CBattle.Com02[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com02[4], this.Com02[5], this.Com02[6], this.Com02[7]), string.Empty, this.NonSty))
 			{
 				num = 65;
 			}
-			if (GUI.Button(new Rect(CBattle.Com03[4], CBattle.Com03[5], CBattle.Com03[6], CBattle.Com03[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com03[4], this.Com03[5], this.Com03[6], this.Com03[7]), string.Empty, this.NonSty))
 			{
 				num = 66;
 			}
-			if (GUI.Button(new Rect(CBattle.Com04[4], CBattle.Com04[5], CBattle.Com04[6], CBattle.Com04[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com04[4], this.Com04[5], this.Com04[6], this.Com04[7]), string.Empty, this.NonSty))
 			{
 				num = 67;
 			}
-			if (GUI.Button(new Rect(CBattle.Com05[4], CBattle.Com05[5], CBattle.Com05[6], CBattle.Com05[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com05[4], this.Com05[5], this.Com05[6], this.Com05[7]), string.Empty, this.NonSty))
 			{
 				num = 68;
 			}
-			if (GUI.Button(new Rect(CBattle.Com06[4], CBattle.Com06[5], CBattle.Com06[6], CBattle.Com06[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Com06[4], this.Com06[5], this.Com06[6], this.Com06[7]), string.Empty, this.NonSty))
 			{
 				num = 69;
 			}
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 5)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 5)
 		{
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene01[4], CBattle.Ene01[5], CBattle.Ene01[6], CBattle.Ene01[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene01[4], this.Ene01[5], this.Ene01[6], this.Ene01[7]), string.Empty, this.NonSty))
 			{
 				num = 71;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene02[4], CBattle.Ene02[5], CBattle.Ene02[6], CBattle.Ene02[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene02[4], this.Ene02[5], this.Ene02[6], this.Ene02[7]), string.Empty, this.NonSty))
 			{
 				num = 72;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene03[4], CBattle.Ene03[5], CBattle.Ene03[6], CBattle.Ene03[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene03[4], this.Ene03[5], this.Ene03[6], this.Ene03[7]), string.Empty, this.NonSty))
 			{
 				num = 73;
 			}
-			if (Btl.MnLine >= 3 && GUI.Button(new Rect(CBattle.Ene04[4], CBattle.Ene04[5], CBattle.Ene04[6], CBattle.Ene04[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 3 && GUI.Button(new Rect(this.Ene04[4], this.Ene04[5], this.Ene04[6], this.Ene04[7]), string.Empty, this.NonSty))
 			{
 				num = 74;
 			}
-			if (Btl.MnLine >= 4 && GUI.Button(new Rect(CBattle.Ene05[4], CBattle.Ene05[5], CBattle.Ene05[6], CBattle.Ene05[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 4 && GUI.Button(new Rect(this.Ene05[4], this.Ene05[5], this.Ene05[6], this.Ene05[7]), string.Empty, this.NonSty))
 			{
 				num = 75;
 			}
@@ -505,131 +505,131 @@ public partial class CBattle : MonoBehaviour
 				num = 75;
 			}
 		}
-		if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 6)
+		if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 6)
 		{
-			if (GUI.Button(new Rect(CBattle.Ptm01[4], CBattle.Ptm01[5], CBattle.Ptm01[6], CBattle.Ptm01[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm01[4], this.Ptm01[5], this.Ptm01[6], this.Ptm01[7]), string.Empty, this.NonSty))
 			{
 				num = 81;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm02[4], CBattle.Ptm02[5], CBattle.Ptm02[6], CBattle.Ptm02[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm02[4], this.Ptm02[5], this.Ptm02[6], this.Ptm02[7]), string.Empty, this.NonSty))
 			{
 				num = 82;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm03[4], CBattle.Ptm03[5], CBattle.Ptm03[6], CBattle.Ptm03[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm03[4], this.Ptm03[5], this.Ptm03[6], this.Ptm03[7]), string.Empty, this.NonSty))
 			{
 				num = 83;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm04[4], CBattle.Ptm04[5], CBattle.Ptm04[6], CBattle.Ptm04[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm04[4], this.Ptm04[5], this.Ptm04[6], this.Ptm04[7]), string.Empty, this.NonSty))
 			{
 				num = 84;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm05[4], CBattle.Ptm05[5], CBattle.Ptm05[6], CBattle.Ptm05[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm05[4], this.Ptm05[5], this.Ptm05[6], this.Ptm05[7]), string.Empty, this.NonSty))
 			{
 				num = 85;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm06[4], CBattle.Ptm06[5], CBattle.Ptm06[6], CBattle.Ptm06[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm06[4], this.Ptm06[5], this.Ptm06[6], this.Ptm06[7]), string.Empty, this.NonSty))
 			{
 				num = 86;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm07[4], CBattle.Ptm07[5], CBattle.Ptm07[6], CBattle.Ptm07[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm07[4], this.Ptm07[5], this.Ptm07[6], this.Ptm07[7]), string.Empty, this.NonSty))
 			{
 				num = 87;
 			}
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 		{
-			if (GUI.Button(new Rect(CBattle.It01B[4], CBattle.It01B[5], CBattle.It01B[6], CBattle.It01B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It01B[4], this.It01B[5], this.It01B[6], this.It01B[7]), string.Empty, this.NonSty))
 			{
 				num = 91;
 			}
-			if (GUI.Button(new Rect(CBattle.It02B[4], CBattle.It02B[5], CBattle.It02B[6], CBattle.It02B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It02B[4], this.It02B[5], this.It02B[6], this.It02B[7]), string.Empty, this.NonSty))
 			{
 				num = 92;
 			}
-			if (GUI.Button(new Rect(CBattle.It03B[4], CBattle.It03B[5], CBattle.It03B[6], CBattle.It03B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It03B[4], this.It03B[5], this.It03B[6], this.It03B[7]), string.Empty, this.NonSty))
 			{
 				num = 93;
 			}
-			if (GUI.Button(new Rect(CBattle.It04B[4], CBattle.It04B[5], CBattle.It04B[6], CBattle.It04B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It04B[4], this.It04B[5], this.It04B[6], this.It04B[7]), string.Empty, this.NonSty))
 			{
 				num = 94;
 			}
-			if (GUI.Button(new Rect(CBattle.It05B[4], CBattle.It05B[5], CBattle.It05B[6], CBattle.It05B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It05B[4], this.It05B[5], this.It05B[6], this.It05B[7]), string.Empty, this.NonSty))
 			{
 				num = 95;
 			}
-			if (GUI.Button(new Rect(CBattle.It06B[4], CBattle.It06B[5], CBattle.It06B[6], CBattle.It06B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It06B[4], this.It06B[5], this.It06B[6], this.It06B[7]), string.Empty, this.NonSty))
 			{
 				num = 96;
 			}
-			if (GUI.Button(new Rect(CBattle.It07B[4], CBattle.It07B[5], CBattle.It07B[6], CBattle.It07B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It07B[4], this.It07B[5], this.It07B[6], this.It07B[7]), string.Empty, this.NonSty))
 			{
 				num = 97;
 			}
-			if (GUI.Button(new Rect(CBattle.It08B[4], CBattle.It08B[5], CBattle.It08B[6], CBattle.It08B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It08B[4], this.It08B[5], this.It08B[6], this.It08B[7]), string.Empty, this.NonSty))
 			{
 				num = 98;
 			}
-			if (GUI.Button(new Rect(CBattle.It09B[4], CBattle.It09B[5], CBattle.It09B[6], CBattle.It09B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It09B[4], this.It09B[5], this.It09B[6], this.It09B[7]), string.Empty, this.NonSty))
 			{
 				num = 99;
 			}
-			if (GUI.Button(new Rect(CBattle.It10B[4], CBattle.It10B[5], CBattle.It10B[6], CBattle.It10B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It10B[4], this.It10B[5], this.It10B[6], this.It10B[7]), string.Empty, this.NonSty))
 			{
 				num = 100;
 			}
-			if (GUI.Button(new Rect(CBattle.It11B[4], CBattle.It11B[5], CBattle.It11B[6], CBattle.It11B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It11B[4], this.It11B[5], this.It11B[6], this.It11B[7]), string.Empty, this.NonSty))
 			{
 				num = 101;
 			}
-			if (GUI.Button(new Rect(CBattle.It12B[4], CBattle.It12B[5], CBattle.It12B[6], CBattle.It12B[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It12B[4], this.It12B[5], this.It12B[6], this.It12B[7]), string.Empty, this.NonSty))
 			{
 				num = 102;
 			}
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 2)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 2)
 		{
-			if (GUI.Button(new Rect(CBattle.It21Br[4], CBattle.It21Br[5], CBattle.It21Br[6], CBattle.It21Br[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It21Br[4], this.It21Br[5], this.It21Br[6], this.It21Br[7]), string.Empty, this.NonSty))
 			{
 				num = 105;
 			}
-			if (GUI.Button(new Rect(CBattle.It22Br[4], CBattle.It22Br[5], CBattle.It22Br[6], CBattle.It22Br[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It22Br[4], this.It22Br[5], this.It22Br[6], this.It22Br[7]), string.Empty, this.NonSty))
 			{
 				num = 106;
 			}
-			if (GUI.Button(new Rect(CBattle.It23Br[4], CBattle.It23Br[5], CBattle.It23Br[6], CBattle.It23Br[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It23Br[4], this.It23Br[5], this.It23Br[6], this.It23Br[7]), string.Empty, this.NonSty))
 			{
 				num = 107;
 			}
-			if (GUI.Button(new Rect(CBattle.It24Br[4], CBattle.It24Br[5], CBattle.It24Br[6], CBattle.It24Br[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It24Br[4], this.It24Br[5], this.It24Br[6], this.It24Br[7]), string.Empty, this.NonSty))
 			{
 				num = 108;
 			}
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 3)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 3)
 		{
-			if (GUI.Button(new Rect(CBattle.It21Bl[4], CBattle.It21Bl[5], CBattle.It21Bl[6], CBattle.It21Bl[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It21Bl[4], this.It21Bl[5], this.It21Bl[6], this.It21Bl[7]), string.Empty, this.NonSty))
 			{
 				num = 105;
 			}
-			if (GUI.Button(new Rect(CBattle.It22Bl[4], CBattle.It22Bl[5], CBattle.It22Bl[6], CBattle.It22Bl[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It22Bl[4], this.It22Bl[5], this.It22Bl[6], this.It22Bl[7]), string.Empty, this.NonSty))
 			{
 				num = 106;
 			}
-			if (GUI.Button(new Rect(CBattle.It23Bl[4], CBattle.It23Bl[5], CBattle.It23Bl[6], CBattle.It23Bl[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It23Bl[4], this.It23Bl[5], this.It23Bl[6], this.It23Bl[7]), string.Empty, this.NonSty))
 			{
 				num = 107;
 			}
-			if (GUI.Button(new Rect(CBattle.It24Bl[4], CBattle.It24Bl[5], CBattle.It24Bl[6], CBattle.It24Bl[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.It24Bl[4], this.It24Bl[5], this.It24Bl[6], this.It24Bl[7]), string.Empty, this.NonSty))
 			{
 				num = 108;
 			}
 		}
 		// In item sub-states 4 and 5, a tap anywhere or any key from 1 to 6 becomes 109. Code 109
 		// commits without any row check.
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub >= 4 && CBattle.CtrlSWSub <= 5)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub >= 4 && this.CtrlSWSub <= 5)
 		{
-			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, this.NonSty))
 			{
 				num = 109;
 			}
@@ -640,25 +640,25 @@ public partial class CBattle : MonoBehaviour
 				num = 109;
 			}
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 15)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 15)
 		{
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene01[4], CBattle.Ene01[5], CBattle.Ene01[6], CBattle.Ene01[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene01[4], this.Ene01[5], this.Ene01[6], this.Ene01[7]), string.Empty, this.NonSty))
 			{
 				num = 111;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene02[4], CBattle.Ene02[5], CBattle.Ene02[6], CBattle.Ene02[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene02[4], this.Ene02[5], this.Ene02[6], this.Ene02[7]), string.Empty, this.NonSty))
 			{
 				num = 112;
 			}
-			if (Btl.MnLine >= 2 && GUI.Button(new Rect(CBattle.Ene03[4], CBattle.Ene03[5], CBattle.Ene03[6], CBattle.Ene03[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 2 && GUI.Button(new Rect(this.Ene03[4], this.Ene03[5], this.Ene03[6], this.Ene03[7]), string.Empty, this.NonSty))
 			{
 				num = 113;
 			}
-			if (Btl.MnLine >= 3 && GUI.Button(new Rect(CBattle.Ene04[4], CBattle.Ene04[5], CBattle.Ene04[6], CBattle.Ene04[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 3 && GUI.Button(new Rect(this.Ene04[4], this.Ene04[5], this.Ene04[6], this.Ene04[7]), string.Empty, this.NonSty))
 			{
 				num = 114;
 			}
-			if (Btl.MnLine >= 4 && GUI.Button(new Rect(CBattle.Ene05[4], CBattle.Ene05[5], CBattle.Ene05[6], CBattle.Ene05[7]), string.Empty, CBattle.NonSty))
+			if (Btl.MnLine >= 4 && GUI.Button(new Rect(this.Ene05[4], this.Ene05[5], this.Ene05[6], this.Ene05[7]), string.Empty, this.NonSty))
 			{
 				num = 115;
 			}
@@ -671,112 +671,112 @@ public partial class CBattle : MonoBehaviour
 				num = 115;
 			}
 		}
-		if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 16)
+		if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 16)
 		{
-			if (GUI.Button(new Rect(CBattle.Ptm01[4], CBattle.Ptm01[5], CBattle.Ptm01[6], CBattle.Ptm01[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm01[4], this.Ptm01[5], this.Ptm01[6], this.Ptm01[7]), string.Empty, this.NonSty))
 			{
 				num = 121;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm02[4], CBattle.Ptm02[5], CBattle.Ptm02[6], CBattle.Ptm02[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm02[4], this.Ptm02[5], this.Ptm02[6], this.Ptm02[7]), string.Empty, this.NonSty))
 			{
 				num = 122;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm03[4], CBattle.Ptm03[5], CBattle.Ptm03[6], CBattle.Ptm03[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm03[4], this.Ptm03[5], this.Ptm03[6], this.Ptm03[7]), string.Empty, this.NonSty))
 			{
 				num = 123;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm04[4], CBattle.Ptm04[5], CBattle.Ptm04[6], CBattle.Ptm04[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm04[4], this.Ptm04[5], this.Ptm04[6], this.Ptm04[7]), string.Empty, this.NonSty))
 			{
 				num = 124;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm05[4], CBattle.Ptm05[5], CBattle.Ptm05[6], CBattle.Ptm05[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm05[4], this.Ptm05[5], this.Ptm05[6], this.Ptm05[7]), string.Empty, this.NonSty))
 			{
 				num = 125;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm06[4], CBattle.Ptm06[5], CBattle.Ptm06[6], CBattle.Ptm06[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm06[4], this.Ptm06[5], this.Ptm06[6], this.Ptm06[7]), string.Empty, this.NonSty))
 			{
 				num = 126;
 			}
-			if (GUI.Button(new Rect(CBattle.Ptm07[4], CBattle.Ptm07[5], CBattle.Ptm07[6], CBattle.Ptm07[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.Ptm07[4], this.Ptm07[5], this.Ptm07[6], this.Ptm07[7]), string.Empty, this.NonSty))
 			{
 				num = 127;
 			}
 		}
-		if (CBattle.CtrlSW == 51)
+		if (this.CtrlSW == 51)
 		{
-			if (GUI.Button(new Rect(CBattle.BRnk1L[4], CBattle.BRnk1L[5], CBattle.BRnk1L[6], CBattle.BRnk1L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk1L[4], this.BRnk1L[5], this.BRnk1L[6], this.BRnk1L[7]), string.Empty, this.NonSty))
 			{
 				num = 141;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk2L[4], CBattle.BRnk2L[5], CBattle.BRnk2L[6], CBattle.BRnk2L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk2L[4], this.BRnk2L[5], this.BRnk2L[6], this.BRnk2L[7]), string.Empty, this.NonSty))
 			{
 				num = 142;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk3L[4], CBattle.BRnk3L[5], CBattle.BRnk3L[6], CBattle.BRnk3L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk3L[4], this.BRnk3L[5], this.BRnk3L[6], this.BRnk3L[7]), string.Empty, this.NonSty))
 			{
 				num = 143;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk4L[4], CBattle.BRnk4L[5], CBattle.BRnk4L[6], CBattle.BRnk4L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk4L[4], this.BRnk4L[5], this.BRnk4L[6], this.BRnk4L[7]), string.Empty, this.NonSty))
 			{
 				num = 144;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk5L[4], CBattle.BRnk5L[5], CBattle.BRnk5L[6], CBattle.BRnk5L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk5L[4], this.BRnk5L[5], this.BRnk5L[6], this.BRnk5L[7]), string.Empty, this.NonSty))
 			{
 				num = 145;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk6L[4], CBattle.BRnk6L[5], CBattle.BRnk6L[6], CBattle.BRnk6L[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk6L[4], this.BRnk6L[5], this.BRnk6L[6], this.BRnk6L[7]), string.Empty, this.NonSty))
 			{
 				num = 146;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk1M[4], CBattle.BRnk1M[5], CBattle.BRnk1M[6], CBattle.BRnk1M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk1M[4], this.BRnk1M[5], this.BRnk1M[6], this.BRnk1M[7]), string.Empty, this.NonSty))
 			{
 				num = 151;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk2M[4], CBattle.BRnk2M[5], CBattle.BRnk2M[6], CBattle.BRnk2M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk2M[4], this.BRnk2M[5], this.BRnk2M[6], this.BRnk2M[7]), string.Empty, this.NonSty))
 			{
 				num = 152;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk3M[4], CBattle.BRnk3M[5], CBattle.BRnk3M[6], CBattle.BRnk3M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk3M[4], this.BRnk3M[5], this.BRnk3M[6], this.BRnk3M[7]), string.Empty, this.NonSty))
 			{
 				num = 153;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk4M[4], CBattle.BRnk4M[5], CBattle.BRnk4M[6], CBattle.BRnk4M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk4M[4], this.BRnk4M[5], this.BRnk4M[6], this.BRnk4M[7]), string.Empty, this.NonSty))
 			{
 				num = 154;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk5M[4], CBattle.BRnk5M[5], CBattle.BRnk5M[6], CBattle.BRnk5M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk5M[4], this.BRnk5M[5], this.BRnk5M[6], this.BRnk5M[7]), string.Empty, this.NonSty))
 			{
 				num = 155;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnk6M[4], CBattle.BRnk6M[5], CBattle.BRnk6M[6], CBattle.BRnk6M[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnk6M[4], this.BRnk6M[5], this.BRnk6M[6], this.BRnk6M[7]), string.Empty, this.NonSty))
 			{
 				num = 156;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnEnt[4], CBattle.BRnEnt[5], CBattle.BRnEnt[6], CBattle.BRnEnt[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnEnt[4], this.BRnEnt[5], this.BRnEnt[6], this.BRnEnt[7]), string.Empty, this.NonSty))
 			{
 				num = 161;
 			}
-			if (GUI.Button(new Rect(CBattle.BRnCel[4], CBattle.BRnCel[5], CBattle.BRnCel[6], CBattle.BRnCel[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(this.BRnCel[4], this.BRnCel[5], this.BRnCel[6], this.BRnCel[7]), string.Empty, this.NonSty))
 			{
 				num = 162;
 			}
 		}
 		// States 501 and 502 work the same way: any tap or key 1–6 commits the state number itself
 		// as the action.
-		if (CBattle.CtrlSW == 501 || CBattle.CtrlSW == 502)
+		if (this.CtrlSW == 501 || this.CtrlSW == 502)
 		{
-			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, this.NonSty))
 			{
-				num = CBattle.CtrlSW;
+				num = this.CtrlSW;
 			}
 			if (num >= -4 && num <= 6 && num != 0)
 			{
-				num = CBattle.CtrlSW;
+				num = this.CtrlSW;
 			}
 		}
 		// Quit prompt. It returns in every case, so no other battle input is handled while it is
 		// open.
-		if (CBattle.CtrlSW == -999)
+		if (this.CtrlSW == -999)
 		{
 			// Once an answer is chosen, passes are only counted until the prompt is closed
 			// elsewhere.
@@ -785,11 +785,11 @@ public partial class CBattle : MonoBehaviour
 				KDB.QuitEntCnt++;
 				return;
 			}
-			if (GUI.Button(new Rect(KDB.EndYs[4], KDB.EndYs[5], KDB.EndYs[6], KDB.EndYs[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(KDB.EndYs[4], KDB.EndYs[5], KDB.EndYs[6], KDB.EndYs[7]), string.Empty, this.NonSty))
 			{
 				KDB.QuitEntSW = 1;
 			}
-			if (GUI.Button(new Rect(KDB.EndNo[4], KDB.EndNo[5], KDB.EndNo[6], KDB.EndNo[7]), string.Empty, CBattle.NonSty))
+			if (GUI.Button(new Rect(KDB.EndNo[4], KDB.EndNo[5], KDB.EndNo[6], KDB.EndNo[7]), string.Empty, this.NonSty))
 			{
 				KDB.QuitEntSW = 2;
 			}
@@ -848,7 +848,7 @@ public partial class CBattle : MonoBehaviour
 			}
 			return;
 		}
-		if (GUI.Button(new Rect(CBattle.EzySta[4], CBattle.EzySta[5], CBattle.EzySta[6], CBattle.EzySta[7]), string.Empty, CBattle.NonSty))
+		if (GUI.Button(new Rect(this.EzySta[4], this.EzySta[5], this.EzySta[6], this.EzySta[7]), string.Empty, this.NonSty))
 		{
 			num = 10;
 		}
@@ -856,53 +856,53 @@ public partial class CBattle : MonoBehaviour
 		// behind an open list.
 		if (num == 10)
 		{
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 			{
 				num = 0;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 6)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 6)
 			{
 				num = 0;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 			{
 				num = 0;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 2)
 			{
 				num = 0;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 3)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 3)
 			{
 				num = 0;
 			}
 		}
 		// The status text is refreshed every pass that reaches here, whether or not there was
 		// input.
-		UDB.wkArea.wkAreaStr[9] = CBattle.PcComEzyDisp();
+		UDB.wkArea.wkAreaStr[9] = this.PcComEzyDisp();
 		GameObject.Find("Script_EzyStatus").SendMessage("CEzyStDisp");
 		// Outside the spell list, leftover wheel input is thrown away so it cannot build up and
 		// fire when the list opens.
-		if (num2 == 0 && CBattle.InpWhlUpDw != 0f)
+		if (num2 == 0 && this.InpWhlUpDw != 0f)
 		{
-			CBattle.InpWhl = 0f;
-			CBattle.InpWhlUpDw = 0f;
+			this.InpWhl = 0f;
+			this.InpWhlUpDw = 0f;
 		}
 		// Drag scrolling for spell lists longer than 10. One scroll step equals one eighth of the
 		// screen height; on a 640-pixel screen that is 80 px.
-		if (num2 == 1 && CBattle.MgListLen > 10)
+		if (num2 == 1 && this.MgListLen > 10)
 		{
-			short mgListPos = CBattle.MgListPos;
+			short mgListPos = this.MgListPos;
 			short num4 = (short)(Screen.height / 8);
 			float num5 = 0f;
 			float num6 = 0f;
 			// Touch y is flipped to GUI coordinates (origin top-left) before it is compared with
 			// the CllSLD rectangle. Touches outside the slider area are ignored.
-			if (!CBattle.mouseSW && Input.touchCount > 0)
+			if (!this.mouseSW && Input.touchCount > 0)
 			{
 				Vector2 position2 = Input.GetTouch(0).position;
 				position2.y = (float)Screen.height - position2.y;
-				if (CBattle.CllSLD[4] <= position2.x && CBattle.CllSLD[4] + CBattle.CllSLD[6] >= position2.x && CBattle.CllSLD[5] <= position2.y && CBattle.CllSLD[5] + CBattle.CllSLD[7] >= position2.y)
+				if (this.CllSLD[4] <= position2.x && this.CllSLD[4] + this.CllSLD[6] >= position2.x && this.CllSLD[5] <= position2.y && this.CllSLD[5] + this.CllSLD[7] >= position2.y)
 				{
 					if (Input.touchCount > 0)
 					{
@@ -911,16 +911,16 @@ public partial class CBattle : MonoBehaviour
 						// tap.
 						if (Input.GetTouch(0).phase == TouchPhase.Began)
 						{
-							CBattle.ySyuten = position2.y;
-							CBattle.ySiten = position2.y;
-							CBattle.yMoveSw = 0;
+							this.ySyuten = position2.y;
+							this.ySiten = position2.y;
+							this.yMoveSw = 0;
 						}
 					}
 					if (Input.touchCount > 0)
 					{
 						if (Input.GetTouch(0).phase == TouchPhase.Moved)
 						{
-							CBattle.ySyuten = position2.y;
+							this.ySyuten = position2.y;
 						}
 					}
 					if (Input.touchCount > 0)
@@ -930,8 +930,8 @@ public partial class CBattle : MonoBehaviour
 						// 0.
 						if (Input.GetTouch(0).phase == TouchPhase.Ended)
 						{
-							CBattle.ySyuten = 0f;
-							CBattle.ySiten = 0f;
+							this.ySyuten = 0f;
+							this.ySiten = 0f;
 							num5 = position2.x;
 							num6 = position2.y;
 						}
@@ -940,66 +940,66 @@ public partial class CBattle : MonoBehaviour
 			}
 			// With a mouse, the start is set on press and followed while the button is held.
 			// Nothing here resets it on release.
-			if (CBattle.mouseSW)
+			if (this.mouseSW)
 			{
 				Vector2 mousePosition = Input.mousePosition;
 				mousePosition.y = (float)Screen.height - mousePosition.y;
 				if (Input.GetMouseButtonDown(0))
 				{
-					CBattle.ySiten = mousePosition.y;
+					this.ySiten = mousePosition.y;
 				}
 				if (Input.GetMouseButton(0))
 				{
-					CBattle.ySyuten = mousePosition.y;
+					this.ySyuten = mousePosition.y;
 				}
 			}
 			// When the pointer has moved up more than one step, the list advances 2 entries (one
 			// row of two columns). The start point moves by exactly one step so that a long drag
 			// scrolls row by row. Example: a step of 80 and a drag of 170 px up gives +2 now and
 			// +2 on a later pass.
-			if (CBattle.ySiten > CBattle.ySyuten)
+			if (this.ySiten > this.ySyuten)
 			{
-				CBattle.yMoveByo = CBattle.ySiten - CBattle.ySyuten;
-				if (CBattle.yMoveByo > num4)
+				this.yMoveByo = this.ySiten - this.ySyuten;
+				if (this.yMoveByo > num4)
 				{
-					CBattle.MgListPos += 2;
-					CBattle.ySiten -= num4;
-					CBattle.yMoveSw = 1;
+					this.MgListPos += 2;
+					this.ySiten -= num4;
+					this.yMoveSw = 1;
 				}
 			}
 			// At equal y, this branch is taken with a distance of 0, which never exceeds the step,
 			// so there is no move.
-			if (CBattle.ySiten <= CBattle.ySyuten)
+			if (this.ySiten <= this.ySyuten)
 			{
-				CBattle.yMoveByo = CBattle.ySyuten - CBattle.ySiten;
-				if (CBattle.yMoveByo > num4)
+				this.yMoveByo = this.ySyuten - this.ySiten;
+				if (this.yMoveByo > num4)
 				{
-					CBattle.MgListPos -= 2;
-					CBattle.ySiten += num4;
-					CBattle.yMoveSw = 1;
+					this.MgListPos -= 2;
+					this.ySiten += num4;
+					this.yMoveSw = 1;
 				}
 			}
 			// The position is clamped to 0..MgListLen-10, so the last page always shows 10
 			// entries. Example: with 15 entries the highest position is 5. The list is rebuilt
 			// only when the position actually changed.
-			if (CBattle.MgListPos != mgListPos)
+			if (this.MgListPos != mgListPos)
 			{
-				if (CBattle.MgListPos < 0)
+				if (this.MgListPos < 0)
 				{
-					CBattle.MgListPos = 0;
+					this.MgListPos = 0;
 				}
-				if (CBattle.MgListPos > CBattle.MgListLen - 10)
+				if (this.MgListPos > this.MgListLen - 10)
 				{
-					CBattle.MgListPos = (short)(CBattle.MgListLen - 10);
+					this.MgListPos = (short)(this.MgListLen - 10);
 				}
-				if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+				if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 				{
 					string valueStr = string.Concat(new object[]
 					{
 						"6,",
-						CBattle.MgListPos,
+						this.MgListPos,
 						",",
-						CBattle.MgListSnd
+						this.MgListSnd
 					});
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", valueStr);
 				}
@@ -1008,46 +1008,46 @@ public partial class CBattle : MonoBehaviour
 			// column is the left cell when x is left of the right cell's start. The result maps to
 			// 51–60, the same codes as mouse taps. Because num5/num6 stay 0 when there was no
 			// release, y 0 can match only a row that covers y 0.
-			if (!CBattle.mouseSW && num == 0 && CBattle.yMoveSw == 0)
+			if (!this.mouseSW && num == 0 && this.yMoveSw == 0)
 			{
 				short num7 = 0;
-				if (CBattle.BLsb1L[5] <= num6 && CBattle.BLsb1L[5] + CBattle.BLsb1L[7] >= num6 && CBattle.BLsb1R[4] > num5)
+				if (this.BLsb1L[5] <= num6 && this.BLsb1L[5] + this.BLsb1L[7] >= num6 && this.BLsb1R[4] > num5)
 				{
 					num7 = 1;
 				}
-				if (CBattle.BLsb1R[5] <= num6 && CBattle.BLsb1R[5] + CBattle.BLsb1R[7] >= num6 && CBattle.BLsb1R[4] <= num5)
+				if (this.BLsb1R[5] <= num6 && this.BLsb1R[5] + this.BLsb1R[7] >= num6 && this.BLsb1R[4] <= num5)
 				{
 					num7 = 2;
 				}
-				if (CBattle.BLsb2L[5] <= num6 && CBattle.BLsb2L[5] + CBattle.BLsb2L[7] >= num6 && CBattle.BLsb2R[4] > num5)
+				if (this.BLsb2L[5] <= num6 && this.BLsb2L[5] + this.BLsb2L[7] >= num6 && this.BLsb2R[4] > num5)
 				{
 					num7 = 3;
 				}
-				if (CBattle.BLsb2R[5] <= num6 && CBattle.BLsb2R[5] + CBattle.BLsb2R[7] >= num6 && CBattle.BLsb2R[4] <= num5)
+				if (this.BLsb2R[5] <= num6 && this.BLsb2R[5] + this.BLsb2R[7] >= num6 && this.BLsb2R[4] <= num5)
 				{
 					num7 = 4;
 				}
-				if (CBattle.BLsb3L[5] <= num6 && CBattle.BLsb3L[5] + CBattle.BLsb3L[7] >= num6 && CBattle.BLsb3R[4] > num5)
+				if (this.BLsb3L[5] <= num6 && this.BLsb3L[5] + this.BLsb3L[7] >= num6 && this.BLsb3R[4] > num5)
 				{
 					num7 = 5;
 				}
-				if (CBattle.BLsb3R[5] <= num6 && CBattle.BLsb3R[5] + CBattle.BLsb3R[7] >= num6 && CBattle.BLsb3R[4] <= num5)
+				if (this.BLsb3R[5] <= num6 && this.BLsb3R[5] + this.BLsb3R[7] >= num6 && this.BLsb3R[4] <= num5)
 				{
 					num7 = 6;
 				}
-				if (CBattle.BLsb4L[5] <= num6 && CBattle.BLsb4L[5] + CBattle.BLsb4L[7] >= num6 && CBattle.BLsb4R[4] > num5)
+				if (this.BLsb4L[5] <= num6 && this.BLsb4L[5] + this.BLsb4L[7] >= num6 && this.BLsb4R[4] > num5)
 				{
 					num7 = 7;
 				}
-				if (CBattle.BLsb4R[5] <= num6 && CBattle.BLsb4R[5] + CBattle.BLsb4R[7] >= num6 && CBattle.BLsb4R[4] <= num5)
+				if (this.BLsb4R[5] <= num6 && this.BLsb4R[5] + this.BLsb4R[7] >= num6 && this.BLsb4R[4] <= num5)
 				{
 					num7 = 8;
 				}
-				if (CBattle.BLsb5L[5] <= num6 && CBattle.BLsb5L[5] + CBattle.BLsb5L[7] >= num6 && CBattle.BLsb5R[4] > num5)
+				if (this.BLsb5L[5] <= num6 && this.BLsb5L[5] + this.BLsb5L[7] >= num6 && this.BLsb5R[4] > num5)
 				{
 					num7 = 9;
 				}
-				if (CBattle.BLsb5R[5] <= num6 && CBattle.BLsb5R[5] + CBattle.BLsb5R[7] >= num6 && CBattle.BLsb5R[4] <= num5)
+				if (this.BLsb5R[5] <= num6 && this.BLsb5R[5] + this.BLsb5R[7] >= num6 && this.BLsb5R[4] <= num5)
 				{
 					num7 = 10;
 				}
@@ -1058,7 +1058,7 @@ public partial class CBattle : MonoBehaviour
 			}
 		}
 		// The control-position toggle from KeySetProc takes priority over anything chosen above.
-		if (CBattle.KeySetProc() == 8)
+		if (this.KeySetProc() == 8)
 		{
 			num = 8;
 		}
@@ -1074,7 +1074,7 @@ public partial class CBattle : MonoBehaviour
 		{
 			// The top menu has two rows, at y 80 and 0, so up and down both simply toggle between
 			// them.
-			if (CBattle.CtrlSW == 1)
+			if (this.CtrlSW == 1)
 			{
 				if (position.y == 80f)
 				{
@@ -1085,25 +1085,25 @@ public partial class CBattle : MonoBehaviour
 					gameObject.transform.position = new Vector3(position.x, 80f, position.z);
 				}
 			}
-			if ((CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16) || (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26))
+			if ((this.CtrlSW >= 11 && this.CtrlSW <= 16) || (this.CtrlSW >= 21 && this.CtrlSW <= 26))
 			{
 				position.y += 80f;
-				if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.y > 80f)
+				if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.y > 80f)
 				{
 					position.y = -80f;
 				}
 				// Enemy rows run from y 246 down in 80 steps. Above the top row, the cursor wraps
 				// to the bottom row for the current MnLine: 86 for two rows below, 6 for three,
 				// -74 for four.
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 2)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 2)
 				{
 					position.y = 86f;
 				}
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 3)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 3)
 				{
 					position.y = 6f;
 				}
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 4)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y > 246f && Btl.MnLine == 4)
 				{
 					position.y = -74f;
 				}
@@ -1112,7 +1112,7 @@ public partial class CBattle : MonoBehaviour
 			// Rows 80 and 0 belong to Cursor150. Going up from the bottom (-80) hands over to
 			// Cursor300 by swapping their z. The cursor at z <= 0 is put on layer 9 and the other
 			// on layer 0, which keeps the selection test at the top consistent.
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1)
 			{
 				Vector3 position3 = GameObject.Find("Cursor150").transform.position;
 				Vector3 position4 = GameObject.Find("Cursor300").transform.position;
@@ -1144,26 +1144,26 @@ public partial class CBattle : MonoBehaviour
 					GameObject.Find("Cursor150").layer = 0;
 				}
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 			{
 				string valueStr2 = string.Empty;
 				// Spell list, cursor on the top row (y 152). At list position 0 the cursor jumps
 				// to the bottom bar (Cursor190 at x 190) and Cursor290 is pushed behind. Otherwise
 				// the list scrolls back one row and the cursor stays in place.
-				if (position.y == 152f && CBattle.MgListPos == 0)
+				if (position.y == 152f && this.MgListPos == 0)
 				{
 					GameObject.Find("Cursor190").transform.position = new Vector3(190f, -267f, -110f);
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150f, -267f, 100f);
 				}
-				else if (position.y == 152f && CBattle.MgListPos != 0)
+				else if (position.y == 152f && this.MgListPos != 0)
 				{
-					CBattle.MgListPos -= 2;
+					this.MgListPos -= 2;
 					valueStr2 = string.Concat(new object[]
 					{
 						"6,",
-						CBattle.MgListPos,
+						this.MgListPos,
 						",",
-						CBattle.MgListSnd
+						this.MgListSnd
 					});
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", valueStr2);
 				}
@@ -1171,17 +1171,17 @@ public partial class CBattle : MonoBehaviour
 				{
 					GameObject.Find("Cursor190").transform.position = new Vector3(-190f, -267f, 100f);
 					GameObject.Find("Cursor290").transform.position = new Vector3(140f, -168f, -110f);
-					CBattle.MgListPos = (short)(CBattle.MgListLen - 10);
-					if (CBattle.MgListPos < 0)
+					this.MgListPos = (short)(this.MgListLen - 10);
+					if (this.MgListPos < 0)
 					{
-						CBattle.MgListPos = 0;
+						this.MgListPos = 0;
 					}
 					valueStr2 = string.Concat(new object[]
 					{
 						"6,",
-						CBattle.MgListPos,
+						this.MgListPos,
 						",",
-						CBattle.MgListSnd
+						this.MgListSnd
 					});
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", valueStr2);
 				}
@@ -1194,7 +1194,7 @@ public partial class CBattle : MonoBehaviour
 				// adjust the cursor when needed.
 				GameObject.Find("Script_Assist1").SendMessage("MagicCursorPos", (short)1);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3)
 			{
 				position.y += 80f;
 				if (position.y > 80f)
@@ -1203,7 +1203,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 5)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 5)
 			{
 				position.y += 80f;
 				if (position.y > 246f && Btl.MnLine == 2)
@@ -1220,7 +1220,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 6)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 6)
 			{
 				position.y += 80f;
 				if (position.y > 225f)
@@ -1229,7 +1229,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 			{
 				position.y += 80f;
 				// Item grid: two columns (x -145 and 145) of five rows, from 130 down to -190,
@@ -1284,7 +1284,7 @@ public partial class CBattle : MonoBehaviour
 			}
 			// Both item sub-screens 2 and 3 use Cursor210 on four rows, from 40 down to -200, and
 			// wrap at either end.
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && (CBattle.CtrlSWSub == 2 || CBattle.CtrlSWSub == 3))
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && (this.CtrlSWSub == 2 || this.CtrlSWSub == 3))
 			{
 				position.y += 80f;
 				if (position.y > 40f)
@@ -1293,7 +1293,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				GameObject.Find("Cursor210").transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 15)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 15)
 			{
 				position.y += 80f;
 				if (position.y > 246f && Btl.MnLine == 2)
@@ -1310,7 +1310,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 16)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 16)
 			{
 				position.y += 80f;
 				if (position.y > 225f)
@@ -1319,7 +1319,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				// Rank screen: Cursor080 walks rows 245 down to -155. Passing the top hands off to
 				// Cursor210 on the enter/cancel row (-235). Any other move brings Cursor080 back
@@ -1353,7 +1353,7 @@ public partial class CBattle : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			if (CBattle.CtrlSW == 1)
+			if (this.CtrlSW == 1)
 			{
 				if (position.y == 80f)
 				{
@@ -1365,28 +1365,28 @@ public partial class CBattle : MonoBehaviour
 				}
 			}
 			// Code 2 mirrors code 1 downward: -80 per step, wrapping to the top row.
-			if ((CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16) || (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26))
+			if ((this.CtrlSW >= 11 && this.CtrlSW <= 16) || (this.CtrlSW >= 21 && this.CtrlSW <= 26))
 			{
 				position.y -= 80f;
-				if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.y < -80f)
+				if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.y < -80f)
 				{
 					position.y = 80f;
 				}
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y < 86f && Btl.MnLine == 2)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y < 86f && Btl.MnLine == 2)
 				{
 					position.y = 246f;
 				}
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y < 6f && Btl.MnLine == 3)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y < 6f && Btl.MnLine == 3)
 				{
 					position.y = 246f;
 				}
-				if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y < -74f && Btl.MnLine == 4)
+				if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y < -74f && Btl.MnLine == 4)
 				{
 					position.y = 246f;
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1)
 			{
 				Vector3 position7 = GameObject.Find("Cursor150").transform.position;
 				Vector3 position8 = GameObject.Find("Cursor300").transform.position;
@@ -1420,27 +1420,27 @@ public partial class CBattle : MonoBehaviour
 					GameObject.Find("Cursor150").layer = 0;
 				}
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 			{
 				string valueStr3 = string.Empty;
 				// Spell list, bottom row (-168). When MgListPos > MgListLen-11, the last page is
 				// already shown and the cursor moves to the bottom bar. Otherwise the list scrolls
 				// forward 2. Example: with 15 entries, position 4 scrolls to 6 and position 5
 				// moves to the bar. The clamp at 888 is not applied here.
-				if (position.y == -168f && CBattle.MgListPos > CBattle.MgListLen - 11)
+				if (position.y == -168f && this.MgListPos > this.MgListLen - 11)
 				{
 					GameObject.Find("Cursor190").transform.position = new Vector3(190f, -267f, -110f);
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150f, -267f, 100f);
 				}
-				else if (position.y == -168f && CBattle.MgListPos <= CBattle.MgListLen - 11)
+				else if (position.y == -168f && this.MgListPos <= this.MgListLen - 11)
 				{
-					CBattle.MgListPos += 2;
+					this.MgListPos += 2;
 					valueStr3 = string.Concat(new object[]
 					{
 						"6,",
-						CBattle.MgListPos,
+						this.MgListPos,
 						",",
-						CBattle.MgListSnd
+						this.MgListSnd
 					});
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", valueStr3);
 				}
@@ -1448,13 +1448,13 @@ public partial class CBattle : MonoBehaviour
 				{
 					GameObject.Find("Cursor190").transform.position = new Vector3(-190f, -267f, 100f);
 					GameObject.Find("Cursor290").transform.position = new Vector3(-150f, 152f, -110f);
-					CBattle.MgListPos = 0;
+					this.MgListPos = 0;
 					valueStr3 = string.Concat(new object[]
 					{
 						"6,",
-						CBattle.MgListPos,
+						this.MgListPos,
 						",",
-						CBattle.MgListSnd
+						this.MgListSnd
 					});
 					GameObject.Find("Script_Itiran").SendMessage("ItiranCreate", valueStr3);
 				}
@@ -1465,7 +1465,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				GameObject.Find("Script_Assist1").SendMessage("MagicCursorPos", (short)2);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3)
 			{
 				position.y -= 80f;
 				if (position.y < -80f)
@@ -1474,7 +1474,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 5)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 5)
 			{
 				position.y -= 80f;
 				if (position.y < 86f && Btl.MnLine == 2)
@@ -1491,7 +1491,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 6)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 6)
 			{
 				position.y -= 80f;
 				if (position.y < -255f)
@@ -1500,7 +1500,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 			{
 				// Moving down onto an empty slot jumps straight to the bottom row (-270) instead
 				// of scanning further. Below -270 it wraps to the top row.
@@ -1551,7 +1551,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				GameObject.Find("Cursor290").transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && (CBattle.CtrlSWSub == 2 || CBattle.CtrlSWSub == 3))
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && (this.CtrlSWSub == 2 || this.CtrlSWSub == 3))
 			{
 				position.y -= 80f;
 				if (position.y < -200f)
@@ -1560,7 +1560,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				GameObject.Find("Cursor210").transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 15)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 15)
 			{
 				position.y -= 80f;
 				if (position.y < 86f && Btl.MnLine == 2)
@@ -1577,7 +1577,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 16)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 16)
 			{
 				position.y -= 80f;
 				if (position.y < -255f)
@@ -1586,7 +1586,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				Vector3 position9 = GameObject.Find("Cursor080").transform.position;
 				Vector3 position10 = GameObject.Find("Cursor210").transform.position;
@@ -1624,46 +1624,46 @@ public partial class CBattle : MonoBehaviour
 		// is forced to z -150, the front position.
 		if (num == 3)
 		{
-			if (CBattle.CtrlSW == 1 && position.x == 55f)
+			if (this.CtrlSW == 1 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW == 1 && position.x == 205f)
+			if (this.CtrlSW == 1 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
 			// In state 17, both choices sit on row 40, so y is fixed there.
-			if (CBattle.CtrlSW == 17 && position.x == 55f)
+			if (this.CtrlSW == 17 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, 40f, -150f);
 			}
-			if (CBattle.CtrlSW == 17 && position.x == 205f)
+			if (this.CtrlSW == 17 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, 40f, -150f);
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 55f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 205f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
 			// In command sub-state 1, only rows at y >= 0 have two columns. The single -80 item is
 			// left unchanged.
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.y >= 0f && position.x == 55f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.y >= 0f && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.y >= 0f && position.x == 205f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.y >= 0f && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3 && position.y >= -80f && position.x == 55f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3 && position.y >= -80f && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3 && position.y >= -80f && position.x == 205f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3 && position.y >= -80f && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
@@ -1671,7 +1671,7 @@ public partial class CBattle : MonoBehaviour
 			// local copy. Because of that, two ifs cannot chain within one press. In the bottom
 			// bar, code 3 steps right to left (190 → 0 → -190 → 190), and code 4 goes the other
 			// way.
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 			{
 				if (position.y >= -168f && gameObject.transform.position.x == -150f)
 				{
@@ -1698,7 +1698,7 @@ public partial class CBattle : MonoBehaviour
 				GameObject.Find("Script_Assist1").SendMessage("MagicCursorPos", (short)1);
 				position = gameObject.transform.position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 			{
 				// The item grid flips column, but stays put when the matching slot in the other
 				// column is empty.
@@ -1754,7 +1754,7 @@ public partial class CBattle : MonoBehaviour
 			}
 			// On the rank screen, both cursors switch column together. Cursor080 moves between
 			// -205 and -125, and Cursor210 between -105 and 105.
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				Vector3 position11 = GameObject.Find("Cursor080").transform.position;
 				Vector3 position12 = GameObject.Find("Cursor210").transform.position;
@@ -1780,47 +1780,47 @@ public partial class CBattle : MonoBehaviour
 		}
 		else if (num == 4)
 		{
-			if (CBattle.CtrlSW == 1 && position.x == 55f)
+			if (this.CtrlSW == 1 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW == 1 && position.x == 205f)
+			if (this.CtrlSW == 1 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW == 17 && position.x == 55f)
+			if (this.CtrlSW == 17 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, 40f, -150f);
 			}
-			if (CBattle.CtrlSW == 17 && position.x == 205f)
+			if (this.CtrlSW == 17 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, 40f, -150f);
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 55f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 205f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.y >= 0f && position.x == 55f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.y >= 0f && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 1 && position.y >= 0f && position.x == 205f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 1 && position.y >= 0f && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3 && position.y >= -80f && position.x == 55f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3 && position.y >= -80f && position.x == 55f)
 			{
 				gameObject.transform.position = new Vector3(205f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 3 && position.y >= -80f && position.x == 205f)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 3 && position.y >= -80f && position.x == 205f)
 			{
 				gameObject.transform.position = new Vector3(55f, position.y, -150f);
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36 && CBattle.CtrlSWSub == 2)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36 && this.CtrlSWSub == 2)
 			{
 				if (position.y >= -168f && gameObject.transform.position.x == -150f)
 				{
@@ -1846,7 +1846,7 @@ public partial class CBattle : MonoBehaviour
 				GameObject.Find("Script_Assist1").SendMessage("MagicCursorPos", (short)2);
 				position = gameObject.transform.position;
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46 && CBattle.CtrlSWSub == 1)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46 && this.CtrlSWSub == 1)
 			{
 				if (position.x == -145f)
 				{
@@ -1898,7 +1898,7 @@ public partial class CBattle : MonoBehaviour
 				}
 				gameObject.transform.position = position;
 			}
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				Vector3 position13 = GameObject.Find("Cursor080").transform.position;
 				Vector3 position14 = GameObject.Find("Cursor210").transform.position;
@@ -1924,343 +1924,343 @@ public partial class CBattle : MonoBehaviour
 		}
 		else if (num == 5)
 		{
-			if (CBattle.CtrlSW == 1 && position.x == 55f && position.y == 80f)
+			if (this.CtrlSW == 1 && position.x == 55f && position.y == 80f)
 			{
 				num = 11;
 			}
-			if (CBattle.CtrlSW == 1 && position.x == 205f && position.y == 80f)
+			if (this.CtrlSW == 1 && position.x == 205f && position.y == 80f)
 			{
 				num = 12;
 			}
-			if (CBattle.CtrlSW == 1 && position.x == 55f && position.y == 0f)
+			if (this.CtrlSW == 1 && position.x == 55f && position.y == 0f)
 			{
 				num = 131;
 			}
-			if (CBattle.CtrlSW == 1 && position.x == 205f && position.y == 0f)
+			if (this.CtrlSW == 1 && position.x == 205f && position.y == 0f)
 			{
 				num = 132;
 			}
-			if (CBattle.CtrlSW == 17 && position.x == 55f)
+			if (this.CtrlSW == 17 && position.x == 55f)
 			{
 				num = 28;
 			}
-			if (CBattle.CtrlSW == 17 && position.x == 205f)
+			if (this.CtrlSW == 17 && position.x == 205f)
 			{
 				num = 29;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 55f && position.y == 80f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 55f && position.y == 80f)
 			{
 				num = 21;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 205f && position.y == 80f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 205f && position.y == 80f)
 			{
 				num = 22;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 55f && position.y == 0f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 55f && position.y == 0f)
 			{
 				num = 23;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 205f && position.y == 0f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 205f && position.y == 0f)
 			{
 				num = 24;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 55f && position.y == -80f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 55f && position.y == -80f)
 			{
 				num = 25;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16 && position.x == 205f && position.y == -80f)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16 && position.x == 205f && position.y == -80f)
 			{
 				num = 26;
 			}
 			// Enemy rows: 246, 166, 86, 6 and -74 map to 31–35.
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y == 246f)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y == 246f)
 			{
 				num = 31;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y == 166f)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y == 166f)
 			{
 				num = 32;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y == 86f)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y == 86f)
 			{
 				num = 33;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y == 6f)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y == 6f)
 			{
 				num = 34;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && position.y == -74f)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && position.y == -74f)
 			{
 				num = 35;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36)
 			{
-				if (CBattle.CtrlSWSub == 1 && position.x == 55f && position.y == 80f)
+				if (this.CtrlSWSub == 1 && position.x == 55f && position.y == 80f)
 				{
 					num = 41;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 205f && position.y == 80f)
+				if (this.CtrlSWSub == 1 && position.x == 205f && position.y == 80f)
 				{
 					num = 42;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 55f && position.y == 0f)
+				if (this.CtrlSWSub == 1 && position.x == 55f && position.y == 0f)
 				{
 					num = 43;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 205f && position.y == 0f)
+				if (this.CtrlSWSub == 1 && position.x == 205f && position.y == 0f)
 				{
 					num = 44;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 130f && position.y == -80f)
+				if (this.CtrlSWSub == 1 && position.x == 130f && position.y == -80f)
 				{
 					num = 45;
 				}
 				// Spell cells sit on rows 152, 72, -8, -88 and -168, with the left column at x
 				// -150 and the right at x 140. They map to 51–60 in reading order. The bar at -267
 				// gives 61–63.
-				if (CBattle.CtrlSWSub == 2 && position.y == 152f && position.x == -150f)
+				if (this.CtrlSWSub == 2 && position.y == 152f && position.x == -150f)
 				{
 					num = 51;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == 152f && position.x == 140f)
+				if (this.CtrlSWSub == 2 && position.y == 152f && position.x == 140f)
 				{
 					num = 52;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == 72f && position.x == -150f)
+				if (this.CtrlSWSub == 2 && position.y == 72f && position.x == -150f)
 				{
 					num = 53;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == 72f && position.x == 140f)
+				if (this.CtrlSWSub == 2 && position.y == 72f && position.x == 140f)
 				{
 					num = 54;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -8f && position.x == -150f)
+				if (this.CtrlSWSub == 2 && position.y == -8f && position.x == -150f)
 				{
 					num = 55;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -8f && position.x == 140f)
+				if (this.CtrlSWSub == 2 && position.y == -8f && position.x == 140f)
 				{
 					num = 56;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -88f && position.x == -150f)
+				if (this.CtrlSWSub == 2 && position.y == -88f && position.x == -150f)
 				{
 					num = 57;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -88f && position.x == 140f)
+				if (this.CtrlSWSub == 2 && position.y == -88f && position.x == 140f)
 				{
 					num = 58;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -168f && position.x == -150f)
+				if (this.CtrlSWSub == 2 && position.y == -168f && position.x == -150f)
 				{
 					num = 59;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -168f && position.x == 140f)
+				if (this.CtrlSWSub == 2 && position.y == -168f && position.x == 140f)
 				{
 					num = 60;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -267f && position.x == -190f)
+				if (this.CtrlSWSub == 2 && position.y == -267f && position.x == -190f)
 				{
 					num = 61;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -267f && position.x == 0f)
+				if (this.CtrlSWSub == 2 && position.y == -267f && position.x == 0f)
 				{
 					num = 62;
 				}
-				if (CBattle.CtrlSWSub == 2 && position.y == -267f && position.x == 190f)
+				if (this.CtrlSWSub == 2 && position.y == -267f && position.x == 190f)
 				{
 					num = 63;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 55f && position.y == 80f)
+				if (this.CtrlSWSub == 3 && position.x == 55f && position.y == 80f)
 				{
 					num = 64;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 205f && position.y == 80f)
+				if (this.CtrlSWSub == 3 && position.x == 205f && position.y == 80f)
 				{
 					num = 65;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 55f && position.y == 0f)
+				if (this.CtrlSWSub == 3 && position.x == 55f && position.y == 0f)
 				{
 					num = 66;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 205f && position.y == 0f)
+				if (this.CtrlSWSub == 3 && position.x == 205f && position.y == 0f)
 				{
 					num = 67;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 55f && position.y == -80f)
+				if (this.CtrlSWSub == 3 && position.x == 55f && position.y == -80f)
 				{
 					num = 68;
 				}
-				if (CBattle.CtrlSWSub == 3 && position.x == 205f && position.y == -80f)
+				if (this.CtrlSWSub == 3 && position.x == 205f && position.y == -80f)
 				{
 					num = 69;
 				}
-				if (CBattle.CtrlSWSub == 5 && position.y == 246f)
+				if (this.CtrlSWSub == 5 && position.y == 246f)
 				{
 					num = 71;
 				}
-				if (CBattle.CtrlSWSub == 5 && position.y == 166f)
+				if (this.CtrlSWSub == 5 && position.y == 166f)
 				{
 					num = 72;
 				}
-				if (CBattle.CtrlSWSub == 5 && position.y == 86f)
+				if (this.CtrlSWSub == 5 && position.y == 86f)
 				{
 					num = 73;
 				}
-				if (CBattle.CtrlSWSub == 5 && position.y == 6f)
+				if (this.CtrlSWSub == 5 && position.y == 6f)
 				{
 					num = 74;
 				}
-				if (CBattle.CtrlSWSub == 5 && position.y == -74f)
+				if (this.CtrlSWSub == 5 && position.y == -74f)
 				{
 					num = 75;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == 225f)
+				if (this.CtrlSWSub == 6 && position.y == 225f)
 				{
 					num = 81;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == 145f)
+				if (this.CtrlSWSub == 6 && position.y == 145f)
 				{
 					num = 82;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == 65f)
+				if (this.CtrlSWSub == 6 && position.y == 65f)
 				{
 					num = 83;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == -15f)
+				if (this.CtrlSWSub == 6 && position.y == -15f)
 				{
 					num = 84;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == -95f)
+				if (this.CtrlSWSub == 6 && position.y == -95f)
 				{
 					num = 85;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == -175f)
+				if (this.CtrlSWSub == 6 && position.y == -175f)
 				{
 					num = 86;
 				}
-				if (CBattle.CtrlSWSub == 6 && position.y == -255f)
+				if (this.CtrlSWSub == 6 && position.y == -255f)
 				{
 					num = 87;
 				}
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46)
 			{
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == 130f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == 130f)
 				{
 					num = 91;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == 50f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == 50f)
 				{
 					num = 92;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == -30f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == -30f)
 				{
 					num = 93;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == -110f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == -110f)
 				{
 					num = 94;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == -190f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == -190f)
 				{
 					num = 95;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == 130f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == 130f)
 				{
 					num = 96;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == 50f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == 50f)
 				{
 					num = 97;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == -30f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == -30f)
 				{
 					num = 98;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == -110f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == -110f)
 				{
 					num = 99;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == -190f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == -190f)
 				{
 					num = 100;
 				}
 				// The bottom item row (-270) maps to 101 and 102.
-				if (CBattle.CtrlSWSub == 1 && position.x == -145f && position.y == -270f)
+				if (this.CtrlSWSub == 1 && position.x == -145f && position.y == -270f)
 				{
 					num = 101;
 				}
-				if (CBattle.CtrlSWSub == 1 && position.x == 145f && position.y == -270f)
+				if (this.CtrlSWSub == 1 && position.x == 145f && position.y == -270f)
 				{
 					num = 102;
 				}
 				// The four rows of item sub-screens 2 and 3 share codes 105–108.
-				if (CBattle.CtrlSWSub >= 2 && CBattle.CtrlSWSub <= 3 && position.y == 40f)
+				if (this.CtrlSWSub >= 2 && this.CtrlSWSub <= 3 && position.y == 40f)
 				{
 					num = 105;
 				}
-				if (CBattle.CtrlSWSub >= 2 && CBattle.CtrlSWSub <= 3 && position.y == -40f)
+				if (this.CtrlSWSub >= 2 && this.CtrlSWSub <= 3 && position.y == -40f)
 				{
 					num = 106;
 				}
-				if (CBattle.CtrlSWSub >= 2 && CBattle.CtrlSWSub <= 3 && position.y == -120f)
+				if (this.CtrlSWSub >= 2 && this.CtrlSWSub <= 3 && position.y == -120f)
 				{
 					num = 107;
 				}
-				if (CBattle.CtrlSWSub >= 2 && CBattle.CtrlSWSub <= 3 && position.y == -200f)
+				if (this.CtrlSWSub >= 2 && this.CtrlSWSub <= 3 && position.y == -200f)
 				{
 					num = 108;
 				}
-				if (CBattle.CtrlSWSub == 15 && position.y == 246f)
+				if (this.CtrlSWSub == 15 && position.y == 246f)
 				{
 					num = 111;
 				}
-				if (CBattle.CtrlSWSub == 15 && position.y == 166f)
+				if (this.CtrlSWSub == 15 && position.y == 166f)
 				{
 					num = 112;
 				}
-				if (CBattle.CtrlSWSub == 15 && position.y == 86f)
+				if (this.CtrlSWSub == 15 && position.y == 86f)
 				{
 					num = 113;
 				}
-				if (CBattle.CtrlSWSub == 15 && position.y == 6f)
+				if (this.CtrlSWSub == 15 && position.y == 6f)
 				{
 					num = 114;
 				}
-				if (CBattle.CtrlSWSub == 15 && position.y == -74f)
+				if (this.CtrlSWSub == 15 && position.y == -74f)
 				{
 					num = 115;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == 225f)
+				if (this.CtrlSWSub == 16 && position.y == 225f)
 				{
 					num = 121;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == 145f)
+				if (this.CtrlSWSub == 16 && position.y == 145f)
 				{
 					num = 122;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == 65f)
+				if (this.CtrlSWSub == 16 && position.y == 65f)
 				{
 					num = 123;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == -15f)
+				if (this.CtrlSWSub == 16 && position.y == -15f)
 				{
 					num = 124;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == -95f)
+				if (this.CtrlSWSub == 16 && position.y == -95f)
 				{
 					num = 125;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == -175f)
+				if (this.CtrlSWSub == 16 && position.y == -175f)
 				{
 					num = 126;
 				}
-				if (CBattle.CtrlSWSub == 16 && position.y == -255f)
+				if (this.CtrlSWSub == 16 && position.y == -255f)
 				{
 					num = 127;
 				}
 			}
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				if (position.x == -205f && position.y == 245f)
 				{
@@ -2325,62 +2325,62 @@ public partial class CBattle : MonoBehaviour
 		// code through EnterSW at once, with no enable check.
 		if (num == 6)
 		{
-			if (CBattle.CtrlSW == 17)
+			if (this.CtrlSW == 17)
 			{
 				gameObject.transform.position = new Vector3(205f, 40f, -150f);
-				CBattle.EnterSW = 29;
+				this.EnterSW = 29;
 			}
-			if (CBattle.CtrlSW >= 11 && CBattle.CtrlSW <= 16)
+			if (this.CtrlSW >= 11 && this.CtrlSW <= 16)
 			{
 				gameObject.transform.position = new Vector3(205f, -80f, -150f);
-				CBattle.EnterSW = 26;
+				this.EnterSW = 26;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && Btl.MnLine == 4)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && Btl.MnLine == 4)
 			{
 				gameObject.transform.position = new Vector3(-55f, -74f, -150f);
-				CBattle.EnterSW = 35;
+				this.EnterSW = 35;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && Btl.MnLine == 3)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && Btl.MnLine == 3)
 			{
 				gameObject.transform.position = new Vector3(-55f, 6f, -150f);
-				CBattle.EnterSW = 35;
+				this.EnterSW = 35;
 			}
-			if (CBattle.CtrlSW >= 21 && CBattle.CtrlSW <= 26 && Btl.MnLine == 2)
+			if (this.CtrlSW >= 21 && this.CtrlSW <= 26 && Btl.MnLine == 2)
 			{
 				gameObject.transform.position = new Vector3(-55f, 86f, -150f);
-				CBattle.EnterSW = 35;
+				this.EnterSW = 35;
 			}
 			// On the top menu, cancel applies only when LDBData02 <= 0. Otherwise only the sound
 			// plays.
-			if (CBattle.CtrlSW == 1 && KDB.LDBData02 <= 0)
+			if (this.CtrlSW == 1 && KDB.LDBData02 <= 0)
 			{
 				gameObject.transform.position = new Vector3(205f, 80f, -150f);
-				CBattle.EnterSW = 12;
+				this.EnterSW = 12;
 			}
-			if (CBattle.CtrlSW >= 31 && CBattle.CtrlSW <= 36)
+			if (this.CtrlSW >= 31 && this.CtrlSW <= 36)
 			{
-				if (CBattle.CtrlSWSub == 1)
+				if (this.CtrlSWSub == 1)
 				{
 					GameObject.Find("Cursor150").layer = 0;
 					GameObject.Find("Cursor150").transform.position = new Vector3(-55f, -80f, 100f);
 					GameObject.Find("Cursor300").layer = 9;
 					GameObject.Find("Cursor300").transform.position = new Vector3(130f, -80f, -150f);
-					CBattle.EnterSW = 45;
+					this.EnterSW = 45;
 				}
 				// Cancel in the spell list selects the right-hand bar entry (63) and puts
 				// Cursor290 behind.
-				if (CBattle.CtrlSWSub == 2)
+				if (this.CtrlSWSub == 2)
 				{
 					GameObject.Find("Cursor190").transform.position = new Vector3(190f, -267f, -110f);
 					GameObject.Find("Cursor290").transform.position = new Vector3(190f, -267f, 100f);
-					CBattle.EnterSW = 63;
+					this.EnterSW = 63;
 				}
-				if (CBattle.CtrlSWSub == 3)
+				if (this.CtrlSWSub == 3)
 				{
 					GameObject.Find("Cursor150").transform.position = new Vector3(205f, -80f, -150f);
-					CBattle.EnterSW = 69;
+					this.EnterSW = 69;
 				}
-				if (CBattle.CtrlSWSub == 5)
+				if (this.CtrlSWSub == 5)
 				{
 					if (Btl.MnLine == 4)
 					{
@@ -2394,32 +2394,32 @@ public partial class CBattle : MonoBehaviour
 					{
 						gameObject.transform.position = new Vector3(-55f, 86f, -150f);
 					}
-					CBattle.EnterSW = 75;
+					this.EnterSW = 75;
 				}
-				if (CBattle.CtrlSWSub == 6)
+				if (this.CtrlSWSub == 6)
 				{
 					GameObject.Find("Cursor270").transform.position = new Vector3(160f, -255f, -120f);
-					CBattle.EnterSW = 87;
+					this.EnterSW = 87;
 				}
 			}
-			if (CBattle.CtrlSW >= 41 && CBattle.CtrlSW <= 46)
+			if (this.CtrlSW >= 41 && this.CtrlSW <= 46)
 			{
-				if (CBattle.CtrlSWSub == 1)
+				if (this.CtrlSWSub == 1)
 				{
 					GameObject.Find("Cursor290").transform.position = new Vector3(145f, -270f, -110f);
-					CBattle.EnterSW = 102;
+					this.EnterSW = 102;
 				}
-				if (CBattle.CtrlSWSub == 2)
+				if (this.CtrlSWSub == 2)
 				{
 					GameObject.Find("Cursor290").transform.position = new Vector3(130f, -270f, -150f);
-					CBattle.EnterSW = 108;
+					this.EnterSW = 108;
 				}
-				if (CBattle.CtrlSWSub == 3)
+				if (this.CtrlSWSub == 3)
 				{
 					GameObject.Find("Cursor290").transform.position = new Vector3(-130f, -200f, -150f);
-					CBattle.EnterSW = 108;
+					this.EnterSW = 108;
 				}
-				if (CBattle.CtrlSWSub == 15)
+				if (this.CtrlSWSub == 15)
 				{
 					if (Btl.MnLine == 4)
 					{
@@ -2433,19 +2433,19 @@ public partial class CBattle : MonoBehaviour
 					{
 						gameObject.transform.position = new Vector3(-55f, 86f, -150f);
 					}
-					CBattle.EnterSW = 115;
+					this.EnterSW = 115;
 				}
-				if (CBattle.CtrlSWSub == 16)
+				if (this.CtrlSWSub == 16)
 				{
 					GameObject.Find("Cursor270").transform.position = new Vector3(160f, -255f, -120f);
-					CBattle.EnterSW = 127;
+					this.EnterSW = 127;
 				}
 			}
 			// The rank screen always cancels through its cancel entry (162).
-			if (CBattle.CtrlSW == 51)
+			if (this.CtrlSW == 51)
 			{
 				GameObject.Find("Cursor210").transform.position = new Vector3(105f, -235f, -150f);
-				CBattle.EnterSW = 162;
+				this.EnterSW = 162;
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE02Play");
 			return;
@@ -2453,36 +2453,36 @@ public partial class CBattle : MonoBehaviour
 		else if (num == 7)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE04Play");
-			CBattle.EnterSW = 7;
+			this.EnterSW = 7;
 			return;
 		}
 		else if (num == 9)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = 9;
+			this.EnterSW = 9;
 			return;
 		}
 		else if (num == 10)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = 10;
+			this.EnterSW = 10;
 			return;
 		}
 		else if (num == 8)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			CPositionSet.CtrlPositionChange();
-			CBattle.ButtonSLDPosSet();
+			this.ButtonSLDPosSet();
 		}
 		if (num == 501)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = (short)num;
+			this.EnterSW = (short)num;
 		}
 		if (num == 502)
 		{
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = (short)num;
+			this.EnterSW = (short)num;
 		}
 		// Commands on these codes are never disabled. The cursor is placed on the chosen cell and
 		// the action is committed.
@@ -2513,7 +2513,7 @@ public partial class CBattle : MonoBehaviour
 				gameObject.transform.position = new Vector3(205f, 40f, -150f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = (short)num;
+			this.EnterSW = (short)num;
 		}
 		// Command codes 21–26 commit only when the matching Btn label is not drawn in KDB.Iro[4].
 		// The sound plays either way, so a refused choice still gives feedback.
@@ -2553,7 +2553,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num10 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 31 && num <= 35)
@@ -2612,7 +2612,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num11 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 41 && num <= 45)
@@ -2651,7 +2651,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num12 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		// A spell cell commits only if its label I003b–I012b has text, so empty slots at the end
@@ -2715,7 +2715,7 @@ public partial class CBattle : MonoBehaviour
 			{
 				GameObject.Find("Cursor190").transform.position = new Vector3(-190f, -267f, 100f);
 				GameObject.Find("Cursor290").transform.position = position15;
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		// Bar entries 61–63 always commit. Cursor290 is moved behind and Cursor190 to the chosen
@@ -2736,7 +2736,7 @@ public partial class CBattle : MonoBehaviour
 				GameObject.Find("Cursor190").transform.position = new Vector3(190f, -267f, -110f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = (short)num;
+			this.EnterSW = (short)num;
 		}
 		// 64, 65 and 69 always commit. 66–68 depend on the colour of Btn03–Btn05.
 		if (num >= 64 && num <= 69)
@@ -2788,7 +2788,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num14 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 71 && num <= 75)
@@ -2843,7 +2843,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num15 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 81 && num <= 87)
@@ -2887,7 +2887,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num16 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		// An item commits only if its slot has text and, for slots 1–10, the slot is not drawn in
@@ -2998,7 +2998,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num17 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 105 && num <= 109)
@@ -3007,11 +3007,11 @@ public partial class CBattle : MonoBehaviour
 			// other sub-state leaves x at 0.
 			float num18 = 0f;
 			short num19 = 0;
-			if (CBattle.CtrlSWSub == 2)
+			if (this.CtrlSWSub == 2)
 			{
 				num18 = 130f;
 			}
-			if (CBattle.CtrlSWSub == 3)
+			if (this.CtrlSWSub == 3)
 			{
 				num18 = -130f;
 			}
@@ -3046,7 +3046,7 @@ public partial class CBattle : MonoBehaviour
 			}
 			if (num19 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 111 && num <= 115)
@@ -3101,7 +3101,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num20 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 121 && num <= 127)
@@ -3145,7 +3145,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num21 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		// Rank codes always drive Cursor080, whichever cursor was active. A rank commits only when
@@ -3187,7 +3187,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num22 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		if (num >= 151 && num <= 156)
@@ -3227,7 +3227,7 @@ public partial class CBattle : MonoBehaviour
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
 			if (num23 == 1)
 			{
-				CBattle.EnterSW = (short)num;
+				this.EnterSW = (short)num;
 			}
 		}
 		// Enter and cancel on the rank screen always commit, after Cursor210 is placed on the
@@ -3243,7 +3243,7 @@ public partial class CBattle : MonoBehaviour
 				GameObject.Find("Cursor210").transform.position = new Vector3(105f, -235f, -150f);
 			}
 			GameObject.Find("SEPlayer").SendMessage("SE01Play");
-			CBattle.EnterSW = (short)num;
+			this.EnterSW = (short)num;
 		}
 	}
 }

@@ -684,7 +684,7 @@ public partial class CBukiya : MonoBehaviour
    	private void ItiranHyouHide()
     {
         // Drawing order is reset before the frames and cursors are moved out of the list layout.
-        this.CPositionSet.KeyImageDepth(0);//絵の位置初期化
+        CPositionSet.KeyImageDepth(0);//絵の位置初期化
 
 
        	// The object reset only runs while CtrlSW is below 26.
@@ -824,15 +824,15 @@ public partial class CBukiya : MonoBehaviour
        	Bsz09B[3] = float.Parse(NumArray3[35]);
 
 
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz01B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz02B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz03B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz04B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz05B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz06B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz07B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz08B, 0.00f);
-       	this.CPositionSet.GUIButtonPositionSetting(Bsz09B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz01B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz02B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz03B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz04B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz05B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz06B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz07B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz08B, 0.00f);
+       	CPositionSet.GUIButtonPositionSetting(Bsz09B, 0.00f);
 
        	// Only slots 0 and 1 are cleared here. Slot 2 keeps its value.
        	UDB.wkArea.wkAreaStr[0] = "";

@@ -192,7 +192,7 @@ public partial class CConfig : MonoBehaviour
 		// takes priority.
 		if (this.Inkey == 0)
 		{
-			this.Inkey = this.CPositionSet.GamePadRtn(arrowNoSW);
+			this.Inkey = CPositionSet.GamePadRtn(arrowNoSW);
 		}
 		// A full restart to the title screen. ResetSW is set and BGM is not continued.
 		if (this.EnterSW == 7 && this.EnterCnt >= this.SvKeyResponse)
@@ -209,11 +209,11 @@ public partial class CConfig : MonoBehaviour
 			float num = (float)((float)(this.SvKeyResponse - this.EnterCnt) * 6.2f);
 			if ((int)(this.EnterCnt + 40) >= this.SvKeyResponse)
 			{
-				this.CPositionSet.ObjFadeOut(2, num);
+				CPositionSet.ObjFadeOut(2, num);
 			}
 			if (this.EnterCnt >= this.SvKeyResponse)
 			{
-				this.CPositionSet.ObjFadeOut(2, 255);
+				CPositionSet.ObjFadeOut(2, 255);
 				this.EnterSW = 0;
 				this.EnterCnt = 0;
 				KDB.HelpDispSW = true;
@@ -270,8 +270,8 @@ public partial class CConfig : MonoBehaviour
 				KDB.LDBData00 = this.SvDgnSpecSW;
 				KDB.LDBData01 = this.SvKeyImgFlSW;
 				KDB.LDBData02 = this.SvBbuttonRun;
-				this.KDBOutput.KDBOutputSect();
-				this.KDBOutput.LDBOutputSect();
+				KDBOutput.KDBOutputSect();
+				KDBOutput.LDBOutputSect();
 			}
 			KDB.BGMKeizoku = 1;
 			if (UDB.Matagi.ID == 101)
@@ -330,11 +330,11 @@ public partial class CConfig : MonoBehaviour
 			((GameObject)GameObject.Find("Cursor190")).transform.position = new Vector3(175f, 180f, 100f);
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().lineSpacing = 0.8f;
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = text;
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
-			this.CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
-			this.CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
+			CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
+			CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
 			this.CtrlSW = 110;
 			this.EnterSW = 0;
 			this.EnterCnt = 0;
@@ -356,11 +356,11 @@ public partial class CConfig : MonoBehaviour
 				((GameObject)GameObject.Find("Cursor190")).transform.position = new Vector3(175f, 180f, 100f);
 				((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().lineSpacing = 0.8f;
 				((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = text4;
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
-				this.CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
-				this.CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
+				CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
+				CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
 				this.CtrlSW = 120;
 				this.EnterSW = 0;
 				this.EnterCnt = 0;
@@ -378,7 +378,7 @@ public partial class CConfig : MonoBehaviour
 				((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = "バックアップされているデータはありません";
 				((GameObject)GameObject.Find("ErrTextY")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 				((GameObject)GameObject.Find("ErrTextN")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
 				this.CtrlSW = 122;
 				this.EnterSW = 0;
 				this.EnterCnt = 0;
@@ -619,11 +619,11 @@ public partial class CConfig : MonoBehaviour
 			((GameObject)GameObject.Find("Cursor380")).transform.position = new Vector3(0f, 0f, 100f);
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().lineSpacing = 1f;
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = "ゲームデータを全て初期状態に戻します" + '\n' + "本当によろしいですか？";
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
-			this.CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
-			this.CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP1);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextY"), this.ErrTPy);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrTextN"), this.ErrTPn);
+			CPositionSet.GUIButtonPositionSetting(this.ErrBty, 0f);
+			CPositionSet.GUIButtonPositionSetting(this.ErrBtn, 0f);
 			this.CtrlSW = 90;
 			this.EnterSW = 0;
 			this.EnterCnt = 0;
@@ -695,7 +695,7 @@ public partial class CConfig : MonoBehaviour
 				this.CtrlSW = 51;
 				CDBDataJusin();
 			}
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
 			((GameObject)GameObject.Find("NameCube")).transform.position = new Vector3(0f, -118f, 100f);
 			((GameObject)GameObject.Find("Cursor190")).transform.position = new Vector3(175f, 180f, 100f);
 			((GameObject)GameObject.Find("G05C11")).GetComponent<GUIText>().text = "しばらくお待ちください";
@@ -722,8 +722,8 @@ public partial class CConfig : MonoBehaviour
 			if (this.CtrlSW == 41)
 			{
 				string text6 = string.Empty;
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C12"), this.G5C12Ps);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C12"), this.G5C12Ps);
 				if (this.StrResult == "ok")
 				{
 					text6 = text6 + "正常に送信されました" + '\n';
@@ -747,8 +747,8 @@ public partial class CConfig : MonoBehaviour
 			if (this.CtrlSW == 51)
 			{
 				string text7 = string.Empty;
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
-				this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C12"), this.G5C12Ps);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C11"), this.G5C11Ps);
+				CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("G05C12"), this.G5C12Ps);
 				((GameObject)GameObject.Find("G05C20")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 				((GameObject)GameObject.Find("G05C21")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 				((GameObject)GameObject.Find("G05C22")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
@@ -796,7 +796,7 @@ public partial class CConfig : MonoBehaviour
 		// setting files are then rewritten, with the defaults first.
 		if (this.EnterSW == 91 && this.EnterCnt >= this.SvKeyResponse)
 		{
-			this.CDBInput.CDBFormat();
+			CDBInput.CDBFormat();
 			KDBFormat();
 			KDB.SaveAuto = this.SvSaveAuto;
 			KDB.KDBEzySW = this.SvKDBEzySW;
@@ -818,10 +818,10 @@ public partial class CConfig : MonoBehaviour
 			KDB.LDBData00 = this.SvDgnSpecSW;
 			KDB.LDBData01 = this.SvKeyImgFlSW;
 			KDB.LDBData02 = this.SvBbuttonRun;
-			this.CDBOutput.CDBOutputSectDefault();
-			this.CDBOutput.CDBOutputSect();
-			this.KDBOutput.KDBOutputSect();
-			this.KDBOutput.LDBOutputSect();
+			CDBOutput.CDBOutputSectDefault();
+			CDBOutput.CDBOutputSect();
+			KDBOutput.KDBOutputSect();
+			KDBOutput.LDBOutputSect();
 			((GameObject)GameObject.Find("ErrCursor")).transform.position = new Vector3(0f, 4000f, 100f);
 			((GameObject)GameObject.Find("ErrCube1")).transform.position = new Vector3(0f, 4000f, 120f);
 			((GameObject)GameObject.Find("ErrCube")).transform.position = new Vector3(0f, 90f, 120f);
@@ -830,7 +830,7 @@ public partial class CConfig : MonoBehaviour
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = "ゲームデータを初期状態に戻しました。";
 			((GameObject)GameObject.Find("ErrTextY")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 			((GameObject)GameObject.Find("ErrTextN")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
 			this.CtrlSW = 91;
 			this.EnterSW = 0;
 			this.EnterCnt = 0;
@@ -859,11 +859,11 @@ public partial class CConfig : MonoBehaviour
 		// CDBbkInfo is shown as the backup's description.
 		if (this.EnterSW == 111 && this.EnterCnt >= this.SvKeyResponse)
 		{
-			this.CPositionSet.SavePathGet();
+			CPositionSet.SavePathGet();
 			string sourceFileName = KDB.SaveDataPath + "/CDB.dat";
 			string destFileName = KDB.SaveDataPath + "/CDBbk.dat";
 			File.Copy(sourceFileName, destFileName, true);
-			string[] array = this.CDBInput.CDBbkInfo().Split(',');
+			string[] array = CDBInput.CDBbkInfo().Split(',');
 			((GameObject)GameObject.Find("ErrCursor")).transform.position = new Vector3(0f, 4000f, 100f);
 			((GameObject)GameObject.Find("ErrCube1")).transform.position = new Vector3(0f, 4000f, 120f);
 			((GameObject)GameObject.Find("ErrCube")).transform.position = new Vector3(0f, 90f, 120f);
@@ -872,7 +872,7 @@ public partial class CConfig : MonoBehaviour
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = "退避しました" + '\n' + array[1] + '\n' + '\n' + "タイトル画面に戻ります";
 			((GameObject)GameObject.Find("ErrTextY")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 			((GameObject)GameObject.Find("ErrTextN")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
 			this.CtrlSW = 111;
 			this.EnterSW = 0;
 			this.EnterCnt = 0;
@@ -892,7 +892,7 @@ public partial class CConfig : MonoBehaviour
 		// title screen, so no data already loaded in this scene is used after the swap.
 		if (this.EnterSW == 121 && this.EnterCnt >= this.SvKeyResponse)
 		{
-			this.CPositionSet.SavePathGet();
+			CPositionSet.SavePathGet();
 			string sourceFileName2 = KDB.SaveDataPath + "/CDBbk.dat";
 			string destFileName2 = KDB.SaveDataPath + "/CDB.dat";
 			File.Copy(sourceFileName2, destFileName2, true);
@@ -904,7 +904,7 @@ public partial class CConfig : MonoBehaviour
 			((GameObject)GameObject.Find("ErrText")).GetComponent<GUIText>().text = "復元しました" + '\n' + '\n' + "一度タイトル画面に戻ります";
 			((GameObject)GameObject.Find("ErrTextY")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
 			((GameObject)GameObject.Find("ErrTextN")).GetComponent<GUIText>().pixelOffset = new Vector2(-99f, -99f);
-			this.CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
+			CPositionSet.GUItextPositionSetTantai((GameObject)GameObject.Find("ErrText"), this.ErrTP);
 			this.CtrlSW = 121;
 			this.EnterSW = 0;
 			this.EnterCnt = 0;

@@ -381,11 +381,11 @@ public partial class CConfig : MonoBehaviour
                 // In FreeMode both labels of the last row are replaced by a placeholder text. They
                 // are still reset to Iro[4] above, and SvDayStepSW and the rows before it are
                 // marked as usual.
-                if (this.UDB.FreeMode)
+                if (UDB.FreeMode)
                 {
                     GameObject.Find("G04C51").GetComponent<GUIText>().text = "【────】";
                 }
-                if (this.UDB.FreeMode)
+                if (UDB.FreeMode)
                 {
                     GameObject.Find("G04C52").GetComponent<GUIText>().text = "【────】";
                 }
@@ -486,8 +486,6 @@ public partial class CConfig : MonoBehaviour
 
     public bool wkBlating;
 
-    public short wkBkFlg;
-
     public short wkBkLevel;
 
     public string wkBkDate;
@@ -510,240 +508,6 @@ public partial class CConfig : MonoBehaviour
 
     public float SvDgnLineMove;
 
-    public Vector2 G0C00Ps = new Vector2(7f, 22f);
-
-    public Vector2 G0C01Ps = new Vector2(10f, 24f);
-
-    public Vector2 G0C02Ps = new Vector2(13f, 28f);
-
-    public Vector2 B1C01Ps = new Vector2(80f, 130f);
-
-    public Vector2 B1C02Ps = new Vector2(80f, 130f);
-
-    public Vector2 B1C03Ps = new Vector2(80f, 130f);
-
-    public Vector2 B1C04Ps = new Vector2(80f, 130f);
-
-    public Vector2 B1C05Ps = new Vector2(80f, 130f);
-
-    public Vector2 B1C06Ps = new Vector2(80f, 130f);
-
-    public Vector2 G1C10Ps = new Vector2(22f, 41f);
-
-    public Vector2 G1C11Ps = new Vector2(24f, 45f);
-
-    public Vector2 G1C12Ps = new Vector2(26f, 48f);
-
-    public Vector2 G1C20Ps = new Vector2(21f, 61f);
-
-    public Vector2 G1C21Ps = new Vector2(23f, 64f);
-
-    public Vector2 G1C22Ps = new Vector2(24f, 67f);
-
-    public Vector2 G1C23Ps = new Vector2(23f, 82f);
-
-    public Vector2 G1C30Ps = new Vector2(22f, 101f);
-
-    public Vector2 G1C31Ps = new Vector2(24f, 105f);
-
-    public Vector2 G1C32Ps = new Vector2(26f, 108f);
-
-    public Vector2 G1C33Ps = new Vector2(23f, 122f);
-
-    public Vector2 G1C40Ps = new Vector2(24f, 141f);
-
-    public Vector2 G1C41Ps = new Vector2(26f, 145f);
-
-    public Vector2 G1C42Ps = new Vector2(28f, 148f);
-
-    public Vector2 G1C43Ps = new Vector2(29f, 146f);
-
-    public Vector2 B2C11Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C12Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C13Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C14Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C15Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C21Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C31Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C32Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C41Ps = new Vector2(80f, 130f);
-
-    public Vector2 B2C42Ps = new Vector2(80f, 130f);
-
-    public Vector2 G2C10Ps = new Vector2(22f, 21f);
-
-    public Vector2 G2C11Ps = new Vector2(24f, 25f);
-
-    public Vector2 G2C12Ps = new Vector2(26f, 28f);
-
-    public Vector2 G2C13Ps = new Vector2(26f, 38f);
-
-    public Vector2 G2C14Ps = new Vector2(28f, 40f);
-
-    public Vector2 G2C15Ps = new Vector2(30f, 42f);
-
-    public Vector2 G2C20Ps = new Vector2(21f, 52f);
-
-    public Vector2 G2C21Ps = new Vector2(23f, 55f);
-
-    public Vector2 G2C22Ps = new Vector2(24f, 58f);
-
-    public Vector2 G2C23Ps = new Vector2(23f, 72f);
-
-    public Vector2 G2C30Ps = new Vector2(24f, 91f);
-
-    public Vector2 G2C31Ps = new Vector2(26f, 95f);
-
-    public Vector2 G2C32Ps = new Vector2(28f, 98f);
-
-    public Vector2 G2C40Ps = new Vector2(24f, 111f);
-
-    public Vector2 G2C41Ps = new Vector2(26f, 115f);
-
-    public Vector2 G2C42Ps = new Vector2(28f, 118f);
-
-    public Vector2 B3C11Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C12Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C21Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C22Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C23Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C24Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C25Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C31Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C32Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C33Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C34Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C35Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C41Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C42Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C51Ps = new Vector2(80f, 130f);
-
-    public Vector2 B3C52Ps = new Vector2(80f, 130f);
-
-    public Vector2 G3C10Ps = new Vector2(19f, 21f);
-
-    public Vector2 G3C11Ps = new Vector2(21f, 25f);
-
-    public Vector2 G3C12Ps = new Vector2(26f, 28f);
-
-    public Vector2 G3C20Ps = new Vector2(21f, 42f);
-
-    public Vector2 G3C21Ps = new Vector2(23f, 45f);
-
-    public Vector2 G3C22Ps = new Vector2(25f, 48f);
-
-    public Vector2 G3C23Ps = new Vector2(27f, 51f);
-
-    public Vector2 G3C24Ps = new Vector2(29f, 54f);
-
-    public Vector2 G3C25Ps = new Vector2(31f, 57f);
-
-    public Vector2 G3C30Ps = new Vector2(21f, 72f);
-
-    public Vector2 G3C31Ps = new Vector2(23f, 75f);
-
-    public Vector2 G3C32Ps = new Vector2(25f, 78f);
-
-    public Vector2 G3C33Ps = new Vector2(27f, 81f);
-
-    public Vector2 G3C34Ps = new Vector2(29f, 84f);
-
-    public Vector2 G3C35Ps = new Vector2(31f, 87f);
-
-    public Vector2 G3C40Ps = new Vector2(33f, 102f);
-
-    public Vector2 G3C41Ps = new Vector2(35f, 105f);
-
-    public Vector2 G3C42Ps = new Vector2(37f, 108f);
-
-    public Vector2 G3C50Ps = new Vector2(33f, 132f);
-
-    public Vector2 G3C51Ps = new Vector2(35f, 135f);
-
-    public Vector2 G3C52Ps = new Vector2(37f, 138f);
-
-    public Vector2 B4C11Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C12Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C21Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C22Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C31Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C32Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C41Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C51Ps = new Vector2(80f, 130f);
-
-    public Vector2 B4C52Ps = new Vector2(80f, 130f);
-
-    public Vector2 G4C10Ps = new Vector2(23f, 21f);
-
-    public Vector2 G4C11Ps = new Vector2(25f, 25f);
-
-    public Vector2 G4C12Ps = new Vector2(27f, 28f);
-
-    public Vector2 G4C20Ps = new Vector2(23f, 42f);
-
-    public Vector2 G4C21Ps = new Vector2(25f, 45f);
-
-    public Vector2 G4C22Ps = new Vector2(27f, 48f);
-
-    public Vector2 G4C30Ps = new Vector2(23f, 61f);
-
-    public Vector2 G4C31Ps = new Vector2(25f, 64f);
-
-    public Vector2 G4C32Ps = new Vector2(27f, 67f);
-
-    public Vector2 G4C40Ps = new Vector2(28f, 99f);
-
-    public Vector2 G4C41Ps = new Vector2(30f, 102f);
-
-    public Vector2 G4C50Ps = new Vector2(31f, 115f);
-
-    public Vector2 G4C51Ps = new Vector2(33f, 118f);
-
-    public Vector2 G4C52Ps = new Vector2(35f, 121f);
-
-    public Vector2 B5C21Ps = new Vector2(70f, 100f);
-
-    public Vector2 B5C22Ps = new Vector2(70f, 100f);
-
-    public Vector2 BPnm1p = new Vector2(32f, 42f);
-
-    public Vector2 G5C10Ps = new Vector2(5f, 18f);
-
-    public Vector2 G5C20Ps = new Vector2(24f, 154f);
-
-    public Vector2 G5C21Ps = new Vector2(26f, 157f);
-
-    public Vector2 G5C22Ps = new Vector2(26f, 178f);
-
     public short gyDispKlnSW;
 
     public int kbCsIdx;
@@ -758,13 +522,7 @@ public partial class CConfig : MonoBehaviour
 
     public bool Defalting;
 
-    public float[] BarBGSize = new float[2];
-
-    public float[] BarSESize = new float[2];
-
     public float[] BarDgSize = new float[2];
-
-    public float[] BarBtSize = new float[2];
 
     public float[] ScrPhaze = new float[3];
 

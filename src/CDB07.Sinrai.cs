@@ -6,7 +6,7 @@ using UnityEngine;
 /// same index in PC01 to PC40 and CHK1 to CHK6, so every move has to touch all of those arrays
 /// together.
 /// </summary>
-public class CDBSort : MonoBehaviour
+public partial class CDBSort : MonoBehaviour
 {
 	public static void CDB07SortSect()
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 
-public class CDBSort : MonoBehaviour {
+public partial class CDBSort : MonoBehaviour {
 
 	public static void CDB05TantoEnter(Int16 wPtID,Int16 wTanSW){
 		//パーティーの短刀

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Both methods work on the trust table CDB.CDB07Sinrai. Each character has one row, found by its
 /// ID in SnID, and one column PC01 to PC40 for each character ID.
 /// </summary>
-public class CDBSort : MonoBehaviour
+public partial class CDBSort : MonoBehaviour
 {
     //=========================================================================================================================
     // 新ＰＣデータベースの挿入ソート

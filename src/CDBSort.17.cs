@@ -4,7 +4,7 @@ using UnityEngine;
 /// Tidies the CDB08ActDisp spawn table in place. A row is the same index across ActID, Dp01 to Dp40
 /// and the CHK1 to CHK6 flags. An ActID of 0 marks an empty row.
 /// </summary>
-public class CDBSort : MonoBehaviour
+public partial class CDBSort : MonoBehaviour
 {
     //-------------------------------------------------------------------
     //  CDB08 のエネミー出現配置をソートします

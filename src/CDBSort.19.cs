@@ -17,7 +17,7 @@ using UnityEngine;
 //'================================================================
 // CDB実装ここまで
 
-public class CDBSort : MonoBehaviour {
+public partial class CDBSort : MonoBehaviour {
 
 //'================================================================
 // CDB08

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class CDBSort : MonoBehaviour
+public partial class CDBSort : MonoBehaviour
 {
 
 

@@ -493,7 +493,7 @@ public partial class CDBSort : MonoBehaviour
 			CDB.CDB12Souko.Siki[(int)destIndex] = 1;
 			// SeiMax is drawn at random by CRan.CreRan with the bounds 0 and seiKai. seiKai stays
 			// -1 when the id matches no range.
-			CDB.CDB12Souko.SeiMax[(int)destIndex] = CRan.CreRan(0, (int)seiKai);
+			CDB.CDB12Souko.SeiMax[(int)destIndex] = CRan.CreRan(0, seiKai);
 			CDB.CDB12Souko.SeiNow[(int)destIndex] = 0;
 			CDB.CDB12Souko.Dageki[(int)destIndex] = 0;
 			CDB.CDB12Souko.Meityu[(int)destIndex] = 0;

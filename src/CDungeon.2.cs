@@ -114,7 +114,7 @@ public partial class CDungeon : MonoBehaviour {
 		// EnterSW.
 		if(EnterSW>=1){
 			Inkey = 0;
-			EnterCnt=EnterCnt+1;
+			EnterCnt=(short)(EnterCnt+1);
 			return;
 		}
 		// In state 41 with ElevatorOk set, key input is cleared before anything can read it.
@@ -125,7 +125,7 @@ public partial class CDungeon : MonoBehaviour {
 		// BtKeyRes counts down once per OnGUI call from 300 to 0. The blink test allows 301, so a
 		// value of 301 blinks without counting down.
 		if(BtKeyRes>=1 && BtKeyRes<=300){
-			BtKeyRes = BtKeyRes-1;
+			BtKeyRes = (short)(BtKeyRes-1);
 		}
 		if(BtKeyRes>=1 && BtKeyRes<=301){			
 			CPositionSet.Tenmetu1( GameObject.Find("Arrow") );
@@ -419,7 +419,7 @@ public partial class CDungeon : MonoBehaviour {
 			// When a quit choice is already set, OnGUI only counts frames here and returns early,
 			// so no new input is read until the caller clears KDB.QuitEntSW.
 			if(KDB.QuitEntSW>=1){
-				KDB.QuitEntCnt=KDB.QuitEntCnt+1;
+				KDB.QuitEntCnt=(short)(KDB.QuitEntCnt+1);
 				return;
 			}
 			if(GUI.Button( new Rect(KDB.EndYs[4], KDB.EndYs[5], KDB.EndYs[6], KDB.EndYs[7]) , string.Empty , NonSty) ){

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Networking;
-using UDB;
-using CDB;
+using static UDB;
+using static CDB;
 
 /// <summary>
 /// ダンジョン画面

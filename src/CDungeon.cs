@@ -409,16 +409,16 @@ public partial class CDungeon : MonoBehaviour {
 					// The cPtFr <= 6 test runs first, so a change from 6 to 7 is not undone by the
 					// cPtFr >= 7 test that follows.
 					if ( ( cPtFr <= 6 ) && CtrlSW == 2 ){
-						cPtFr = cPtFr + 1;
+						cPtFr = (short)(cPtFr + 1);
 					}
 					if ( ( cPtFr <= 6 ) && CtrlSW == 3 ){
-						cPtFr = cPtFr - 1;
+						cPtFr = (short)(cPtFr - 1);
 					}
 					if ( ( cPtFr >= 7 ) && CtrlSW == 2 ){
-						cPtFr = cPtFr - 1;
+						cPtFr = (short)(cPtFr - 1);
 					}
 					if ( ( cPtFr >= 7 ) && CtrlSW == 3 ){
-						cPtFr = cPtFr + 1;
+						cPtFr = (short)(cPtFr + 1);
 					}
 					
 					// Writes the new floor and position into the party record. The Bf copies are
@@ -515,9 +515,9 @@ public partial class CDungeon : MonoBehaviour {
 				// The chute moves the opposite way to ladder mode 2: floors 6 and below subtract
 				// 1, floors 7 and up add 1.
 				if ( cPtFr <= 6 ){
-					cPtFr = cPtFr - 1;
+					cPtFr = (short)(cPtFr - 1);
 				} else if ( cPtFr >= 7 ){
-					cPtFr = cPtFr + 1;
+					cPtFr = (short)(cPtFr + 1);
 				}
 				
 				CDB.CDB05Syozoku.FloorID[cPtIx] = cPtFr;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UOMain;
 
 public partial class CGuild : MonoBehaviour
 {

@@ -1,6 +1,6 @@
 using System;
-using CDB;
-using UDB;
+using static CDB;
+using static UDB;
 using UnityEngine;
 
 public partial class CMagicInBattlePc : MonoBehaviour

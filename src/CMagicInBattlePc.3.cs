@@ -20,22 +20,7 @@ public partial class CMagicInBattlePc : MonoBehaviour  {
 	//雄叫
 	//泣笑
 	//－－－－－－－－－－
-	private short GameDays;
-	private short mPcPos;
-	private short mPcID;
-	private short mPcIx;
-	private short mActIx;
-	private short mInt;
-	private short mMap;
-	private short mFai;
-	private short mPcSei;
-	private short mhSei;
-	private string mPcNm;
 
-	private short eSiPos;
-	private float[] eSiRate = new float[10];
-	private float[] eSiKouk = new float[10];
-	private string eSiNm;
 
 	//============
 	private void MgcInBattleDispel() {

@@ -1,23 +1,5 @@
-public class CStatus : UnityEngine.MonoBehaviour
+public partial class CStatus : UnityEngine.MonoBehaviour
 {
-	private short CtrlSW;
-
-	private float TwTime;
-
-	private short wkNamePushE;
-
-	private bool mouseSW;
-
-	private string wkNameArea;
-
-	private float[] BLsb1L;
-
-	private float[] BLstRt;
-
-	private float[] CllSLx;
-
-	private float[] CllSLy;
-
 	private void ButtonSLDPosSet()
 	{
 		if (KDB.KDB01CtrlImg.SW == 1 || KDB.KDB01CtrlImg.SW == 4)

@@ -1,55 +1,7 @@
 using UnityEngine;
 
-public class CStatus : MonoBehaviour
+public partial class CStatus : MonoBehaviour
 {
-    short wkWatSob;
-    short wkSokSob;
-
-    string[] SbHen;
-    short[] wkUseSW;
-    short[] SbCmb1;
-    short[] SbCmb2;
-    short[] SbHr;
-    short[] SbDmg1;
-    short[] SbDmg2;
-    short[] SbAr;
-    short[] SbAv;
-    Vector2 Gtp00Ic;
-    Vector2 Gtp01Ic;
-    Vector2 Gtp02Ic;
-    Vector2 Gtp03Ic;
-    Vector2 Gtp04Ic;
-    Vector2 Gtp05Ic;
-    Vector2 Gtp06Ic;
-
-    Vector2 Gtp11Ic;
-    Vector2 Gtp12Ic;
-    Vector2 Gtp13Ic;
-
-    Vector2 Gtp21Ic;
-    Vector2 Gtp22Ic;
-    Vector2 Gtp23Ic;
-
-    Vector2 Gtp31Ic;
-    Vector2 Gtp32Ic;
-    Vector2 Gtp33Ic;
-
-    Vector2 Gtp41Ic;
-    Vector2 Gtp42Ic;
-    Vector2 Gtp43Ic;
-
-    Vector2 Gtp51Ic;
-    Vector2 Gtp52Ic;
-    Vector2 Gtp53Ic;
-
-    Vector2 Gtp61Ic;
-    Vector2 Gtp62Ic;
-    Vector2 Gtp63Ic;
-
-    Vector2 Gtp71Ic;
-    Vector2 Gtp72Ic;
-    Vector2 Gtp73Ic;
-
     //**************************************
     void ItemSoubiHikaku()
     {

@@ -917,7 +917,7 @@ public class CTitle : MonoBehaviour {
 		if (EnterSW == 88) {
 			// LDBData11 alternates between 0 and 1. On PC, 1 adds the "[XBox-Pad無効]" prefix to the
 			// version text.
-			KDB.LDBData11 = KDB.LDBData11 + 1;
+			KDB.LDBData11 = (short)(KDB.LDBData11 + 1);
 			if (KDB.LDBData11 >= 2) { KDB.LDBData11 = 0;    }
 			GameObject.Find("GUIVerText").GetComponent<TextMesh>().text = StoryTextIns(51);
 			GameObject.Find("SEPlayer").SendMessage("SE03Play");						// 決定音

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Utage;
 
 /// <summary>
 /// Holds all shared state as static fields, so every value lives for the whole process and survives

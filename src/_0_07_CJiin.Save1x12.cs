@@ -1,5 +1,5 @@
 using System;
-using CDB;
+using static CDB;
 using UnityEngine;
 
 public partial class CJiin : MonoBehaviour
