@@ -80,10 +80,10 @@ public class CDBInput : MonoBehaviour {
 		aFs.Seek(0, SeekOrigin.Begin);
 
         try {
-		// PeekChar returns -1 only at end of stream, so the loop runs until the file is used up.
+		// The position test ends the loop once the file is used up.
 		// An unknown tag consumes just its 8 bytes, and the next read treats the following bytes
 		// as a new tag.
-		while (CDBReader.PeekChar() != -1) {
+		while (CDBReader.BaseStream.Position < CDBReader.BaseStream.Length) {
 			long [] lID = new long[2];
 			lID[0] = CDBReader.ReadInt64();
 			// Each tag is compared against every known record type in turn, not with else-if. A

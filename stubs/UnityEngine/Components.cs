@@ -51,7 +51,21 @@ public sealed class GUIText : GUIElement {
 	internal GUIText() { }
 
 	public string text { get; set; } = "";
-	public Material material { get; set; } = new Material("Font Material");
+	Material mat = new Material("Font Material");
+	bool own = true;
+	// As Unity: reading gives this text its own copy of an assigned (shared) material, so a fade
+	// of one text leaves the others sharing the font material alone.
+	public Material material {
+		get {
+			if (!own) { mat = mat.Copy(); own = true; }
+			return mat;
+		}
+		set { mat = value; own = false; }
+	}
+
+	// The material as it is, without making a copy (for the screen dump).
+	internal Material Current { get { return mat; } }
+
 	public Vector2 pixelOffset { get; set; }
 	public TextAnchor anchor { get; set; } = TextAnchor.UpperLeft;
 	public TextAlignment alignment { get; set; } = TextAlignment.Left;
