@@ -56,6 +56,35 @@ public sealed class Play : IDisposable {
 		return Screen();
 	}
 
+	// Presses button n of the screen as it is now.
+	public string PressNo(int n) { return Do("screen", "press " + n); }
+
+	// From the title menu, as a user plays it: the tavern makes a party of the six default
+	// adventurers, back to town, the outskirts' "go adventuring", and on to the Camp.
+	public string PartyToCamp() {
+		Do("key Return");
+		PressNo(9);
+		PressNo(9);
+		PressNo(10);
+		for (int i = 0; i < 6; i++) PressNo(9);
+		Do("wait 60");
+		PressNo(33);
+		Do("wait 30", "key Escape", "wait 60");
+		PressNo(16);
+		PressNo(14);
+		Do("wait 60");
+		PressNo(9);
+		Do("wait 30");
+		PressNo(9);
+		return Do("wait 400", "screen");
+	}
+
+	// From the Camp's menu: leave the camp into the Dungeon.
+	public string CampToDungeon() {
+		PressNo(16);
+		return Do("wait 30", "screen");
+	}
+
 	public void Dispose() {
 		try { Directory.Delete(SaveDir, true); } catch (IOException) { }
 	}
