@@ -28,7 +28,7 @@ sealed class SceneTable {
 	readonly List<string> sceneOrder = new List<string>();
 	internal readonly List<Placed> Colliders = new List<Placed>();
 
-	static readonly HashSet<string> objectKeys = new HashSet<string> { "tag", "layer", "pos", "hidden", "text", "collider", "shownwith" };
+	static readonly HashSet<string> objectKeys = new HashSet<string> { "tag", "layer", "pos", "offset", "hidden", "text", "collider", "shownwith" };
 	static readonly Assembly game = typeof(CTitle).Assembly;
 	static readonly Assembly engine = typeof(GameObject).Assembly;
 
@@ -111,6 +111,7 @@ sealed class SceneTable {
 					case "tag": go.tag = s.Value; break;
 					case "layer": go.layer = int.Parse(s.Value, CultureInfo.InvariantCulture); break;
 					case "pos": float[] p = Numbers(s.Value); go.transform.position = new Vector3(p[0], p[1], p[2]); break;
+					case "offset": float[] o = Numbers(s.Value); go.GetComponent<GUIText>().pixelOffset = new Vector2(o[0], o[1]); break;
 					case "hidden": go.GetComponent<Renderer>().enabled = false; break;
 					case "text": go.GetComponent<TextMesh>().text = s.Value; break;
 					case "collider":
