@@ -88,6 +88,7 @@ public class CheckIt : MonoBehaviour /* Debug check data tools */
 			KDBInput.KDBInputSect();		//カウンターDB//
 			KDBInput.LDBInputSect();		//その他データDB//
 			CDBInput.CDBInputSect();		//キャラクターデータDB//
+			CDB.crashChk = 1;
 		}
 		//DB読み込み//
 		DBID = 1;

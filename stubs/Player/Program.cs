@@ -1,7 +1,7 @@
 // Stand-in of the Unity player: the program's start. Starts the game at Title01 (or --scene) and
 // reads commands, one a line, from the terminal, a pipe, or a file (--commands FILE).
 //   dotnet run --project stubs/Player -- [--save DIR] [--platform NAME] [--scene NAME] [--commands FILE]
-// Commands: key NAME, click X Y, press N, type TEXT, wait N, screen, objects [PREFIX], quit.
+// Commands: key NAME, click X Y, drag X1 Y1 X2 Y2, press N, type TEXT, wait N, screen, objects [PREFIX], quit.
 using System;
 using System.IO;
 

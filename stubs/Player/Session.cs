@@ -12,7 +12,7 @@ using UnityEngine;
 namespace Player {
 
 public sealed class Session {
-	// key, click and press run the input's frame and then these more, one game second in all, so
+	// key, click, drag and press run the input's frames and then more, one game second in all, so
 	// the controllers (which act once EnterCnt reaches KDB.KeyResponse, 40 OnGUI calls by default)
 	// have acted when the command's output is printed.
 	public const int FramesAfterInput = 59;
@@ -90,6 +90,17 @@ public sealed class Session {
 				Host.Click(x, y);
 				Run(1 + FramesAfterInput);
 				break;
+			case "drag":
+				// mouse down at (X1,Y1), moved to (X2,Y2) while held, up there: one frame each
+				float[] d = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => float.TryParse(v, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
+				if (d.Length != 4 || d.Any(float.IsNaN)) { output.WriteLine("drag X1 Y1 X2 Y2"); break; }
+				Host.MouseDown(d[0], d[1]);
+				Run(1);
+				Host.MouseMove(d[2], d[3]);
+				Run(1);
+				Host.MouseUp(d[2], d[3]);
+				Run(1 + FramesAfterInput - 2);
+				break;
 			case "press":
 				if (!int.TryParse(arg, out int n) || n < 1 || n > buttons.Count) { output.WriteLine("no button " + arg + " on the last screen"); break; }
 				Rect r = buttons[n - 1].Rect;
@@ -117,7 +128,7 @@ public sealed class Session {
 				output.WriteLine("quit; exceptions: " + Host.ExceptionCount);
 				break;
 			default:
-				output.WriteLine("commands: key NAME, click X Y, press N, type TEXT, wait N, screen, objects [PREFIX], quit");
+				output.WriteLine("commands: key NAME, click X Y, drag X1 Y1 X2 Y2, press N, type TEXT, wait N, screen, objects [PREFIX], quit");
 				break;
 		}
 		return Flush();
