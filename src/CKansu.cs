@@ -1892,10 +1892,10 @@ public class CKansu : MonoBehaviour {
 		}
 		if(wItID >= 6000 && wItID <= 6999) {	//道具DB
 			wPos = (short)Array.IndexOf(UDB.UDB10Item.ID, (int)wItID);
+			wkStr = UDB.UDB10Item.FName[wPos];
 			wDisp = 5;
 		}
-		// Unidentified items keep the "（不明）" placeholders and their FName. Items in the 6000 range
-		// have no name until this block sets KName.
+		// Unidentified items keep the "（不明）" placeholders and their FName.
 		if(wJyoutai == 1) {
 			string[] splitwork = ItemBunrui(wItID).Split(new Char[]{','});
 			if(wDisp == 3) {
