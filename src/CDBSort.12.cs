@@ -97,6 +97,8 @@ public partial class CDBSort : MonoBehaviour
 				CDB.CDB05Syozoku.FloorX[(int)lastUsed] = 0;
 				CDB.CDB05Syozoku.FloorY[(int)firstEmpty] = CDB.CDB05Syozoku.FloorY[(int)lastUsed];
 				CDB.CDB05Syozoku.FloorY[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.FloorMk[(int)firstEmpty] = CDB.CDB05Syozoku.FloorMk[(int)lastUsed];
+				CDB.CDB05Syozoku.FloorMk[(int)lastUsed] = 0;
 				CDB.CDB05Syozoku.Tanto1[(int)firstEmpty] = CDB.CDB05Syozoku.Tanto1[(int)lastUsed];
 				CDB.CDB05Syozoku.Tanto1[(int)lastUsed] = 0;
 				CDB.CDB05Syozoku.Tanto2[(int)firstEmpty] = CDB.CDB05Syozoku.Tanto2[(int)lastUsed];
@@ -194,6 +196,9 @@ public partial class CDBSort : MonoBehaviour
 			swap = CDB.CDB05Syozoku.FloorY[(int)index];
 			CDB.CDB05Syozoku.FloorY[(int)index] = CDB.CDB05Syozoku.FloorY[index + 1];
 			CDB.CDB05Syozoku.FloorY[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.FloorMk[(int)index];
+			CDB.CDB05Syozoku.FloorMk[(int)index] = CDB.CDB05Syozoku.FloorMk[index + 1];
+			CDB.CDB05Syozoku.FloorMk[index + 1] = swap;
 			swap = CDB.CDB05Syozoku.Tanto1[(int)index];
 			CDB.CDB05Syozoku.Tanto1[(int)index] = CDB.CDB05Syozoku.Tanto1[index + 1];
 			CDB.CDB05Syozoku.Tanto1[index + 1] = swap;

@@ -2442,15 +2442,14 @@ public partial class CDungeon : MonoBehaviour {
 		//成功終了
 		if ( EnterSW == 522 && EnterCnt >= KDB.KeyResponse ){
 			GameObject.Find ("Script_Assist2").SendMessage("DgnDoorDel");
+			CtrlSW = 0;
+			EnterCnt = 0;
 			EnterSW = 801;
 			DgnOneRound();
 			DgnAroundData(0);
 			KeySuccess = 0;
 			KeyRound = 0;
 			KeyRoundMv = 0;
-			CtrlSW = 0;
-			EnterSW = 0;
-			EnterCnt = 0;
 		}
 		//扉警告解除
 		if ( EnterSW >= 601 && EnterSW <= 603 && EnterCnt >= 10 ){

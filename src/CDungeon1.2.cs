@@ -258,7 +258,7 @@ public class CDungeon1 : MonoBehaviour
 						  {
 					        CDB.CDB01PC.NowHP[ixB] = 0;
 					        CDB.CDB01PC.Jty07[ixB] = 1;
-				            CKansu2.DeathPenalty(ixB, 0);
+				            CKansu2.DeathPenalty(PCID, 0);
 						  }
 			          }
 					}

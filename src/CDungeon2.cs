@@ -124,10 +124,15 @@ public class CDungeon2 : MonoBehaviour
 		//***************************************************************************
 		/// <summary>
 		/// Builds the encounter string in wkAreaStr[0] that CDungeon (field 17) and CBattle.4
-		/// MonsEncSpl read: [0] lines, [1-4] monster IDs, [5-8] UDB20Monster rows, [9-12] counts,
-		/// [13-16] levels, [17] 0 plain / 1 party strikes first / 2 monsters strike first / 3
-		/// friendly, [18] group ID, [19-22] identify difficulty, [23-26] identified (0). Empty lines
-		/// are -1. GenSW 1 (a G### cell) takes the UDB21Syudan row whose ID is ### (GenIx, field 4 of
+		/// MonsEncSpl read, and CTreasure after CBattle.4 MonsEncMerge has added GP, EP and GenSW:
+		/// [0] lines, [1-4] monster IDs, [5-8] UDB20Monster rows, [9-12] counts, [13-15] the chest's
+		/// items, [16] its trap, [17] 0 plain / 1 party strikes first / 2 monsters strike first / 3
+		/// friendly, [18] group ID, [19-22] identify difficulty, [23-26] identified (0), [27] the
+		/// monster guarding the chest. Empty lines are -1. Each line's monster, in line order, drops
+		/// its TRe1..TRe9 items at their rates (CreRan(1,100) <= rate) until three are in; with any
+		/// item there is a chest, guarded by the highest-level monster, whose Trap01..Trap20 are
+		/// tried in turn the same way and give the trap number (0: none; no chest: 0 items, 0 trap,
+		/// 0 monster). GenSW 1 (a G### cell) takes the UDB21Syudan row whose ID is ### (GenIx, field 4 of
 		/// wkAreaStr[1]); otherwise, or when no such row exists, a group whose floor range holds the
 		/// party's floor is drawn at random. Only wandering and G### groups can strike first or be
 		/// friendly; event encounters (GenSW 3 to 6) cannot. wkAreaInt[0] (the battle's first-strike
@@ -168,7 +173,6 @@ public class CDungeon2 : MonoBehaviour
 				short[] lnID = new short[] {-1,-1,-1,-1};
 				short[] lnIx = new short[] {-1,-1,-1,-1};
 				short[] lnKz = new short[] {-1,-1,-1,-1};
-				short[] lnLv = new short[] {-1,-1,-1,-1};
 				short[] lnNn = new short[] {-1,-1,-1,-1};
 				short[] lnSW = new short[] {-1,-1,-1,-1};
 				short wLine = 0;
@@ -188,7 +192,6 @@ public class CDungeon2 : MonoBehaviour
 					lnID[wLine] = mID;
 					lnIx[wLine] = mIx;
 					lnKz[wLine] = CRan.CreRan(1, mKz);
-					lnLv[wLine] = UDB.UDB20Monster.Lv[mIx];
 					lnNn[wLine] = (short)(UDB.UDB20Monster.Lv[mIx] + UDB.UDB20Monster.Int[mIx]);
 					lnSW[wLine] = 0;
 					wLine++;
@@ -204,14 +207,43 @@ public class CDungeon2 : MonoBehaviour
 					else if (wRan <= 30) { wSpc = 2; }
 				}
 
+				//宝箱
+				short[] wItem = new short[] {0,0,0};
+				short wItCnt = 0;
+				short wTrIx = -1;
+				for (short ln = 0; ln < wLine; ln++)
+				{
+					short mIx = lnIx[ln];
+					if (wTrIx <= -1 || UDB.UDB20Monster.Lv[mIx] > UDB.UDB20Monster.Lv[wTrIx]) { wTrIx = mIx; }
+					short[] wTReID = new short[] {UDB.UDB20Monster.TRe1ID[mIx],UDB.UDB20Monster.TRe2ID[mIx],UDB.UDB20Monster.TRe3ID[mIx],UDB.UDB20Monster.TRe4ID[mIx],UDB.UDB20Monster.TRe5ID[mIx],UDB.UDB20Monster.TRe6ID[mIx],UDB.UDB20Monster.TRe7ID[mIx],UDB.UDB20Monster.TRe8ID[mIx],UDB.UDB20Monster.TRe9ID[mIx]};
+					short[] wTReRt = new short[] {UDB.UDB20Monster.TRe1Rate[mIx],UDB.UDB20Monster.TRe2Rate[mIx],UDB.UDB20Monster.TRe3Rate[mIx],UDB.UDB20Monster.TRe4Rate[mIx],UDB.UDB20Monster.TRe5Rate[mIx],UDB.UDB20Monster.TRe6Rate[mIx],UDB.UDB20Monster.TRe7Rate[mIx],UDB.UDB20Monster.TRe8Rate[mIx],UDB.UDB20Monster.TRe9Rate[mIx]};
+					for (short i = 0; i < 9 && wItCnt < 3; i++)
+					{
+						if (wTReID[i] >= 1 && CRan.CreRan(1, 100) <= wTReRt[i]) { wItem[wItCnt] = wTReID[i]; wItCnt++; }
+					}
+				}
+				short wTrap = 0;
+				short wTrMnID = 0;
+				if (wItCnt >= 1)
+				{
+					wTrMnID = UDB.UDB20Monster.ID[wTrIx];
+					short[] wTrapRt = new short[] {UDB.UDB20Monster.Trap01[wTrIx],UDB.UDB20Monster.Trap02[wTrIx],UDB.UDB20Monster.Trap03[wTrIx],UDB.UDB20Monster.Trap04[wTrIx],UDB.UDB20Monster.Trap05[wTrIx],UDB.UDB20Monster.Trap06[wTrIx],UDB.UDB20Monster.Trap07[wTrIx],UDB.UDB20Monster.Trap08[wTrIx],UDB.UDB20Monster.Trap09[wTrIx],UDB.UDB20Monster.Trap10[wTrIx],
+						UDB.UDB20Monster.Trap11[wTrIx],UDB.UDB20Monster.Trap12[wTrIx],UDB.UDB20Monster.Trap13[wTrIx],UDB.UDB20Monster.Trap14[wTrIx],UDB.UDB20Monster.Trap15[wTrIx],UDB.UDB20Monster.Trap16[wTrIx],UDB.UDB20Monster.Trap17[wTrIx],UDB.UDB20Monster.Trap18[wTrIx],UDB.UDB20Monster.Trap19[wTrIx],UDB.UDB20Monster.Trap20[wTrIx]};
+					for (short i = 0; i < 20; i++)
+					{
+						if (wTrapRt[i] >= 1 && CRan.CreRan(1, 100) <= wTrapRt[i]) { wTrap = (short)(i + 1); break; }
+					}
+				}
+
 				string wkStr = "" + wLine;
 				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnID[ln]; }
 				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnIx[ln]; }
 				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnKz[ln]; }
-				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnLv[ln]; }
+				wkStr = wkStr + "," + wItem[0] + "," + wItem[1] + "," + wItem[2] + "," + wTrap;
 				wkStr = wkStr + "," + wSpc + "," + UDB.UDB21Syudan.ID[gIx];
 				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnNn[ln]; }
 				for (short ln = 0; ln < 4; ln++) { wkStr = wkStr + "," + lnSW[ln]; }
+				wkStr = wkStr + "," + wTrMnID;
 
 				UDB.wkArea.wkAreaStr[0] = wkStr;
 				UDB.wkArea.wkAreaInt[0] = 0;

@@ -1104,6 +1104,7 @@ public partial class CStatus : MonoBehaviour
 				{
 					GameObject.Find("Cursor29w").layer = 9;
 					CDBSort.CDB02DeleteKobetu(UDB.Matagi.ItemShort[0], wkSjPos);
+					wkWatSob = 0;
 				}
 			}
 			// The member's list is re-sorted only when neither a give nor a store was interrupted

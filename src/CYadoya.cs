@@ -851,6 +851,7 @@ public class CYadoya : MonoBehaviour
             if (wkCtrlSW == 12)
             {
                 wkCtrlSW = 11;
+                wkYdPc++;
                 if (wkYdNinz == wkYdPc) { wkSts = 1; }
                 if (wkYdNinz != wkYdPc) { SetteiSW = wkYdRoomSV; }
             }
