@@ -719,6 +719,7 @@ public class CCamp : MonoBehaviour {
             GameObject.Find("Script_Sozai").SendMessage("SozaiDispEraser"); 
             GameObject.Find("SelectWaku").transform.position = new Vector3(0f, 100f, -20f);
             GameObject.Find("Cursor170").transform.position = new Vector3(85f, 60f, -110f);
+            GameObject.Find("Gui00B").GetComponent<GUIText>().text = "キャンプ";
             ObjSetting(1); CPositionSet.KeyImageDepth(0);
             CtrlSW = 0;
             EnterSW = 0 ; EnterCnt = 0 ;
