@@ -23,12 +23,7 @@ public class BukiyaTests {
 	static Play Shop(Action dungeonReturn = null) {
 		var p = new Play();
 		p.BootToMenu();
-		if (dungeonReturn != null) {
-			dungeonReturn();
-			CDBOutput.CDBOutputSect();
-			p.Start();
-			p.ToMenu();
-		}
+		if (dungeonReturn != null) p.ChangeSave(dungeonReturn);
 		p.Do("key Return", TownTavern, PartyMenu, NewParty);
 		p.ClickText("I011a");		// ボルテア
 		p.ClickText("I011a");		// アラン

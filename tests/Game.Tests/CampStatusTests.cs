@@ -16,12 +16,7 @@ public class CampStatusTests {
 	static Play Camp(Action dungeonReturn = null) {
 		var p = new Play();
 		p.BootToMenu();
-		if (dungeonReturn != null) {
-			dungeonReturn();
-			CDBOutput.CDBOutputSect();
-			p.Start();
-			p.ToMenu();
-		}
+		if (dungeonReturn != null) p.ChangeSave(dungeonReturn);
 		Assert.Contains("scene Camp ", p.PartyToCamp());
 		return p;
 	}

@@ -56,6 +56,15 @@ public sealed class Play : IDisposable {
 		return Screen();
 	}
 
+	// The first save changed through the game's statics by `change` (what a trip to the dungeon
+	// would have left), written by the game's own CDBOutput.CDBOutputSect; then a new start on it.
+	public void ChangeSave(Action change) {
+		change();
+		CDBOutput.CDBOutputSect();
+		Start();
+		ToMenu();
+	}
+
 	// Presses button n of the screen as it is now.
 	public string PressNo(int n) { return Do("screen", "press " + n); }
 

@@ -33,12 +33,7 @@ public class SakabaTests {
 	static Play Tavern(Action dungeonReturn = null) {
 		var p = new Play();
 		p.BootToMenu();
-		if (dungeonReturn != null) {
-			dungeonReturn();
-			CDBOutput.CDBOutputSect();
-			p.Start();
-			p.ToMenu();
-		}
+		if (dungeonReturn != null) p.ChangeSave(dungeonReturn);
 		Assert.Contains("scene Sakaba01 ", p.Do("key Return", TownTavern, "screen"));
 		return p;
 	}

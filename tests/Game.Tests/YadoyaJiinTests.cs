@@ -60,12 +60,7 @@ public class YadoyaJiinTests {
 	static Play Begin(int members, Action save = null) {
 		var p = new Play();
 		p.BootToMenu();
-		if (save != null) {
-			save();
-			CDBOutput.CDBOutputSect();
-			p.Start();
-			p.ToMenu();
-		}
+		if (save != null) p.ChangeSave(save);
 		p.Do("key Return", TownTavern, Formation, CreateParty);
 		for (int i = 0; i < members; i++) p.ClickText("I011a");
 		p.Do(ListDecide);
