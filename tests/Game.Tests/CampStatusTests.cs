@@ -281,22 +281,23 @@ public class CampStatusTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	// The return spell, cast by the wing: the party is back in the town, and the game has saved.
+	// The return spell (183), cast by Lairuto from his spell list: the party is back in the town,
+	// and the game has saved. He learned it as the tavern records a spell book's lesson
+	// (CDBSort.CDB03Insert, CDB08Insert): no default adventurer knows it.
 	[Fact]
-	public void TheReturnWingTakesThePartyToTown() {
-		using var p = Camp(() => CDBSort.CDB02Insert(Bolteia, ReturnWing, 0, 1));
-		Status(p, 1);
-		p.Do("key Return", "key Down", "key Down", "key Down", "key Return", "key Down");	// the wing, 使う
-		Assert.Contains("＊Return Wingを本当に使用しますか？＊", p.Do("key Return", "screen"));
-		string cast = p.Do("key Left", "key Return", "wait 60", "screen");	// yes
+	public void TheReturnSpellTakesThePartyToTown() {
+		using var p = Camp(() => { CDBSort.CDB03Insert(Lairuto, 183); CDBSort.CDB08Insert(Lairuto, 183); });
+		Status(p, 6);
+		p.Do("key Right", "key Return", "key Down", "key Down", "key Return", "key Return");	// 魔法, Spirit, the spell
+		Assert.Contains("を本当に使用しますか？＊", p.Do("key Return", "screen"));		// 使用する
+		string cast = p.Do("key Left", "key Return", "wait 60", "screen");			// yes
 		Assert.Contains("マズアルの街へ帰還します", cast);
-		string town = p.Do("key Return", "wait 60", "screen");
-		Assert.Contains("scene Town01 ", town);
+		Assert.Contains("MP:  32 →   29/  32", cast);
+		Assert.Contains("scene Town01 ", p.Do("key Return", "wait 60", "screen"));
 		Assert.Equal(0, p.Session.Exceptions);
 		CDBInput.CDBInputSect();
 		int pt = Array.IndexOf(CDB.CDB05Syozoku.PTID, (short)1);
 		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[pt]);
-		Assert.Equal("2192E 3041E 3120E 6001?", ItemsOf(Bolteia));		// the wing is spent
 	}
 
 	// The charm's special power: the party's wounds are healed.
