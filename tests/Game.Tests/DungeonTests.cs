@@ -8,8 +8,9 @@ namespace Game.Tests;
 // floor 1 of the tower, entering at (19,1) facing north (a step is 2 map units; 0 north, 1 south,
 // 2 east, 3 west). Floor 1 (UDB30Map): (19,3) hub with (21,3) and (23,3) G101 east of it, (19,5)
 // event N001, a door north of it, the hall Y 7 from (15,7) ladder up to (25,7), (23,7) lever N012,
-// north of it the key door to (23,9), north of (21,7) a door to the elevator (21,9), north of
-// (17,7) a door sealed by item 6018; (21,1) a pit. Floor 2 has a chute at (17,7).
+// north of it the key door to (23,9), north of (21,7) a door to the elevator (21,9), south of it
+// the room (21,5) with event N022, north of (17,7) a door sealed by item 6018; (21,1) a pit; (17,1)
+// the exit. Floor 2 has a chute at (17,7).
 // Places are read from the save, which the dungeon writes on entry (auto save), so a test goes to
 // the camp and back before it reads the save.
 public class DungeonTests {
@@ -246,6 +247,36 @@ public class DungeonTests {
 		Assert.Contains("扉が開く気配は無い", s);
 		Assert.Contains("封印されているようだ。", s);
 		Assert.DoesNotContain("扉が開く気配は無い", p.Do(Ok, "screen"));
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
+	// ---- issue 14: the ruins unlocked ----
+
+	// The note in the room south of (21,7) (event 22) unlocks the ruins (CDB50ETC.SW[5]), which the
+	// saves keep. Back in town by the exit, the outskirts' "go adventuring" offers the tower or the
+	// ruins; the free edition refuses the ruins, and the tower still leads to the camp.
+	[Fact]
+	public void TheNoteInTheTowerUnlocksTheRuinsWhichTheFreeEditionRefuses() {
+		using var p = Dungeon();
+		// Through the door to the hall, east to (21,7), turn south, into the room.
+		p.Do(ThroughTheDoor);
+		Assert.Contains("＊ リル・マズアの遺跡が解放されました ＊", p.Do(Right, Up, Right, Up, "screen"));
+		// Closed; a step back, west to (19,7), south through the door (the event at (19,5) shown
+		// and closed), south to the entrance, west to the exit.
+		Assert.Contains("＊「予見の塔」から出ますか？＊", p.Do(Ok, Down, Right, Up, Left, Ok, Ok, Up, Up, Right, Up, "screen"));
+		// "Yes": the walk out to the town.
+		Assert.Contains("scene Town01 ", p.Do(Left, Ok, "wait 400", "screen"));
+		// The trophy closed, the outskirts, "go adventuring": the choice, not the tower's entrance.
+		Assert.Contains("scene Matihazure01 ", p.Do(Ok, "key Escape", "wait 60", "screen"));
+		Assert.DoesNotContain("Entering The Tower", p.Do(Ok, "wait 60", "screen"));
+		// Down to the ruins: refused.
+		Assert.Contains("＊Free版では探索できません＊", p.Do(Down, Ok, "screen"));
+		// The message closed, up to the tower: its entrance, then the camp.
+		Assert.Contains("Entering The Tower of Foreseen", p.Do(Ok, Up, Ok, "wait 60", "screen"));
+		Assert.Contains("scene Camp ", p.Do(Ok, "wait 300", "screen"));
+		// The switch is in the save, which the tower's entrance wrote.
+		CDBInput.CDBInputSect();
+		Assert.Equal(1, CDB.CDB50ETC.SW[5]);
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
