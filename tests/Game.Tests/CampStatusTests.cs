@@ -57,6 +57,32 @@ public class CampStatusTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
+	// Floor 1's room (11,23), at the end of the corridor north of (23,9): a spell book, found once
+	// (CCamp2.CampDgnSearch, SW[21]).
+	[Fact]
+	public void SearchTheRoomAtTheCorridorsEndFindsASpellBook() {
+		using var p = Camp();
+		Assert.Contains("scene Dungeon ", p.CampToDungeon());
+		p.Do("key Up", "key Up", "key Return", "key Return");		// (19,5)'s event closed, its door: (19,7)
+		p.Do("key Right", "key Up", "key Up", "key Return");		// east to the lever (23,7), "no"
+		p.Do("key Left", "key Left", "key Return", "key Return");	// north: the key door, "yes", pick the lock
+		p.Do("key Down", "key Down", "key Down", "key Return", "wait 300");	// Milun the thief
+		Assert.Contains("鍵の解除に成功しました", p.Screen());
+		p.Do("key Return", "key Return", "key Return");			// the lever's question, "no", through the door: (23,9)
+		for (int i = 0; i < 7; i++) p.Do("key Up");			// north to (23,23)
+		p.Do("key Left");
+		for (int i = 0; i < 6; i++) p.Do("key Up");			// west to (11,23)
+		Assert.Contains("scene Camp ", p.Do("key Escape", "screen"));
+		Assert.Contains("ErrText (480,230): ボルテア は 呪文書？ を拾った。", p.Do("key Down", "key Return", "screen"));	// 12: search
+		Assert.Contains("何も見つからない", p.Do("key Return", "key Return", "screen"));	// only once
+		p.Do("key Return");
+		Assert.Contains("scene Dungeon ", p.CampToDungeon());		// its start saves
+		CDBInput.CDBInputSect();
+		var books = Enumerable.Range(0, CDB.CDB02SyojiItem.ID.Length).Where(i => CDB.CDB02SyojiItem.ID[i] == Bolteia && CDB.CDB02SyojiItem.ItemID[i] / 1000 == 5).Select(i => CDB.CDB02SyojiItem.ItemID[i]);
+		Assert.Contains(Assert.Single(books), new short[] { 5070, 5071, 5117 });
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// Party 1 (Bolteia, Alan, Narnies) waits at the entrance while party 2 (Milun, Freia, Lairuto)
 	// comes out; at the Camp party 2 finds them and takes Bolteia along.
 	[Fact]
