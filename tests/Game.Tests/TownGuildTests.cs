@@ -25,12 +25,17 @@ public class TownGuildTests {
 		return p;
 	}
 
-	// The guild's registration up to the age choice: the name typed, Human, male, good, and the
-	// family's wealth (GUIText27 wealthy, 28 middling, 29 poor).
-	static void ToAgeChoice(Play p, string name, string family = "GUIText27") {
+	// The guild's registration up to the age choice: the name typed, the race (Human unless
+	// given), male, good, and the family's wealth (GUIText27 wealthy, 28 middling, 29 poor).
+	static void ToAgeChoice(Play p, string name, string family = "GUIText27", string race = "GUIText11HMN") {
 		p.Do(Guild, Register, "type " + name);
 		p.Press("wkKetei");
-		p.ClickText("GUIText11HMN");
+		ChooseRace(p, race, family);
+	}
+
+	// From the race choice: the race, male, good, the family's wealth.
+	static void ChooseRace(Play p, string race, string family = "GUIText27") {
+		p.ClickText(race);
 		p.Do(Male);
 		p.ClickText("GUIText27");
 		p.ClickText(family);
@@ -389,6 +394,57 @@ public class TownGuildTests {
 		string s = p.Screen();
 		Assert.Contains(open ? "scene PcStatus01 " : "scene Guild01 ", s);
 		if (!open) Assert.Contains("＊クラスを選んでください＊", s);
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
+	// ---- races and classes, as the shipped tables have them ----
+
+	// The stats start at the race's minimums (the 15-18 band takes nothing off): a Dwarf starts
+	// stronger and less learned than a Human. X steps back from the stats to the race choice.
+	[Fact]
+	public void RaceChoiceChangesTheStartingStats() {
+		using var p = ToTown();
+		ToAgeChoice(p, "Fred");
+		p.ClickText(AgeBands[0]);
+		string human = p.Screen();
+		for (int n = 0; n < 8 && !p.Screen().Contains("GUIText10SzkIn"); n++) p.Do("key X");
+		ChooseRace(p, "GUIText15DWF");
+		p.ClickText(AgeBands[0]);
+		string dwarf = p.Screen();
+		Assert.Contains("種族：Dwarf", dwarf);
+		Assert.True(Number(dwarf, "GUIText38Pow") > Number(human, "GUIText38Pow"));
+		Assert.True(Number(dwarf, "GUIText43Int") < Number(human, "GUIText43Int"));
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
+	// Monk asks strength 10, faith 7, spirit 8 (besides endurance and vitality a Dwarf has): a
+	// Dwarf with every point in strength is refused (the click leaves the class choice on screen);
+	// back at the points, X on strength takes three off, they go to faith and spirit, and the
+	// guild registers him a Monk.
+	[Fact]
+	public void ClassIsRefusedUntilTheStatsReachItsMinimums() {
+		using var p = ToTown();
+		ToAgeChoice(p, "Gus", race: "GUIText15DWF");
+		p.ClickText(AgeBands[0]);
+		SpendBonus(p);
+		p.ClickText("GUIText37Bonus");
+		p.ClickText("GUIText57Mon");
+		string s = p.Screen();
+		Assert.Contains("scene Guild01 ", s);
+		Assert.Contains("＊クラスを選んでください＊", s);
+		p.Do("key X", "key X", "key X", "key X");  // back to the points, then three off strength
+		p.ClickText("GUIText45Fai");
+		p.ClickText("GUIText47Men");
+		p.ClickText("GUIText47Men");
+		p.ClickText("GUIText37Bonus");
+		p.ClickText("GUIText57Mon");
+		Assert.Contains("scene PcStatus01 ", p.Screen());
+		Assert.Contains("＊冒険者を登録しました＊", p.Do(StatusConfirm, "screen"));
+		p.Do("key Return");
+		LeaveGuild(p);
+
+		CDBInput.CDBInputSect();
+		Assert.Equal(7, CDB.CDB01PC.ClsCD[Array.IndexOf(CDB.CDB01PC.Name, "Ｇｕｓ")]);
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 }
