@@ -372,8 +372,8 @@ public class TownGuildTests {
 	}
 
 	// A class is open when every stat reaches its minimum (a tie is enough) and the class takes
-	// the character's alignment. The shipped class table (a stand-in: every minimum 0, every
-	// alignment taken) opens all, so each case writes its own Warrior row into the game's table
+	// the character's alignment. The shipped Warrior (no minimum, every alignment taken) is open
+	// to all, so each case writes its own Warrior row into the game's table
 	// before the class choice; clicking a closed class leaves the choice on screen.
 	[Theory]
 	[InlineData(0, 1, 1, true)]
@@ -417,10 +417,10 @@ public class TownGuildTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	// Monk asks strength 10, faith 7, spirit 8 (besides endurance and vitality a Dwarf has): a
+	// Monk asks strength 10, faith 7, mind 8 (besides endurance and vitality a Dwarf has): a
 	// Dwarf with every point in strength is refused (the click leaves the class choice on screen);
-	// back at the points, X on strength takes three off, they go to faith and spirit, and the
-	// guild registers him a Monk.
+	// back at the points, X on strength takes three off, they go to faith and mind, and the guild
+	// registers him a Monk.
 	[Fact]
 	public void ClassIsRefusedUntilTheStatsReachItsMinimums() {
 		using var p = ToTown();
