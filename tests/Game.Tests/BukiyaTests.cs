@@ -11,6 +11,7 @@ public class BukiyaTests {
 	const short Bolteia = 1, Alan = 2, Narnies = 3, Freia = 5;
 	const short LongSword = 2192, Knife = 2001, LeatherArmour = 3041, StuddedLeather = 3045, Elixir = 6005;
 	const short IronOre = 4001, IronIngot = 4002, RawHide = 4021, Leather = 4022;
+	const short ReturnBook = 5143, ReturnSpell = 183;
 
 	// Clicks where the screen has no text: the town's doors, the dialog's "yes", a message box,
 	// the tavern's first two menus (their labels show only later), the member screen's way out,
@@ -306,6 +307,54 @@ public class BukiyaTests {
 
 		Assert.Equal(700, Gold(Alan));
 		Assert.Equal(0, Gold(Bolteia) + Gold(Narnies) + Gold(Freia));
+	}
+
+	// The return spell's book (Book of Spell 183), in the shop's first stock: アラン, a Samurai
+	// (spirit magic), buys it with what the dungeon paid him, learns it at the tavern, and casts it
+	// from his status page in the Camp: the party is back in the town.
+	[Fact]
+	public void BuyLearnAndCastTheReturnSpell() {
+		using var p = Shop(() => CDB.CDB01PC.GP[Array.IndexOf(CDB.CDB01PC.ID, Alan)] = 815);
+		p.ClickText("Gui02B");		// アラン
+		p.ClickText("GuiC03B");		// 道具･呪文書を買う
+		p.ClickText("GuiC03B");		// 精霊魔法の呪文書
+		Row(p, "I021a");		// Book of Spell 183   815Ｇ
+		Assert.Contains("【Book of Spell 183】", p.Screen());
+		p.ClickText("IEda03");		// 買う
+		Assert.Contains("＊購入しました＊", p.Screen());
+		p.Do(Ok);
+		p.ClickText("IRe3a");
+		p.ClickText("GuiC08B");		// ひとつ戻る
+		p.ClickText("GuiC09B");
+		Assert.Contains("scene Town01 ", p.Do(LeaveShop, "wait 60", "screen"));
+
+		p.Do(TownTavern, "click 585 100", "click 375 220");	// 呪文の修得, 全て
+		p.ClickText("I003b");		// the book
+		p.ClickText("GJum02");		// アラン
+		Assert.Contains("＊Spell 183を修得しました＊", p.Screen());
+		Assert.Contains("scene Town01 ", p.Do("key Return", "click 585 300", "click 585 340", "wait 60", "screen"));	// back, 街へ戻る
+
+		p.PressNo(14);			// the outskirts
+		p.Do("wait 60");
+		p.PressNo(9);			// go adventuring
+		p.Do("wait 30");
+		p.PressNo(9);
+		Assert.Contains("scene Camp ", p.Do("wait 400", "screen"));
+		Assert.Contains("scene PcStatus01 ", p.Do("key Return", "key Right", "key Right", "key Down", "key Return", "wait 30", "screen"));	// アラン's status
+		p.Do("key Right", "key Return");	// 魔法
+		p.ClickText("Gui03B");		// Spirit
+		Assert.Contains("＊Spell 183を本当に使用しますか？＊", p.Do("key Return", "key Return", "screen"));	// the spell, 使用する
+		string cast = p.Do("key Left", "key Return", "wait 60", "screen");	// yes
+		Assert.Contains("マズアルの街へ帰還します", cast);
+		Assert.Contains("MP:  22 →   19/  22", cast);
+		Assert.Contains("scene Town01 ", p.Do("key Return", "wait 60", "screen"));
+		Assert.Equal(0, p.Session.Exceptions);
+
+		CDBInput.CDBInputSect();
+		Assert.Equal(1, CKansu.UseMagicCheck(Alan, ReturnSpell));
+		Assert.Equal(-1, Owned(Alan, ReturnBook));
+		Assert.Equal(UDB.UDB09Jumonsyo.InFirst[Array.IndexOf(UDB.UDB09Jumonsyo.ID, (int)ReturnBook)] - 1, Stock(ReturnBook));
+		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[Array.IndexOf(CDB.CDB05Syozoku.PTID, (short)1)]);
 	}
 
 	// ---- the rules under the jobs ----

@@ -91,9 +91,9 @@ public class TreasureTests {
 	// The chest's spells (CTreasure1.MgcInTreasureMain): ナルニース senses the trap with Holy Sense
 	// (action 128), then removes it with Ki Disarm (action 192), each for its MP, and the party
 	// takes what the chest holds. Save: both spells recorded as learned by the game's own
-	// CDBSort.CDB03Insert, as the tavern records a spell book's lesson: no shop stocks their books
-	// (5088, 5152) and no monster leaves them, and Ki Disarm is a Monk's and a Ninja's spell,
-	// which no default member is.
+	// CDBSort.CDB03Insert, as the tavern records a spell book's lesson: the shop stocks their books
+	// (5088, 5152), but Ki Disarm is a Monk's and a Ninja's spell, which no default member is, and a
+	// trip to the shop and the tavern would move the frames this chest's encounter is fixed by.
 	[Fact]
 	public void TrapSpellsSenseTheTrapThenRemoveIt() {
 		using var p = new Play();
