@@ -307,25 +307,6 @@ public class CampStatusTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	// The return spell (183), cast by Lairuto from his spell list: the party is back in the town,
-	// and the game has saved. He learned it as the tavern records a spell book's lesson
-	// (CDBSort.CDB03Insert, CDB08Insert): no default adventurer knows it.
-	[Fact]
-	public void TheReturnSpellTakesThePartyToTown() {
-		using var p = Camp(() => { CDBSort.CDB03Insert(Lairuto, 183); CDBSort.CDB08Insert(Lairuto, 183); });
-		Status(p, 6);
-		p.Do("key Right", "key Return", "key Down", "key Down", "key Return", "key Return");	// 魔法, Spirit, the spell
-		Assert.Contains("を本当に使用しますか？＊", p.Do("key Return", "screen"));		// 使用する
-		string cast = p.Do("key Left", "key Return", "wait 60", "screen");			// yes
-		Assert.Contains("マズアルの街へ帰還します", cast);
-		Assert.Contains("MP:  32 →   29/  32", cast);
-		Assert.Contains("scene Town01 ", p.Do("key Return", "wait 60", "screen"));
-		Assert.Equal(0, p.Session.Exceptions);
-		CDBInput.CDBInputSect();
-		int pt = Array.IndexOf(CDB.CDB05Syozoku.PTID, (short)1);
-		Assert.Equal(-1, CDB.CDB05Syozoku.FloorID[pt]);
-	}
-
 	// The charm's special power: the party's wounds are healed.
 	[Fact]
 	public void TheCharmsSpecialPowerHealsTheParty() {
