@@ -128,9 +128,10 @@ namespace GameServer
 				return;
 			}
 			if (path == "/aad1/rescue.php") {
-				// {"result":1} or {"result":0}: "result" at 2, flag at 10 (CLibrary.Tuusin).
+				// {"result":1} or {"result":0}: "result" at 2, flag at 10 (CLibrary.Tuusin). The keyword
+				// must be eight half-width capitals, the rule the game tells of on a refusal.
 				byte[] save = FromBase64(form["cdb"]);
-				if (save == null) {
+				if (save == null || !Regex.IsMatch(form["keyword"] ?? string.Empty, "^[A-Z]{8}$")) {
 					Reply(c, 200, "{\"result\":0}", "rescue refused");
 					return;
 				}
@@ -139,7 +140,7 @@ namespace GameServer
 				string stamp = DateTime.Now.ToString("yyyyMMdd-HHmmss-fff");
 				while (File.Exists(Path.Combine(dir, stamp + ".dat"))) stamp += "a";
 				File.WriteAllBytes(Path.Combine(dir, stamp + ".dat"), save);
-				File.WriteAllText(Path.Combine(dir, stamp + ".keyword"), form["keyword"] ?? string.Empty);
+				File.WriteAllText(Path.Combine(dir, stamp + ".keyword"), form["keyword"]);
 				Reply(c, 200, "{\"result\":1}", "rescue kept as " + stamp + " (" + save.Length + " bytes, keyword " + form["keyword"] + ")");
 				return;
 			}

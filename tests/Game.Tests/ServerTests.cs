@@ -55,17 +55,22 @@ public sealed class ServerTests : IDisposable {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	[Fact]
-	public void TheRescueUploadIsHeldByTheServer() {
-		using var p = new Play();
+	// From the title: the Library (Down on the title menu), its fifth entry, the data send, and its
+	// consent given, to the keyword form.
+	static void ToRescueForm(Play p) {
 		p.BootToMenu();
-		// Library (Down on the title menu), then its fifth entry, the data send.
 		string prompt = p.Do("key Down", "key Down", "key Down", "key Down", "key Down", "key Return", "screen");
 		Assert.Contains("この機能は、不具合発生時", prompt);
 		p.Press("PPBtn4");
 		p.Press("PPBtn5");
 		string form = p.Press("PPBtn1") + p.Screen();
 		Assert.Contains("データ送信", form);
+	}
+
+	[Fact]
+	public void TheRescueUploadIsHeldByTheServer() {
+		using var p = new Play();
+		ToRescueForm(p);
 		p.Press("TextField wkName");
 		p.Do("type ABCDEFGH");
 		string sent = p.Press("wkKetei") + p.Screen();
@@ -79,6 +84,19 @@ public sealed class ServerTests : IDisposable {
 		KDBInput.LDBInputSect();
 		Assert.Equal(1, KDB.LDBData14);
 		Assert.Contains("scene Title01 ", p.Do("key Return", "screen"));
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
+	// Return in the empty keyword field sends an empty keyword; the server refuses it, as it does
+	// any that is not eight half-width capitals, and the game shows its refusal.
+	[Fact]
+	public void TheRescueServerRefusesAKeywordThatBreaksTheGamesRule() {
+		using var p = new Play();
+		ToRescueForm(p);
+		string sent = p.Do("key Return", "screen");
+		Assert.Contains("送信に失敗しました", sent);
+		Assert.Contains("パスワードは半角大文字８桁です", sent);
+		Assert.False(Directory.Exists(Path.Combine(data, "rescue")));
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
