@@ -359,6 +359,26 @@ public class BukiyaTests {
 
 	// ---- the rules under the jobs ----
 
+	// The shop's learn verdict follows the tavern, which teaches a Samurai spirit magic and not ki:
+	// アラン sees 修得可 on a spirit book and 修得不可 on a ki book.
+	[Fact]
+	public void TheShopsLearnVerdictFollowsTheTavern() {
+		using var p = Shop();
+		p.ClickText("Gui02B");		// アラン
+		p.ClickText("GuiC03B");		// 道具･呪文書を買う
+		p.ClickText("GuiC03B");		// 精霊魔法の呪文書
+		Row(p, "I021a");		// Book of Spell 183
+		Assert.Contains("[修得可]", p.Screen());
+		p.ClickText("IEda05");		// ひとつ戻る
+		p.ClickText("IRe3a");
+		p.ClickText("GuiC06B");		// 練気術の呪文書
+		Row(p, "I021a");
+		string ki = p.Screen();
+		Assert.Contains("【Book of Ki Disarm】", ki);
+		Assert.Contains("[修得不可]", ki);
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// One price table for five counters: buy (0) the list price, sell (1), appraise (2) and
 	// enhance (3) half of it rounded down, make (4) the product's list price; for every kind of
 	// goods.

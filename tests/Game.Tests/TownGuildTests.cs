@@ -74,9 +74,12 @@ public class TownGuildTests {
 	}
 
 	// Closes the town's achievement pop-ups. Each fades in and out over 80 frames; a key pressed
-	// while one fades in is kept for it, so each key is given the time of both fades.
-	static void CloseTrophies(Play p) {
-		for (int n = 0; n < 5 && p.Screen().Contains("実績解放"); n++) p.Do("key Return", "wait 100");
+	// while one fades in is kept for it, so each key is given the time of both fades. Gives the
+	// screens shown on the way.
+	static string CloseTrophies(Play p) {
+		string seen = p.Screen();
+		for (int n = 0; n < 5 && p.Screen().Contains("実績解放"); n++) seen += p.Do("key Return", "wait 100", "screen");
+		return seen;
 	}
 
 	// The tavern (another part's scene) makes a party of the first two adventurers listed; it
@@ -229,6 +232,33 @@ public class TownGuildTests {
 		short a = CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, first)], b = CDB.CDB01PC.DispNo[Array.IndexOf(CDB.CDB01PC.Name, second)];
 		Assert.True(b < a);
 		Assert.Equal(0, p.Session.Exceptions);
+	}
+
+	// The tenth adventurer on the roster earns 【小規模ギルド】 on the way back to the town, and
+	// its reward, three of the material 4005 (steel), is kept with the next save (the guild's).
+	[Fact]
+	public void GuildsTenthAdventurerEarnsTheSmallGuildTrophysSteel() {
+		using var p = ToTown();
+		p.Do(Guild);
+		foreach (string name in new[] { "Ann", "Ben", "Cid", "Dan" }) {
+			p.Do(Register, "type " + name);
+			p.Press("wkKetei");
+			ChooseRace(p, "GUIText11HMN");
+			p.ClickText(AgeBands[0]);
+			SpendBonus(p);
+			p.ClickText("GUIText37Bonus");
+			p.ClickText("GUIText51War");
+			Assert.Contains("＊冒険者を登録しました＊", p.Do(StatusConfirm, "screen"));
+			p.Do("key Return");
+		}
+		LeaveGuild(p);
+		Assert.Contains("実績解放：【小規模ギルド】", CloseTrophies(p));
+		p.Do(Guild);
+		LeaveGuild(p);
+		Assert.Equal(0, p.Session.Exceptions);
+
+		CDBInput.CDBInputSect();
+		Assert.Equal(3, CDB.CDB06Sozai.Kosu[Array.IndexOf(CDB.CDB06Sozai.SozaiID, (short)4005)]);
 	}
 
 	// ---- Matihazure01 ----
