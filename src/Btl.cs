@@ -1387,9 +1387,9 @@ public class Btl:MonoBehaviour
     public static void BtlMnsActCancel(short wLine)
     {
         // Clears the action-order entries and battle modifiers for one monster line. Slots for
-        // line L are L*10+1 to L*10+8 here, because the loop stops before L*10+9. Example: for
-        // line 2 the slots are 21 to 28. Slot L*10 and slot L*10+9 are never visited.
-        short ixEnd = (short)(wLine * 10 + 9);
+        // line L are L*10+1 to L*10+9 here. Example: for line 2 the slots are 21 to 29. Slot L*10
+        // is never visited.
+        short ixEnd = (short)(wLine * 10 + 10);
 
         // For each slot, the search below finds that monster's entry in the action-order table. It
         // only counts entries whose side is 2, so a party member with the same number is never
@@ -3251,20 +3251,20 @@ public class Btl:MonoBehaviour
                     short wkA = 0;
                     short wkB = 0;
 
-                    // wk becomes the PcID index of whichever of the two matched last. wkA stays 0,
-                    // so the battle arrays are swapped with slot 0.
+                    // wk becomes the PcID index of wID and wkA that of wID2, so the battle arrays
+                    // of the two swapped members are exchanged.
                     if (Btl.PcID[0] == wID) wk = 0;
-                    if (Btl.PcID[0] == wID2) wk = 0;
+                    if (Btl.PcID[0] == wID2) wkA = 0;
                     if (Btl.PcID[1] == wID) wk = 1;
-                    if (Btl.PcID[1] == wID2) wk = 1;
+                    if (Btl.PcID[1] == wID2) wkA = 1;
                     if (Btl.PcID[2] == wID) wk = 2;
-                    if (Btl.PcID[2] == wID2) wk = 2;
+                    if (Btl.PcID[2] == wID2) wkA = 2;
                     if (Btl.PcID[3] == wID) wk = 3;
-                    if (Btl.PcID[3] == wID2) wk = 3;
+                    if (Btl.PcID[3] == wID2) wkA = 3;
                     if (Btl.PcID[4] == wID) wk = 4;
-                    if (Btl.PcID[4] == wID2) wk = 4;
+                    if (Btl.PcID[4] == wID2) wkA = 4;
                     if (Btl.PcID[5] == wID) wk = 5;
-                    if (Btl.PcID[5] == wID2) wk = 5;
+                    if (Btl.PcID[5] == wID2) wkA = 5;
 
                     wkB = Btl.PcID[wk];
                     Btl.PcID[wk] = Btl.PcID[wkA];
