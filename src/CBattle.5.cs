@@ -739,10 +739,10 @@ public partial class CBattle : MonoBehaviour
             num10 += (short)num11;
         }
         // For each slot in the chosen group, num15 is the slot's speed modifier with negative
-        // values counted as 0. Slots outside the group leave num15 at its last value. Because
-        // num15 is added on every one of the 40 passes, num14 is not a plain sum over the group.
+        // values counted as 0. Slots outside the group add 0, so num14 is the sum over the group.
         for (short num19 = 0; num19 < 40; num19 += 1)
         {
+            num15 = 0;
             if (wMnLn == 1 && num19 >= 1 && num19 <= 9)
             {
                 num15 = Btl.MnQuiMv[(int)num19];
