@@ -631,8 +631,8 @@ public partial class  CBattle : MonoBehaviour {
 		short			wkyz1			= 0;
 		Vector2			mpos;
 
-		if(mouseSW == false){
-			// Touch position is read before touchCount is checked, so this needs a touch present;
+		if(mouseSW == false && Input.touchCount > 0){
+			// Touch position is read only when a touch is present;
 			// y is flipped to match the top-left origin of the key rectangle.
 			Vector2		touch	= Input.GetTouch(0).position;
 			touch.y		= Screen.height - touch.y;
