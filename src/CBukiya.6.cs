@@ -109,11 +109,11 @@ public partial class CBukiya : MonoBehaviour
 				{
 					wChk_Tmp = 1;
 
-					// The seed depends only on the hour, CDB51ETC.SW[0] and the shop item ID, not
-					// on the row, so every unstocked row here is rolled from the same seed. The
+					// The seed depends on the hour, CDB51ETC.SW[0], the shop item ID and the row's
+					// ID, so each unstocked row here gets its own roll. The
 					// shop's off-stock picks therefore stay the same for a whole hour instead of
 					// changing each time the list is rebuilt.
-					UnityEngine.Random.seed = (wSeedTime + wkCItem1);//シード値更新(時刻入り)
+					UnityEngine.Random.seed = (wSeedTime + wkCItem1 + wTmpID);//シード値更新(時刻入り)
 					wran = CRan.CreRan(1, 100);//「CRan.cs」は乱数を発生させるクラス
 
 					if (UDB.DebugSW)
@@ -208,7 +208,7 @@ public partial class CBukiya : MonoBehaviour
 				if(ZXX == -1){
 					wChk_Tmp = 1;
 
-					UnityEngine.Random.seed = (wSeedTime + wkCItem1);//シード値更新
+					UnityEngine.Random.seed = (wSeedTime + wkCItem1 + wTmpID);//シード値更新
 					wran = CRan.CreRan(1, 100);//「CRan.cs」は乱数を発生させるクラス
 
 					if (UDB.DebugSW)
@@ -296,7 +296,7 @@ public partial class CBukiya : MonoBehaviour
 				if(ZXX == -1){
 					wChk_Tmp = 1;
 
-					UnityEngine.Random.seed = (wSeedTime + wkCItem1);//シード値更新
+					UnityEngine.Random.seed = (wSeedTime + wkCItem1 + wTmpID);//シード値更新
 					wran = CRan.CreRan(1, 100);//「CRan.cs」は乱数を発生させるクラス
 
 					if (UDB.DebugSW)
@@ -384,7 +384,7 @@ public partial class CBukiya : MonoBehaviour
 				if(ZXX == -1){
 					wChk_Tmp = 1;
 
-					UnityEngine.Random.seed = (wSeedTime + wkCItem1);//シード値更新(時刻入り)
+					UnityEngine.Random.seed = (wSeedTime + wkCItem1 + wTmpID);//シード値更新(時刻入り)
 					wran = CRan.CreRan(1, 100);//「CRan.cs」は乱数を発生させるクラス
 
 					if (UDB.DebugSW)
