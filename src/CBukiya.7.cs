@@ -261,7 +261,7 @@ public partial class CBukiya: MonoBehaviour
 
 		short returnSW = 0;
 
-		if(mouseSW == false){
+		if(mouseSW == false && Input.touchCount > 0){
 			Vector2 pos = Input.GetTouch (0).position;
 			// Touch and mouse positions count y from the bottom of the screen, while the button
 			// rectangles count from the top.
