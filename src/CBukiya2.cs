@@ -536,22 +536,6 @@ public class CBukiya2 : MonoBehaviour {
 			}
 		}
 		
-		//素材を消費する
-		if (Sozai1ID>0){
-			wSozaiIdx=(short)System.Array.IndexOf (CDB.CDB06Sozai.SozaiID,Sozai1ID);
-			CDB.CDB06Sozai.Kosu[wSozaiIdx]=(short)(CDB.CDB06Sozai.Kosu[wSozaiIdx]-Sozai1Kosu);
-			if (CDB.CDB06Sozai.Kosu[wSozaiIdx]<0){
-				CDB.CDB06Sozai.Kosu[wSozaiIdx]=0;
-			}
-		}
-		if (Sozai2ID>0){
-			wSozaiIdx=(short)System.Array.IndexOf (CDB.CDB06Sozai.SozaiID,Sozai2ID);
-			CDB.CDB06Sozai.Kosu[wSozaiIdx]=(short)(CDB.CDB06Sozai.Kosu[wSozaiIdx]-Sozai2Kosu);
-			if (CDB.CDB06Sozai.Kosu[wSozaiIdx]<0){
-				CDB.CDB06Sozai.Kosu[wSozaiIdx]=0;
-			}
-		}
-		
 		//強化値を決める（呪縛ありは上がりやすい）
 		CRan.SeedChange();
 		short gouRan=CRan.CreRan(1,100);
@@ -610,6 +594,22 @@ public class CBukiya2 : MonoBehaviour {
 		if (wTeikou==9){
 			UDB.wkArea.wkAreaInt[0]=4;
 			return;
+		}
+		
+		//素材を消費する
+		if (Sozai1ID>0){
+			wSozaiIdx=(short)System.Array.IndexOf (CDB.CDB06Sozai.SozaiID,Sozai1ID);
+			CDB.CDB06Sozai.Kosu[wSozaiIdx]=(short)(CDB.CDB06Sozai.Kosu[wSozaiIdx]-Sozai1Kosu);
+			if (CDB.CDB06Sozai.Kosu[wSozaiIdx]<0){
+				CDB.CDB06Sozai.Kosu[wSozaiIdx]=0;
+			}
+		}
+		if (Sozai2ID>0){
+			wSozaiIdx=(short)System.Array.IndexOf (CDB.CDB06Sozai.SozaiID,Sozai2ID);
+			CDB.CDB06Sozai.Kosu[wSozaiIdx]=(short)(CDB.CDB06Sozai.Kosu[wSozaiIdx]-Sozai2Kosu);
+			if (CDB.CDB06Sozai.Kosu[wSozaiIdx]<0){
+				CDB.CDB06Sozai.Kosu[wSozaiIdx]=0;
+			}
 		}
 		
 		//攻撃力・命中力（武器）／守備力・回避力（防具）
