@@ -1134,9 +1134,9 @@ public class CCamp : MonoBehaviour {
         if(iNukeF == 1 && HnListLen > 6) {
             short hnBkup = HnListPos;
             short iBYO = (short)(Screen.height / 8);    float nTh = 0f ; 
-            if(mouseSW == false) { 
-                // GetTouch(0) is read before touchCount is checked. With no touch this call
-                // throws, and the same holds in KeySetProc.
+            if(mouseSW == false && Input.touchCount > 0) { 
+                // GetTouch(0) is read only while a touch exists, and the same holds in
+                // KeySetProc.
                 Vector2 iInp = Input.GetTouch(0).position;
                 iInp.y = (Screen.height - iInp.y);
 
@@ -2011,7 +2011,7 @@ public class CCamp : MonoBehaviour {
 // *----------------*
    short KeySetProc() {
         short z = 0;
-        if(mouseSW == false) { 
+        if(mouseSW == false && Input.touchCount > 0) { 
             Vector2 iInp = Input.GetTouch(0).position;
             iInp.y = (Screen.height - iInp.y);
 
