@@ -1206,7 +1206,8 @@ private void OnGUI()
 		}
 		// Saving by button or key applies the same 8-character rule, so every path that commits a
 		// name stores 8 characters.
-		if(rtn					== 101 )
+		if(rtn					== 101
+			||(rtn				== 5 && vec3Cpos.y == -260 && vec3Cpos.x == -5) )
 		{
 			if( wkPushAr.Length		>= 9)
 			{
