@@ -118,9 +118,9 @@ public partial class CConfig : MonoBehaviour
 		short    IMGNo = 0;
 		// スマートフォン処理
 		if( !mouseSW ){
-			// GetTouch(0) is called before touchCount is checked, so this path expects at least
-			// one touch to be present.
-			Vector2 wkPoint  = Input.GetTouch(0).position;
+			// GetTouch(0) is used only when a touch is present; otherwise the last pointer
+			// position stands in for it.
+			Vector2 wkPoint  = Input.touchCount > 0 ? Input.GetTouch(0).position : (Vector2)Input.mousePosition;
 			// Touch and mouse positions have their origin at the bottom, while the Pkey rectangle
 			// is measured from the top, so y is flipped first.
 			wkPoint.y = Screen.height - wkPoint.y;
