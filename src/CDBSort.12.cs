@@ -105,6 +105,18 @@ public partial class CDBSort : MonoBehaviour
 				CDB.CDB05Syozoku.Tanto2[(int)lastUsed] = 0;
 				CDB.CDB05Syozoku.PTName[(int)firstEmpty] = CDB.CDB05Syozoku.PTName[(int)lastUsed];
 				CDB.CDB05Syozoku.PTName[(int)lastUsed] = string.Empty;
+				CDB.CDB05Syozoku.MpTPc1[(int)firstEmpty] = CDB.CDB05Syozoku.MpTPc1[(int)lastUsed];
+				CDB.CDB05Syozoku.MpTPc1[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.MpUse1[(int)firstEmpty] = CDB.CDB05Syozoku.MpUse1[(int)lastUsed];
+				CDB.CDB05Syozoku.MpUse1[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.MpTPc2[(int)firstEmpty] = CDB.CDB05Syozoku.MpTPc2[(int)lastUsed];
+				CDB.CDB05Syozoku.MpTPc2[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.MpUse2[(int)firstEmpty] = CDB.CDB05Syozoku.MpUse2[(int)lastUsed];
+				CDB.CDB05Syozoku.MpUse2[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.MpTPc3[(int)firstEmpty] = CDB.CDB05Syozoku.MpTPc3[(int)lastUsed];
+				CDB.CDB05Syozoku.MpTPc3[(int)lastUsed] = 0;
+				CDB.CDB05Syozoku.MpUse3[(int)firstEmpty] = CDB.CDB05Syozoku.MpUse3[(int)lastUsed];
+				CDB.CDB05Syozoku.MpUse3[(int)lastUsed] = 0;
 				// Only the source row's CHK flags are cleared. The destination row's CHK values
 				// are left as they were.
 				CDB.CDB05Syozoku.CHK1[(int)lastUsed] = 0;
@@ -208,6 +220,24 @@ public partial class CDBSort : MonoBehaviour
 			string swapName = CDB.CDB05Syozoku.PTName[(int)index];
 			CDB.CDB05Syozoku.PTName[(int)index] = CDB.CDB05Syozoku.PTName[index + 1];
 			CDB.CDB05Syozoku.PTName[index + 1] = swapName;
+			swap = CDB.CDB05Syozoku.MpTPc1[(int)index];
+			CDB.CDB05Syozoku.MpTPc1[(int)index] = CDB.CDB05Syozoku.MpTPc1[index + 1];
+			CDB.CDB05Syozoku.MpTPc1[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.MpTPc2[(int)index];
+			CDB.CDB05Syozoku.MpTPc2[(int)index] = CDB.CDB05Syozoku.MpTPc2[index + 1];
+			CDB.CDB05Syozoku.MpTPc2[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.MpTPc3[(int)index];
+			CDB.CDB05Syozoku.MpTPc3[(int)index] = CDB.CDB05Syozoku.MpTPc3[index + 1];
+			CDB.CDB05Syozoku.MpTPc3[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.MpUse1[(int)index];
+			CDB.CDB05Syozoku.MpUse1[(int)index] = CDB.CDB05Syozoku.MpUse1[index + 1];
+			CDB.CDB05Syozoku.MpUse1[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.MpUse2[(int)index];
+			CDB.CDB05Syozoku.MpUse2[(int)index] = CDB.CDB05Syozoku.MpUse2[index + 1];
+			CDB.CDB05Syozoku.MpUse2[index + 1] = swap;
+			swap = CDB.CDB05Syozoku.MpUse3[(int)index];
+			CDB.CDB05Syozoku.MpUse3[(int)index] = CDB.CDB05Syozoku.MpUse3[index + 1];
+			CDB.CDB05Syozoku.MpUse3[index + 1] = swap;
 			// A swap clears the CHK flags on both rows instead of carrying them along.
 			CDB.CDB05Syozoku.CHK1[(int)index] = 0;
 			CDB.CDB05Syozoku.CHK1[index + 1] = 0;
@@ -350,8 +380,8 @@ public partial class CDBSort : MonoBehaviour
 		short partyId = -1;
 		short tantoSlot = 0;
 		short mapSlot = 0;
-		// Uses row < lastIndex, so the final row is never scanned.
-		for (short row = 0; row < lastIndex; row += 1)
+		// Uses row <= lastIndex, so every row including the final one is scanned.
+		for (short row = 0; row <= lastIndex; row += 1)
 		{
 			if (CDB.CDB05Syozoku.PTID[(int)row] != 0)
 			{
