@@ -193,6 +193,7 @@ public partial class CDBSort : MonoBehaviour {
                     break;
                 }
             }
+            hoge = wMax;
             for (i = 0; i <= wMax; i++)
             {
                 if (CDB.CDB06Sozai.SozaiID[i] == 0) //穴がある
