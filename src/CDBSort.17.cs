@@ -56,9 +56,10 @@ public partial class CDBSort : MonoBehaviour
         while (sort == false)
         {
             s2 = divnum;
+            ia = 0;
 
             // The scan stops above index 0, so row 0 is never picked as a source. If no nonzero
-            // row is found, ia keeps its value from the previous pass, or 0 on the first.
+            // row is found, ia stays 0.
             for (; s2 > 0; s2--)
             {
                 if (CDB.CDB08ActDisp.ActID[s2] != 0)
