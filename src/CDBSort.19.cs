@@ -125,6 +125,7 @@ public static short CDB10SortSect() {
 // ●スロットの先頭から無効スロット№を探す
 
         x = 0;
+        swap1 = (short)(SRTEND + 1);
         // swap1 is the first empty slot from the head. Moving the last filled slot into it keeps
         // all data in front of every zero.
         for ( ; x <= SRTEND; x++ ) {
@@ -283,6 +284,7 @@ public static short CDB11SortSect() {
 // ●スロットの先頭から無効スロット№を探す
 
         x = 0;
+        swap1 = (short)(SRTEND + 1);
         for ( ; x <= SRTEND; x++ ) {
             if ( CDB.CDB11Toubatu.BatID[x] == 0 ) {
                 swap1 = x;
@@ -524,6 +526,9 @@ public static void CDB11BossRepair() {
     }
 
 //'●　ダムド&リル･マズアの討伐数１以上限定
+
+    wk1 = (short)System.Array.IndexOf( CDB.CDB11Toubatu.BatID, (short)581 );
+    wk2 = (short)System.Array.IndexOf( CDB.CDB11Toubatu.BatID, (short)582 );
 
     if ( wk1 >= 0 && CDB.CDB11Toubatu.BatSU[wk1] >= 2 ) {
         CDB.CDB11Toubatu.BatSU[wk1] = 1;
