@@ -38,8 +38,9 @@ public partial class CDBSort : MonoBehaviour
 		for (;;)
 		{
 			idx = lastIndex;
+			lastFilled = 0;
 			// Scans down from the end. It stops at index 1, so a slot 0 is never reported as
-			// lastFilled, and lastFilled keeps its previous value when nothing above slot 0 is
+			// lastFilled, and lastFilled stays 0 when nothing above slot 0 is
 			// filled.
 			while (idx > 0)
 			{
@@ -51,8 +52,9 @@ public partial class CDBSort : MonoBehaviour
 				idx -= 1;
 			}
 			idx = 0;
-			// A slot counts as empty when its sItID is 0. If no slot is empty, firstEmpty keeps
-			// its previous value.
+			firstEmpty = (short)(lastIndex + 1);
+			// A slot counts as empty when its sItID is 0. If no slot is empty, firstEmpty stays
+			// past the last index.
 			while (idx <= lastIndex)
 			{
 				if (CDB.CDB12Souko.sItID[(int)idx] == 0)
