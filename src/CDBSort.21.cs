@@ -258,8 +258,9 @@ public partial class CDBSort : MonoBehaviour
         // left before a used row. Example: FlrID 3,0,5,0 becomes 3,5,0,0.
         while (true)
         {
-            // This search stops before index 0. If only row 0 is used, sSp keeps its earlier
-            // value, and the check below then ends the loop.
+            // This search stops before index 0. If only row 0 is used, sSp stays 0, and the
+            // check below then ends the loop.
+            sSp = 0;
             for (s = sCnt; s > 0; s--)
             {
                 if (CDB.CDB20MapWrt.FlrID[s] != 0)
