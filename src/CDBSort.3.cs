@@ -39,6 +39,7 @@ public partial class CDBSort : MonoBehaviour
         while (true)
         {
             // (データの探索)後方から登録済みのデータを探索
+            datapos = 0;
             for (i = y; i >= 1; i--)
             {
                 if (CDB.CDB02SyojiItem.ID[i] != 0)
@@ -48,6 +49,7 @@ public partial class CDBSort : MonoBehaviour
                 }
             }
             // (穴の探索)前方から指定IDがクリアされてる穴を探索
+            blankpos = y;
             for (i = 0; i <= y; i++)
             {
                 if (CDB.CDB02SyojiItem.ID[i] == 0)
