@@ -201,9 +201,9 @@ public partial class CDBSort : MonoBehaviour
 						CDB.CDB02SyojiItem.SeiNow[(int)num2] += 1;
 					}
 				}
-				if (num11 == 8)
+				if (num11 == 7)
 				{
-					// Armour category 8 uses a draw of 1 or less for Kaihi and 2 or more for
+					// Armour category 7 uses a draw of 1 or less for Kaihi and 2 or more for
 					// Bougo.
 					num12 = CRan.CreRan(1, 2);
 					if (num8 <= 4 && num12 <= 1)
@@ -227,9 +227,8 @@ public partial class CDBSort : MonoBehaviour
 						CDB.CDB02SyojiItem.SeiNow[(int)num2] += 1;
 					}
 				}
-				// Category 8 was already handled in the previous block, so an armour roll of 8
-				// adjusts evasion or defence and then one of the 11 attributes as well. Category 4
-				// is weapon-only and adjusts only the attribute.
+				// Category 7 was handled in the previous block. Category 8 is armour-only and
+				// category 4 is weapon-only, and both adjust only the attribute.
 				if (num11 == 4 || num11 == 8)
 				{
 					// The attribute is chosen from 0..10. Each value maps to one stat field, from
