@@ -33,6 +33,7 @@ public partial class CDBSort : MonoBehaviour{
 		while(!Debugff){
 			//最後尾レコード見つけ
 			i = j;
+			end = 0;
 			// Scans down from the top for the highest row with a non-zero ID. This row is the one
 			// to move.
 			for(;i>0;i--){
@@ -43,6 +44,7 @@ public partial class CDBSort : MonoBehaviour{
 			}
 			//入れるべき位置を見つけ
 			i = 0;
+			space = j;
 			// Scans up from the bottom for the lowest row with a zero ID. This row is the target.
 			for(;i<=j;i++){
 				if(CDB.CDB03Action.ActID[i] == 0){
