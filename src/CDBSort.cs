@@ -44,8 +44,9 @@ public partial class CDBSort : MonoBehaviour
 		while (!compacted)
 		{
 			i = lastIndex;
+			lastFilled = 0;
 			// The scan stops above index 0, so slot 0 is never picked as lastFilled. If no filled
-			// slot is found, lastFilled keeps its value from before, which starts at 0.
+			// slot is found, lastFilled stays 0.
 			while (i > 0)
 			{
 				if (CDB.CDB01PC.ID[(int)i] != 0)
@@ -56,8 +57,9 @@ public partial class CDBSort : MonoBehaviour
 				i -= 1;
 			}
 			i = 0;
-			// If no empty slot exists, emptySlot keeps its value from before, which starts at 0.
-			// With lastFilled also at 0, the pass ends with no move.
+			emptySlot = lastIndex;
+			// If no empty slot exists, emptySlot stays at lastIndex, which is never below
+			// lastFilled, so the pass ends with no move.
 			while (i <= lastIndex)
 			{
 				if (CDB.CDB01PC.ID[(int)i] == 0)
