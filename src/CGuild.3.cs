@@ -796,7 +796,7 @@ public partial class CGuild : MonoBehaviour
 			// an 800-pixel screen a drag of 100 pixels moves the list one row.
 			short num6 = (short)(Screen.height / 8);
 			float num7 = 0f;
-			if (!this.mouseSW)
+			if (!this.mouseSW && Input.touchCount > 0)
 			{
 				Vector2 position2 = Input.GetTouch(0).position;
 				// Touch and mouse y values are flipped to GUI space (origin at the top) to match
