@@ -217,7 +217,10 @@ public partial class CGuild : MonoBehaviour
 			CRan.CreDice(1, 6);
 		}
 		// CRan.RRan holds the result of the last CreDice call.
-		this.InputMaxHP = (short)(this.InputMaxHP - CRan.RRan);
+		if (this.InputMaxHP > 12)
+		{
+			this.InputMaxHP = (short)(this.InputMaxHP - CRan.RRan);
+		}
 		// Neither points value is ever below 3, even after a large roll or a zero table value.
 		if (this.InputMaxHP < 3)
 		{
@@ -259,7 +262,10 @@ public partial class CGuild : MonoBehaviour
 		{
 			CRan.CreDice(1, 6);
 		}
-		this.InputMaxMP = (short)(this.InputMaxMP - CRan.RRan);
+		if (this.InputMaxMP > 12)
+		{
+			this.InputMaxMP = (short)(this.InputMaxMP - CRan.RRan);
+		}
 		if (this.InputMaxMP < 3)
 		{
 			this.InputMaxMP = 3;
