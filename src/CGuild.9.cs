@@ -52,10 +52,10 @@ public partial class CGuild : MonoBehaviour
     private short KeySetProc()
     {
         short result = 0;
-        if (!this.mouseSW)
+        if (!this.mouseSW && Input.touchCount > 0)
         {
-            // GetTouch(0) is called before touchCount is checked, so this branch expects at least
-            // one active touch.
+            // This branch runs only while at least one touch is active, so GetTouch(0) always
+            // has a touch to read.
             Vector2 position = Input.GetTouch(0).position;
             position.y = (float)Screen.height - position.y;
             // Pkey[4..7] are read as x, y, width and height. Touch positions have their origin at
