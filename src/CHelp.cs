@@ -435,7 +435,7 @@ public class CHelp : MonoBehaviour {
 		ScH = Sc0;
 
 		//ドキュメントのスライド用
-		if( mouseSW == false){
+		if( mouseSW == false && Input.touchCount > 0){
 			//iPhone用
 			Vector2 V2 = Input.GetTouch(0).position;
 			if (HelSLD[4] <= V2.x && (HelSLD[4] + HelSLD[6]) >= V2.x && HelSLD[5] <= V2.y && (HelSLD[5] + HelSLD[7]) >= V2.y) {
