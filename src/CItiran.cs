@@ -561,7 +561,8 @@ public class CItiran : MonoBehaviour
                     short wZkGp = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, CDB.CDB01PC.SzkSW[wCDB01Zm]);
                     // CDB50ETC.SW[3] holds the ID of the party being operated. Its members read as
                     // in operation whatever floor they are on.
-                    if (CDB.CDB05Syozoku.PTID[wZkGp] == CDB.CDB50ETC.SW[3]) { wLSB = "所在：操作中　　　　　　　"; }
+                    if (wZkGp == -1) { wLSB = "所在：　　　　　　　　　　"; }
+                    else if (CDB.CDB05Syozoku.PTID[wZkGp] == CDB.CDB50ETC.SW[3]) { wLSB = "所在：操作中　　　　　　　"; }
                     else if (CDB.CDB05Syozoku.FloorID[wZkGp] <= 0) { wLSB = "所在：ルイの酒場　　　　　"; }
                     else if (CDB.CDB05Syozoku.FloorID[wZkGp] <= 6) { wLSB = "所在：予見の塔　　　　　　"; }
                     else if (CDB.CDB05Syozoku.FloorID[wZkGp] >= 7) { wLSB = "所在：リル・マズアの遺跡　"; }
@@ -1608,11 +1609,9 @@ public class CItiran : MonoBehaviour
             if ((string.Empty + UDB.UDB08Sozai.Kakaku[wPsSzZm2]).Length == 4) { wDsp4 = "" + wDsp4; }
         }
 
-        // wPsSzZm is used here without a range check, so the input material must exist in the
-        // material table.
-        short wSzBun = (short)UDB.UDB08Sozai.Bunrui[wPsSzZm];
+        short wSzBun = wPsSzZm >= 0 ? (short)UDB.UDB08Sozai.Bunrui[wPsSzZm] : (short)0;
 
-        string wStr5 = "(素材・" + CKansu.HojoMeisyo(9, wSzBun) + ")";
+        string wStr5 = wPsSzZm >= 0 ? "(素材・" + CKansu.HojoMeisyo(9, wSzBun) + ")" : "(素材・──)";
         string wStr6 = "(筋力:0　器用さ:0)";
         if (KDB.KDBItemSW == 1) { wDsp4 = wStr5 + "　" + wDsp4; }
         if (KDB.KDBItemSW == 2) { wDsp4 = wStr6 + "　" + wDsp4; }
@@ -1694,9 +1693,9 @@ public class CItiran : MonoBehaviour
             if ((string.Empty + UDB.UDB08Sozai.Kakaku[wPsSzZm]).Length == 4) { wDsp4 = "" + wDsp4; }
         }
 
-        short wSzBun = (short)UDB.UDB08Sozai.Bunrui[wPsSzZm];
+        short wSzBun = wPsSzZm >= 0 ? (short)UDB.UDB08Sozai.Bunrui[wPsSzZm] : (short)0;
 
-        string wStr5 = "(素材・" + CKansu.HojoMeisyo(9, wSzBun) + ")";
+        string wStr5 = wPsSzZm >= 0 ? "(素材・" + CKansu.HojoMeisyo(9, wSzBun) + ")" : "(素材・──)";
         string wStr6 = "(筋力:0　器用さ:0)";
         if (KDB.KDBItemSW == 1) { wDsp4 = wStr5 + "　" + wDsp4; }
         if (KDB.KDBItemSW == 2) { wDsp4 = wStr6 + "　" + wDsp4; }
