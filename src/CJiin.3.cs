@@ -774,10 +774,10 @@ public partial class CJiin : MonoBehaviour
                 short orgPos = HnListPos;
                 short moveBit = (short)(Screen.height / 8);
                 float upY = 0f;
-                if (!mouseSW)
+                if (!mouseSW && Input.touchCount > 0)
                 {
-                    // Input.GetTouch(0) throws when there are no touches. It is read here, before
-                    // the touchCount checks below, so those checks do not guard this call. The y
+                    // Input.GetTouch(0) throws when there are no touches, so it is read only while
+                    // touchCount is above zero. The y
                     // value is flipped to match GUI coordinates, where y runs top to bottom.
                     Vector3 touch = Input.GetTouch(0).position;
                     touch.y = (float)Screen.height - touch.y;
