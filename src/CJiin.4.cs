@@ -261,9 +261,9 @@ public partial class CJiin : MonoBehaviour {
 	//＜＜Cキーにカーソルが重なった時の処理＞≫
 	short KeySetProc() {
 	    short PresetSw = 0;
-	    if (mouseSW==false) {
-		    // GetTouch(0) throws when no touch is active. The touchCount check below comes after
-		    // this read, not before it.
+	    if (mouseSW==false && Input.touchCount > 0) {
+		    // GetTouch(0) throws when no touch is active, so this block runs only while a touch
+		    // is present.
 		    Vector2 aImput00 = Input.GetTouch(0).position;
 		    aImput00.y = Screen.height - aImput00.y;
 		    if (KDB.KDB02CtrlBtn.Pkey[4] <= aImput00.x && KDB.KDB02CtrlBtn.Pkey[4] + KDB.KDB02CtrlBtn.Pkey[6] >= aImput00.x && KDB.KDB02CtrlBtn.Pkey[5] <= aImput00.y && KDB.KDB02CtrlBtn.Pkey[5] + KDB.KDB02CtrlBtn.Pkey[7] >= aImput00.y) {
@@ -282,8 +282,7 @@ public partial class CJiin : MonoBehaviour {
 						    PresetSw = 8;
 					    }
 				    } else {
-					    // In the touch path this branch also runs when no touch is present, so
-					    // lifting the finger off the button area doesn't cancel the timer. The URL
+					    // Lifting the finger off the button area doesn't cancel the timer. The URL
 					    // can open on a later frame once the pointer is back over the key.
 					    if (TwTime < Time.time) {
 						    Application.OpenURL(UDB.WebAccess.TweetURL);
