@@ -736,7 +736,7 @@ public class CKansu : MonoBehaviour {
 				wH[8] = (short)(wH[8] + UDB.UDB13KeiYou.HatuSpp[ii]);
 				wH[9] = (short)(wH[9] + UDB.UDB13KeiYou.TeikSpp[ii]);
 				wH[10] = (short)(wH[10] + UDB.UDB13KeiYou.HatuMen[ii]);
-				wH[11] = (short)(wH[11] + UDB.UDB13KeiYou.TeikMap[ii]);
+				wH[11] = (short)(wH[11] + UDB.UDB13KeiYou.TeikMen[ii]);
 				wH[12] = (short)(wH[12] + UDB.UDB13KeiYou.Wana[ii]);
 				wH[13] = (short)(wH[13] + UDB.UDB13KeiYou.ItemSiki[ii]);
 			}
@@ -811,7 +811,7 @@ public class CKansu : MonoBehaviour {
 				wH[8] = (short)(wH[8] + UDB.UDB13KeiYou.HatuSpp[ii]);
 				wH[9] = (short)(wH[9] + UDB.UDB13KeiYou.TeikSpp[ii]);
 				wH[10] = (short)(wH[10] + UDB.UDB13KeiYou.HatuMen[ii]);
-				wH[11] = (short)(wH[11] + UDB.UDB13KeiYou.TeikMap[ii]);
+				wH[11] = (short)(wH[11] + UDB.UDB13KeiYou.TeikMen[ii]);
 			}
 		}
 		for(short ii=0; ii < 12; ii++) { wkStr = wkStr + wH[ii] + ","; }
