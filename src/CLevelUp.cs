@@ -430,7 +430,7 @@ public class CLevelUp : MonoBehaviour{
 
 			//固定値の合計
 			wkPowMulti +=wkHpConvert;
-			wkPowMulti +=wkMpConvert;
+			wkMapMulti +=wkMpConvert;
 			//MaxルーレットHP判定用1のランダム値
 			wkHpMpM2 = CRan.CreRan(1, wkHpMpM2);
 			//MaxルーレットHP判定用2のランダム値
