@@ -760,9 +760,8 @@ public class CLibrary : MonoBehaviour {
               if (EnterSW >= 71 && EnterSW <= 72 && EnterCnt >= KDB.KeyResponse) {
                      if (EnterSW == 71) {
                             GameObject.Find("GBtn05").GetComponent<GUIText>().text = "しばらくお待ち下さい";
-                            // Sets EnterSW 73 and starts the upload, unless the save file is
-                            // missing. In that case the command stays 71, and the next frame calls
-                            // this again.
+                            // Sets EnterSW 73 and starts the upload. If the save file is
+                            // missing, EnterSW 73 is set with an error result instead.
                             CDBDataSosin();
                      }
                      if (EnterSW == 72) {
@@ -1380,9 +1379,9 @@ public class CLibrary : MonoBehaviour {
                      float InpMsY = 0;
 
                      // 指スワイプ
-                     if (!mouseSW) {
+                     if (!mouseSW && Input.touchCount > 0) {
 
-                            // GetTouch(0) is read before the touchCount check below. Touch Y is
+                            // GetTouch(0) is read only while a touch is present. Touch Y is
                             // flipped to GUI coordinates (origin top-left) so it matches the
                             // button rectangles.
                             Vector2 inPos01 = Input.GetTouch(0).position;
@@ -2681,7 +2680,7 @@ public class CLibrary : MonoBehaviour {
               short rtnSW = 0;
 
               // 指タップ：キーボード→ヘルプ
-              if (!mouseSW) {
+              if (!mouseSW && Input.touchCount > 0) {
 
                      Vector2 inPos = Input.GetTouch(0).position;
                      inPos.y = Screen.height - inPos.y;
@@ -2894,6 +2893,9 @@ public class CLibrary : MonoBehaviour {
               CPositionSet.SavePathGet();
               // ファイル存在確認
               if (!File.Exists(KDB.SaveDataPath + "/CDB.dat")) {
+                     StrGet = "er";
+                     EnterSW = 73;
+                     EnterCnt = 0;
                      return 1;
               }
               // テキストをバイナリにする
