@@ -3537,13 +3537,16 @@ public class CLibrary2 : MonoBehaviour {
 		while(true){
 			short mCDB11_UDB200 = 0;
 			short mCDB11_Length_TST = 0;
-			for (mCDB11_UDB200 = 0; mCDB11_UDB200 <= mCDB11_Length-1; mCDB11_UDB200++) {
+			for (mCDB11_UDB200 = 0; mCDB11_UDB200 < mCDB11_Length-1; mCDB11_UDB200++) {
 				if (mDIdx[mCDB11_UDB200] == -1) {
 					break;
 				}
 				if (mDIdx[mCDB11_UDB200] > mDIdx[mCDB11_UDB200+1]) {// 昇順
 					break;
 				}
+			}
+			if (mCDB11_UDB200 >= mCDB11_Length-1) {
+				break;
 			}
 			if (mDIdx[mCDB11_UDB200] == -1) {
 				break;
