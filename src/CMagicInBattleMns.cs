@@ -980,29 +980,29 @@ public class CMagicInBattleMns : MonoBehaviour
                         s_mz = "地";
                     }
 
-                    if (mActID == 70) { Btl.MnZ01Bre[mLoopx] = _pow; }
-                    if (mActID == 118) { Btl.MnZ11Bre[mLoopx] = _pow; }
-                    if (mActID == 119) { Btl.MnZ12Bre[mLoopx] = _pow; }
-                    if (mActID == 120) { Btl.MnZ13Bre[mLoopx] = _pow; }
-                    if (mActID == 121) { Btl.MnZ14Bre[mLoopx] = _pow; }
-                    if (mActID == 122) { Btl.MnZ15Bre[mLoopx] = _pow; }
-                    if (mActID == 123) { Btl.MnZ16Bre[mLoopx] = _pow; }
-                    if (mActID == 124) { Btl.MnZ17Bre[mLoopx] = _pow; }
+                    if (mActID == 70) { Btl.MnZ01Bre[__taiSW] = _pow; }
+                    if (mActID == 118) { Btl.MnZ11Bre[__taiSW] = _pow; }
+                    if (mActID == 119) { Btl.MnZ12Bre[__taiSW] = _pow; }
+                    if (mActID == 120) { Btl.MnZ13Bre[__taiSW] = _pow; }
+                    if (mActID == 121) { Btl.MnZ14Bre[__taiSW] = _pow; }
+                    if (mActID == 122) { Btl.MnZ15Bre[__taiSW] = _pow; }
+                    if (mActID == 123) { Btl.MnZ16Bre[__taiSW] = _pow; }
+                    if (mActID == 124) { Btl.MnZ17Bre[__taiSW] = _pow; }
                     if (mActID == 125)
                     {
-                        Btl.MnZ11Bre[mLoopx] = _pow;
-                        Btl.MnZ12Bre[mLoopx] = _pow;
-                        Btl.MnZ13Bre[mLoopx] = _pow;
-                        Btl.MnZ14Bre[mLoopx] = _pow;
-                        Btl.MnZ15Bre[mLoopx] = _pow;
-                        Btl.MnZ16Bre[mLoopx] = _pow;
-                        Btl.MnZ17Bre[mLoopx] = _pow;
+                        Btl.MnZ11Bre[__taiSW] = _pow;
+                        Btl.MnZ12Bre[__taiSW] = _pow;
+                        Btl.MnZ13Bre[__taiSW] = _pow;
+                        Btl.MnZ14Bre[__taiSW] = _pow;
+                        Btl.MnZ15Bre[__taiSW] = _pow;
+                        Btl.MnZ16Bre[__taiSW] = _pow;
+                        Btl.MnZ17Bre[__taiSW] = _pow;
                     }
-                    if (mActID == 168) { Btl.MnZ02Bre[mLoopx] = _pow; }
-                    if (mActID == 169) { Btl.MnZ03Bre[mLoopx] = _pow; }
-                    if (mActID == 170) { Btl.MnZ04Bre[mLoopx] = _pow; }
-                    if (mActID == 171) { Btl.MnZ05Bre[mLoopx] = _pow; }
-                    if (mActID == 172) { Btl.MnZ06Bre[mLoopx] = _pow; }
+                    if (mActID == 168) { Btl.MnZ02Bre[__taiSW] = _pow; }
+                    if (mActID == 169) { Btl.MnZ03Bre[__taiSW] = _pow; }
+                    if (mActID == 170) { Btl.MnZ04Bre[__taiSW] = _pow; }
+                    if (mActID == 171) { Btl.MnZ05Bre[__taiSW] = _pow; }
+                    if (mActID == 172) { Btl.MnZ06Bre[__taiSW] = _pow; }
                 }
                 if (_okCnt <= 0)
                 {
@@ -1388,7 +1388,7 @@ public class CMagicInBattleMns : MonoBehaviour
 
                 //命中
                 if (_mgcSeikak == 0 && _mgcHit >= _mgcKai) { _mgcSeikak = 3; }
-                if (_mgcSeikak == 0 && _mgcHit < (_mgcKai + 30)) { _mgcSeikak = 1; _mgcDmg = 0; }
+                if (_mgcSeikak == 0 && _mgcHit < (_mgcKai - 30)) { _mgcSeikak = 1; _mgcDmg = 0; }
                 if (_mgcSeikak == 0 && _mgcHit < _mgcKai) { _mgcSeikak = 2; _mgcDmg = (short)(_mgcDmg / 2); }
 
                 //マナ結界スキル チェック
@@ -1676,9 +1676,9 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 0)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[27]);
-                            // These party spells check the monster-side barrier array MnZ..Bre by
-                            // party slot, while the single-target branch checks PcZ..Bre.
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ02Bre[mLoopx] >= 1)
+                            // These party spells check the member's barrier array PcZ..Bre by
+                            // party slot, as the single-target branch does.
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ02Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1687,7 +1687,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 1)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[28]);
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ03Bre[mLoopx] >= 1)
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ03Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1696,7 +1696,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 2)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[29]);
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ04Bre[mLoopx] >= 1)
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ04Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1705,7 +1705,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 3)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[30]);
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ05Bre[mLoopx] >= 1)
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ05Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1714,7 +1714,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 4)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[31]);
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ06Bre[mLoopx] >= 1)
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ06Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1723,7 +1723,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         if (__zytype == 5)
                         {
                             _vSeikak[mLoopx] = short.Parse(_sec1[33]);
-                            if (_vSeikak[mLoopx] != 1 && Btl.MnZ08Bre[mLoopx] >= 1)
+                            if (_vSeikak[mLoopx] != 1 && Btl.PcZ08Bre[mLoopx] >= 1)
                             {
                                 _vSeikak[mLoopx] = 4;
                             }
@@ -1838,7 +1838,7 @@ public class CMagicInBattleMns : MonoBehaviour
                 {
                     if (_umID[mLoopx] <= 0) { continue; }
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit >= _mgcKai[mLoopx]) { _mgcSeikak[mLoopx] = 3; }
-                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_mgcKai[mLoopx] + 30)) { _mgcSeikak[mLoopx] = 1; _mgcDmg[mLoopx] = 0; }
+                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_mgcKai[mLoopx] - 30)) { _mgcSeikak[mLoopx] = 1; _mgcDmg[mLoopx] = 0; }
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit < _mgcKai[mLoopx]) { _mgcSeikak[mLoopx] = 2; _mgcDmg[mLoopx] = (short)(_mgcDmg[mLoopx] / 2); }
 
                     //闇潜みスキル チェック
@@ -2193,7 +2193,7 @@ public class CMagicInBattleMns : MonoBehaviour
                     }
 
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit >= _vKai[mLoopx]) { _mgcSeikak[mLoopx] = 3; }
-                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_vKai[mLoopx] + 30)) { _mgcSeikak[mLoopx] = 1; }
+                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_vKai[mLoopx] - 30)) { _mgcSeikak[mLoopx] = 1; }
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit < _vKai[mLoopx]) { _mgcSeikak[mLoopx] = 2; }
 
                     if (_mgcSeikak[mLoopx] == 2 && _fuKanpeki == 0) { _mgcSeikak[mLoopx] = 1; }
@@ -2480,7 +2480,7 @@ public class CMagicInBattleMns : MonoBehaviour
                     }
 
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit >= _mgcKai[mLoopx]) { _mgcSeikak[mLoopx] = 3; }
-                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_mgcKai[mLoopx] + 30)) { _mgcSeikak[mLoopx] = 1; }
+                    if (_mgcSeikak[mLoopx] == 0 && _mgcHit < (_mgcKai[mLoopx] - 30)) { _mgcSeikak[mLoopx] = 1; }
                     if (_mgcSeikak[mLoopx] == 0 && _mgcHit < _mgcKai[mLoopx]) { _mgcSeikak[mLoopx] = 2; }
 
                     if (_mgcSeikak[mLoopx] == 2 && _fuKanpeki == 0) { _mgcSeikak[mLoopx] = 1; }
@@ -2677,8 +2677,8 @@ public class CMagicInBattleMns : MonoBehaviour
             //補正設定
             for (short mLoopx = 0; mLoopx < 6; mLoopx++)
             {
-                if (CDB.CDB01PC.NowHP[_pcix[mLoopx]] <= 0) { continue; }
                 if (_umID[mLoopx] <= 0) { continue; }
+                if (CDB.CDB01PC.NowHP[_pcix[mLoopx]] <= 0) { continue; }
 
                 _sec2 = CKansu.SzkClsHosei(_umID[mLoopx]).Split(new Char[] { ',' });
                 _sec1 = CKansu.ItemHosei(_umID[mLoopx]).Split(new Char[] { ',' });
@@ -2743,7 +2743,7 @@ public class CMagicInBattleMns : MonoBehaviour
                         _mgcHit = (short)((mInt + (mMap * 3)) / short.Parse(_mSec[4]) + CRan.CreDiceZoro(2, 10));
                         _mgcKai = (short)((_vInt[mLoopx] + (_vMap[mLoopx] * 3)) / short.Parse(_sec2[5]) + CRan.CreDiceZoro(2, 8));
                         _hsyuzoku = short.Parse(_sec1[26]);
-                        if (_hsyuzoku != 1 && Btl.MnZ01Bre[mLoopx] >= 1)
+                        if (_hsyuzoku != 1 && Btl.PcZ01Bre[mLoopx] >= 1)
                         {
                             _hsyuzoku = 4;
                         }
@@ -2786,7 +2786,7 @@ public class CMagicInBattleMns : MonoBehaviour
 
                     //命中
                     if (_mgcSeikak == 0 && _mgcHit >= _mgcKai) { _mgcSeikak = 3; }
-                    if (_mgcSeikak == 0 && _mgcHit < (_mgcKai + 30)) { _mgcSeikak = 1; _mgcDmg = 0; }
+                    if (_mgcSeikak == 0 && _mgcHit < (_mgcKai - 30)) { _mgcSeikak = 1; _mgcDmg = 0; }
                     if (_mgcSeikak == 0 && _mgcHit < _mgcKai) { _mgcSeikak = 2; _mgcDmg = (short)(_mgcDmg / 2); }
 
                     //闇潜みスキル チェック
@@ -3188,69 +3188,69 @@ public class CMagicInBattleMns : MonoBehaviour
             if (_breWZ1 == 1)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[27]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ02Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ02Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             if (_breWZ1 == 2)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[28]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ03Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ03Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             if (_breWZ1 == 3)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[29]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ04Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ04Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             if (_breWZ1 == 4)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[30]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ05Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ05Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             if (_breWZ1 == 5)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[31]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ06Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ06Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             if (_breWZ1 == 6)
             {
                 _vSeikak[mLoopx] = short.Parse(_sec1[33]);
-                if (_vSeikak[mLoopx] != 1 && Btl.MnZ08Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
+                if (_vSeikak[mLoopx] != 1 && Btl.PcZ08Bre[mLoopx] >= 1) { _vSeikak[mLoopx] = 4; }
             }
 
             //状態異常耐性
             if (_breWZ2 == 1)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[34]);
-                if (Btl.MnZ11Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ11Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
             if (_breWZ2 == 2)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[35]);
-                if (Btl.MnZ12Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ12Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
             if (_breWZ2 == 3)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[36]);
-                if (Btl.MnZ13Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ13Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
             if (_breWZ2 == 4)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[37]);
-                if (Btl.MnZ14Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ14Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
             if (_breWZ2 == 5)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[38]);
-                if (Btl.MnZ15Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ15Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
             if (_breWZ2 == 6)
             {
                 _vStSeikak[mLoopx] = short.Parse(_sec1[39]);
-                if (Btl.MnZ16Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
+                if (Btl.PcZ16Bre[mLoopx] >= 1) { _vStSeikak[mLoopx] = 1; }
             }
 
             //ダメージ決定

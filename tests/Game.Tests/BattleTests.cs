@@ -378,9 +378,9 @@ public class BattleTests {
 	// still alive; the fallen get none. The experience is the sum of the table's EP of the monsters
 	// met. Save: all six at 1 HP, so the monsters' blows decide who is left (fixed by the frames).
 	[Theory]
-	[InlineData(9, 2, 6)]
+	[InlineData(9, 2, 5)]
 	[InlineData(9, 13, 4)]
-	[InlineData(33, 13, 3)]
+	[InlineData(9, 37, 3)]
 	public void ExperienceAndGoldAreSharedByTheSurvivors(int before, int after, int survivors) {
 		using var p = new Play();
 		Saved(p, () => { for (short id = 1; id <= 6; id++) CDB.CDB01PC.NowHP[Pc(id)] = 1; });
