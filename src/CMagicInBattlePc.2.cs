@@ -3117,7 +3117,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				wkArea.wkAreaStr[0] = "@" + text56 + ",しかし効果は無い……";
 				return;
 			}
-			if (this.mKaku[1] >= 1 && (int)num93 != num100)
+			if (this.mKaku[1] >= 1 && (int)num93 != (int)Btl.PcTa2SW[(int)this.mPcPos])
 			{
 				num100 = Btl.PcTa2SW[(int)this.mPcPos];
 				num102 = Btl.MnID[(int)num100];
@@ -3171,6 +3171,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 					num94 = num101;
 					num101 = -1;
 					num97 = UDB20Monster.Syubetu[(int)num96];
+					num98 = num105;
 					array10 = CKansu.MonsterHosei(num95).Split(new char[]
 					{
 						','
@@ -3533,11 +3534,11 @@ public partial class CMagicInBattlePc : MonoBehaviour
 					}
 					if (this.mKaku[0] <= 0)
 					{
-						num110 = (short)(((int)this.mInt + (int)this.mMap * 3) / int.Parse(array2[8]) + CRan.CreDiceZoro(2, 10));
+						num110 = (short)(((int)this.mInt + (int)this.mSpp * 3) / int.Parse(array2[8]) + CRan.CreDiceZoro(2, 10));
 					}
 					if (this.mKaku[0] == 1)
 					{
-						num110 = (short)((((int)this.mInt + (int)this.mMap * 3) / int.Parse(array2[8]) + CRan.CreDiceZoro(2, 10)) * 2);
+						num110 = (short)((((int)this.mInt + (int)this.mSpp * 3) / int.Parse(array2[8]) + CRan.CreDiceZoro(2, 10)) * 2);
 					}
 					if ((int)num93 >= 0)
 					{
