@@ -304,13 +304,14 @@ public partial class CMagicInBattlePc : MonoBehaviour  {
 		wSyzIx = (short)Array.IndexOf(CDB.CDB05Syozoku.PTID, wPtID);
 		wAct = (short)UDB.UDB05Action.Syubetu[mActIx];
 
-		// Slot i is the party position and indexes eSiRate and eSiKouk. These arrays are never
-		// reset here, so a slot skipped on this call keeps its rate from an earlier call.
+		// Slot i is the party position and indexes eSiRate and eSiKouk. Each slot is reset at
+		// the start of its pass, so a slot skipped on this call has a rate of 0.
 		for (short i = 0; i < 6; i++) {
 
 			wPcID = 0; wPcIx = -1;
 			wSyzCd = 0;
 			wSQ = 0;
+			eSiRate[i] = 0; eSiKouk[i] = 1f;
 
 			//--------------------
 			//対象者の所属種別除外
