@@ -76,7 +76,7 @@ public class CMagicInCamp : MonoBehaviour
 		}
 		//--------------------------------------------------------------------------
 		//状態確認
-		if (MgcTaiKbn == 1 && MgcActID >= 95 && MgcActID <= 97
+		if (MgcTaiKbn == 1 && MgcActID >= 95 && MgcActID <= 98
 		    || MgcTaiKbn == 1 && MgcActID == 131
 		    || MgcTaiKbn == 1 && MgcActID >= 99 && MgcActID <= 100) {
 			var wkPCID = (short)short.Parse (wkOpt [6]);
