@@ -912,7 +912,7 @@ public class CMatihazure:MonoBehaviour {
 			short	HnSave = HnListPos;
 			short	YBunkatu  = (short)(Screen.height / 8);
 			float	RelseWhel = 0f;
-			if (mouseSW == false) {
+			if (mouseSW == false && Input.touchCount > 0) {
 				// Touch y is flipped to the top-left origin of GUI Rects, the same way the mouse
 				// position is below.
 				Vector2	pos = Input.GetTouch(0).position;
@@ -1586,7 +1586,7 @@ public class CMatihazure:MonoBehaviour {
 	//SPKeyAr支配権作成
 	private short KeySetProc() {
 		short	ShoriSW = 0;	
-		if (mouseSW == false) {
+		if (mouseSW == false && Input.touchCount > 0) {
 			Vector2	pos = Input.GetTouch(0).position;
 			pos.y = Screen.height - pos.y;
 			
