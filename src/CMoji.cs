@@ -12,9 +12,8 @@ public class CMoji : MonoBehaviour
     /// </summary>
     public static string HenMoji(string wkMoji)
     {
-        // Stays null until the first kept character. String concatenation treats null as empty, so
-        // the first += still works.
-        string s1 = null;
+        // Starts empty, so an input with no kept characters returns an empty string.
+        string s1 = string.Empty;
         string s2 = string.Empty;
         string s3 = string.Empty;
         int l = wkMoji.Length;
