@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Searches the grid around one person's seat and builds a comma list of the PC IDs of the other
-/// people seated within reach. Results persist in the 25-slot arrays between calls, so cTySW is
-/// never cleared here.
+/// people seated within reach. The reached-slot switches in cTySW are cleared at the start of
+/// each search.
 /// </summary>
 public class CSagasu : MonoBehaviour {
 	short	cSgPtID;
@@ -45,6 +45,8 @@ public class CSagasu : MonoBehaviour {
 		short	cSgPosWk1 = cSgXPos;
 		short	cSgPosWk2 = cSgYPos;
 		string	cErrWk = string.Empty; 
+
+		System.Array.Clear( cTySW , 0 , cTySW.Length );
 
 		// Slot 0 is the person's own seat and is always marked, so the search always starts there.
 		cTySW[ 0 ] = 1;
