@@ -1171,6 +1171,7 @@ public partial class CSakaba : MonoBehaviour {
 		//
 		if ( ( EnterSW >= 107 && EnterSW <= 112 ) && EnterCnt >= KDB.KeyResponse ) {
 
+				if ( EnterSW == 107 ) { wRnk1st = 1; }
 				if ( EnterSW == 108 ) { wRnk1st = 2; }
 				if ( EnterSW == 109 ) { wRnk1st = 3; }
 				if ( EnterSW == 110 ) { wRnk1st = 4; }
