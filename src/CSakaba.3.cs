@@ -2777,7 +2777,7 @@ public partial class CSakaba : MonoBehaviour
 					{
 						string text4;
 						text4 = string.Empty;
-						GameObject.Find("Cursor580").transform.position = new Vector3(-5f, -168f, 100f);
+						GameObject.Find("Cursor580").transform.position = new Vector3(-5f, -168f, -110f);
 						this.HnListPos += 1;
 						if (num4 == 1 && this.CtrlSW == 2)
 						{
