@@ -70,10 +70,9 @@ public partial class CStatus : UnityEngine.MonoBehaviour
 	private short KeySetProc()
 	{
 		short result = 0;
-		if (!this.mouseSW)
+		if (!this.mouseSW && UnityEngine.Input.touchCount > 0)
 		{
-			// GetTouch(0) is read before touchCount is checked, so this path needs at least one
-			// touch each frame it runs.
+			// This path runs only on frames with at least one touch, since GetTouch(0) needs one.
 			UnityEngine.Vector2 touchPos = UnityEngine.Input.GetTouch(0).position;
 			// Touch and mouse positions have y measured up from the bottom, while the Pkey
 			// rectangle uses y measured down from the top, so y is flipped. Example: on a 720-high
