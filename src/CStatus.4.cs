@@ -2652,6 +2652,7 @@ public partial class CStatus : MonoBehaviour
 				wkMoraID = 0;
 				wkMoraPs = 0;
 				wkWatSob = 0;
+				wkSokSob = 0;
 				EnterCnt = 0;
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)17);
 				GameObject.Find("Script_Assist").SendMessage("ObjVisible", (short)8);
