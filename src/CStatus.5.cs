@@ -1167,13 +1167,13 @@ public partial class CStatus : MonoBehaviour
 			float cliXp = 0;
 			float cliYp = 0;
 			//入力
-			if (mouseSW == false) {
+			if (mouseSW == false && Input.touchCount > 0) {
 				// Touch position y counts from the bottom, while GUI rects count from the top, so
 				// y is flipped to match CllSLy.
 				Vector2 inpPosMG = Input.GetTouch (0).position;
 				inpPosMG.y = Screen.height - inpPosMG.y; //スマホの場合、始点が下になりますので反転させます
 				if (CllSLy [4] <= inpPosMG.x && CllSLy [4] + CllSLy [6] >= inpPosMG.x && CllSLy [5] <= inpPosMG.y && CllSLy [5] + CllSLy [7] >= inpPosMG.y) {
-					// Reading touch 0 above already assumes a touch exists. These touchCount
+					// Touch 0 above is read only while a touch exists. These touchCount
 					// checks only guard the phase reads.
 					if (Input.touchCount > 0) {
 						if (Input.GetTouch (0).phase == TouchPhase.Began) {
@@ -1328,7 +1328,7 @@ public partial class CStatus : MonoBehaviour
 				mWind = 9999f;
 			}
 			//入力
-			if (mouseSW == false) {
+			if (mouseSW == false && Input.touchCount > 0) {
 				Vector2 inpPosMG = Input.GetTouch (0).position;
 				inpPosMG.y = Screen.height - inpPosMG.y; //スマホの場合、始点が下になりますので反転させます
 				if (CllSLx [4] <= inpPosMG.x && CllSLx [4] + CllSLx [6] >= inpPosMG.x && CllSLx [5] <= inpPosMG.y && CllSLx [5] + CllSLx [7] >= inpPosMG.y) {
@@ -1534,6 +1534,9 @@ public partial class CStatus : MonoBehaviour
 					GameObject.Find ("Cursor290").transform.position = new Vector3 (-150, -267, 100);
 				} else if (curPos.y == 152 && MgListPos != 0) {
 					MgListPos = (short)(MgListPos - 2);
+					if (MgListPos < 0) {
+						MgListPos = 0;
+					}
 					if (CtrlSW == 102) {
 						bmTex = "6," + MgListPos + "," + MgListSnd;
 					}
