@@ -706,6 +706,7 @@ short KeySetProc()  {
 				}
 			}
 		}
+		if ( !Input.GetMouseButton(0) )  { TwTime = 0; }
 	}
 	return WrkKey;
 }
