@@ -3357,7 +3357,7 @@ public class CTreasure : MonoBehaviour
 
 		// Holding the help key for under a second returns 8 (switch control layout). Holding it
 		// longer opens the share URL instead.
-		if(mouseSW == false)
+		if(mouseSW == false && Input.touchCount > 0)
 		{	
 			//タッチ式のギミック開始
 			Vector2 wVe2Tch = Input.GetTouch(0).position;
