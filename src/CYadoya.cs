@@ -871,6 +871,21 @@ public class CYadoya : MonoBehaviour
                 if (wkCtrlSW == 11)
                 {
                     YadoSeisan();
+
+                    for (short i = 0; i < 6; i++)
+                    {
+                        if (TPcDieFlg[i] != 0)
+                        {
+                            CDBSort.CDB01Delete(TPcID[i]);
+                            CDBSort.CDB02Delete(TPcID[i]);
+                            CDBSort.CDB03Delete(TPcID[i]);
+                            CDBSort.CDB04Delete(TPcID[i]);
+                            CDBSort.CDB05PcDelete(TPcID[i]);
+                            CDBSort.CDB07Delete(TPcID[i]);
+                            CDBSort.CDB08Delete(TPcID[i]);
+                        }
+                    }
+                    TPcDieFlg = new short[6];  //宿泊処理、Erase
                 }
 
                 if (wkCtrlSW == 11)
@@ -2380,7 +2395,7 @@ public class CYadoya : MonoBehaviour
     {
         short wkEntSw = 0;
     //1.タッチパネル処理
-        if (!mouseSW)
+        if (!mouseSW && Input.touchCount > 0)
         {
             Vector2 wkVct = Input.GetTouch(0).position;
             // Flips y so screen input matches the top-left origin of the GUI button rect.
