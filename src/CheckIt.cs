@@ -177,7 +177,8 @@ public class CheckIt : MonoBehaviour /* Debug check data tools */
 
 			//項目があった場合//
 			InKey1 = DBIX.ToString();
-			InKey2 = Itemd.ToString();
+			if (DBID != 17) { InKey2 = Itemd.ToString(); }
+			if (DBID == 17) { InKey2 = GameObject.Find(wkItName + "d").GetComponent<GUIText>().text; }
 
 			// The search is done; it stays off until a button sets ChkOK again.
 			ChkOK = 0;	//項目ＯＫ//
