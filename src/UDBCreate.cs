@@ -2710,9 +2710,9 @@ public class UDBCreate : MonoBehaviour
 					UDB.UDB50Help.HelpTheme[FFF] = BBB;
 					break;
 				case 2:
-					// float.Parse uses the current culture. The decimal separator in this column
-					// must match the culture the game runs under.
-					UDB.UDB50Help.HelpLnSp[FFF] = float.Parse(BBB);
+					// float.Parse uses the invariant culture, so this column must use '.' as the
+					// decimal separator whatever culture the game runs under.
+					UDB.UDB50Help.HelpLnSp[FFF] = float.Parse(BBB, System.Globalization.CultureInfo.InvariantCulture);
 					break;
 				case 3:
 					UDB.UDB50Help.HelpDoc[FFF] = BBB;
