@@ -34,8 +34,9 @@ public partial class CDBSort : MonoBehaviour
 		while (!compacted)
 		{
 			index = lastIndex;
+			lastUsed = 0;
 			// Stops at index 1, so row 0 is never picked as lastUsed. If only row 0 is used,
-			// lastUsed keeps its earlier value (0 on the first round).
+			// lastUsed stays 0.
 			while (index > 0)
 			{
 				if (CDB.CDB05Syozoku.PTID[(int)index] != 0)
@@ -46,8 +47,9 @@ public partial class CDBSort : MonoBehaviour
 				index -= 1;
 			}
 			index = 0;
-			// If no row is empty, firstEmpty keeps its previous value. On the first round that is
-			// 0, which is not below lastUsed, so the loop ends.
+			firstEmpty = lastIndex;
+			// If no row is empty, firstEmpty stays at lastIndex, which is not below lastUsed, so
+			// the loop ends.
 			while (index <= lastIndex)
 			{
 				if (CDB.CDB05Syozoku.PTID[(int)index] == 0)
