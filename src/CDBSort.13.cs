@@ -185,6 +185,7 @@ public partial class CDBSort : MonoBehaviour {
         // lies before a filled entry.
         while (true) //穴がなくなるまで
         {
+            fuga = 0;
             for (i = wMax; i > 0; i--)
             {
                 if (CDB.CDB06Sozai.SozaiID[i] != 0) //中身があるところ
