@@ -113,8 +113,9 @@ public static short CDB10SortSect() {
 // ●スロットの終端から有効スロット№を探す
 
         x = SRTEND;
+        swap2 = 0;
         // This scans down from the end and stops at index 1, never at 0. swap2 is the last filled
-        // slot found.
+        // slot found, or 0 when no slot above 0 is filled.
         for ( ; x > 0; x-- ) {
             if ( CDB.CDB10Zaiko.ItemID[x] != 0 ) {
                 swap2 = x;
@@ -274,6 +275,7 @@ public static short CDB11SortSect() {
 // ●スロットの終端から有効スロット№を探す
 
         x = SRTEND;
+        swap2 = 0;
         for ( ; x > 0; x-- ) {
             if ( CDB.CDB11Toubatu.BatID[x] != 0 ) {
                 swap2 = x;
