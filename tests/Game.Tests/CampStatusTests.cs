@@ -205,6 +205,24 @@ public class CampStatusTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
+	// Five members are lost (Jty09) on the way; the party walks out by the exit at (17,1), and the
+	// town buries them (CTown's LostChk, then ManualSaveSort). Lairuto, the last of the roster,
+	// is its only member left and moves to its head.
+	[Fact]
+	public void TheTownBuriesTheLostAndKeepsTheLastMember() {
+		using var p = Camp();
+		Assert.Contains("scene Dungeon ", p.CampToDungeon());
+		foreach (short pc in new[] { Bolteia, Alan, Narnies, Milun, Freia }) CDB.CDB01PC.Jty09[Pc(pc)] = 1;
+		Assert.Contains("＊「予見の塔」から出ますか？＊", p.Do("key Left", "key Up", "screen"));
+		var walk = Task.Run(() => p.Do("key Left", "key Return", "wait 400", "screen"));
+		Assert.True(walk.Wait(TimeSpan.FromSeconds(60)), "the burial never ends");
+		Assert.Contains("フレイアは埋葬されました", walk.Result);
+		Assert.Contains("PNmLn1 (484,462): Ｆ　ライルト", walk.Result);
+		Assert.Equal(new short[] { Lairuto, 0 }, new[] { CDB.CDB01PC.ID[0], CDB.CDB01PC.ID[1] });
+		Assert.Equal(new short[] { Lairuto, 0, 0, 0, 0, 0 }, Members(1));
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// ---- the status screen's jobs ----
 
 	// From the Camp's menu to the status screen of the member in place `place` (1-6): the rank
