@@ -239,9 +239,10 @@ public partial class CConfig : MonoBehaviour
 		CPositionSet.SavePathGet();
 		string  SavePath = KDB.SaveDataPath + "/CDB.dat";
 		if (!(System.IO.File.Exists(SavePath))){
-			// Returns 1 when no save file exists yet; 0 means the upload was started or had
-			// already been started.
+			// Returns 1 when no save file exists yet, with an error result so the wait for it
+			// ends; 0 means the upload was started or had already been started.
 			Retm = 1;
+			StrResult = "er";
 		}else{
 			System.IO.FileStream CDBFile = new System.IO.FileStream( SavePath, System.IO.FileMode.Open ,System.IO.FileAccess.Read);
 			byte[] memoryData = new byte[CDBFile.Length];
