@@ -151,6 +151,27 @@ public class TownGuildTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
+	// Max MP is the race and class rows' MP over 6 times the best of the five magic stats halved;
+	// only above 12 are dice taken off. A Human Warrior with every point in strength gets
+	// (10 + 4) / 6 * (6 / 2) = 6, whatever the dice rolled for his HP.
+	[Fact]
+	public void GuildGivesALowMaxMPWithoutTheHPDice() {
+		using var p = ToTown();
+		ToAgeChoice(p, "Hana");
+		p.ClickText(AgeBands[0]);
+		SpendBonus(p);
+		p.ClickText("GUIText37Bonus");
+		p.ClickText("GUIText51War");
+		p.Do(StatusConfirm, "key Return");
+		LeaveGuild(p);
+
+		CDBInput.CDBInputSect();
+		int i = Array.IndexOf(CDB.CDB01PC.Name, "Ｈａｎａ");
+		Assert.Equal(6, CDB.CDB01PC.MaxMP[i]);
+		Assert.Equal(6, CDB.CDB01PC.NowMP[i]);
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	[Fact]
 	public void GuildShowsAnAdventurerOnTheStatusPage() {
 		using var p = ToTown();
