@@ -346,6 +346,25 @@ public class ConfigLibraryTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
+	// The help with a fault (不具合調査のご協力): consent, a keyword, send. With no save file (as on a
+	// start after the broken-save screen deleted it) there is nothing to send; the game says it
+	// failed and a tap goes back to the title.
+	[Fact]
+	public void SendingForTheFaultHelpWithNoSaveEndsWithTheErrorMessage() {
+		using var p = new Play();
+		p.BootToMenu();
+		File.Delete(Path.Combine(p.Documents, "CDB.dat"));
+		p.Do("key Down");
+		p.ClickText("GBtn05");		// 不具合調査のご協力
+		p.Press("PPBtn4");
+		p.Press("PPBtn5");
+		p.Press("PPBtn1");
+		p.Do("type ABCDEFGH", "key Return", "wait 60");
+		Assert.Contains("エラーが発生しました", p.Screen());
+		Assert.Contains("scene Title01 ", p.Do("key Return", "screen"));
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// ---- CheckIt ----
 
 	// F1 opens the editor only while UDB.DebugSW is on, and nothing turns it on.
