@@ -696,6 +696,7 @@ public partial class  CBattle : MonoBehaviour {
 
 				}
 			}
+			if(!Input.GetMouseButton(0)){ TwTime = 0; }
 
 		}
 
