@@ -331,6 +331,7 @@ public partial class CBukiya: MonoBehaviour
 					}
 				}
 			}
+			if(Input.GetMouseButton(0) == false){ TwTime = 0; }
 		}
 
 		return returnSW;
