@@ -2063,6 +2063,7 @@ public class CCamp : MonoBehaviour {
                     }
                 } 
             }
+            if(!Input.GetMouseButton(0)) { TwTime = 0; }
         }
         return z ;
     }
