@@ -198,6 +198,7 @@ public partial class CConfig : MonoBehaviour
 					}
 				}
 			}
+			if( !Input.GetMouseButton(0) ){ TwTime = 0; }
 		}
 		// 0 means nothing was tapped; 8 means the share button was tapped and released within the
 		// second.
