@@ -130,6 +130,10 @@ public partial class CGuild : MonoBehaviour
                     }
                 }
             }
+            if (!Input.GetMouseButton(0))
+            {
+                this.TwTime = 0f;
+            }
         }
         return result;
     }
