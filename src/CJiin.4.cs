@@ -316,6 +316,7 @@ public partial class CJiin : MonoBehaviour {
 				    }
 			    }
 		    }
+		    if (!Input.GetMouseButton(0)) { TwTime = 0; }
         }
         // Returns 8 only on a short press, and 0 otherwise, including when the hold action fires.
         return PresetSw;
