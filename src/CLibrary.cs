@@ -2752,6 +2752,9 @@ public class CLibrary : MonoBehaviour {
                                    }
                             }
                      }
+                     if (!Input.GetMouseButton(0)) {
+                            TwTime = 0f;
+                     }
               }
               return rtnSW;
        }
