@@ -1638,6 +1638,7 @@ public class CMatihazure:MonoBehaviour {
 					}
 				}
 			}
+			if (!Input.GetMouseButton(0)) { TwTime = 0; }
 		}
 		return ShoriSW;
 	}
