@@ -551,6 +551,10 @@ public partial class CSakaba : MonoBehaviour
                     }
                 }
             }
+            if (Input.GetMouseButton(0) == false)
+            {
+                TwTime = 0f;
+            }
         }
 
         return stkKeyNo;
