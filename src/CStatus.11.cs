@@ -142,6 +142,10 @@ public partial class CStatus : UnityEngine.MonoBehaviour
 					}
 				}
 			}
+			if (!UnityEngine.Input.GetMouseButton(0))
+			{
+				this.TwTime = 0f;
+			}
 		}
 		return result;
 	}
