@@ -3427,6 +3427,10 @@ public class CTreasure : MonoBehaviour
 						}
 					}
 				}
+				if(!Input.GetMouseButton(0))
+				{
+					TwTime = 0.0f;
+				}
 			}
 		}
 		return wPref;
