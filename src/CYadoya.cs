@@ -2444,6 +2444,7 @@ public class CYadoya : MonoBehaviour
                     }
                 }
             }
+            if (!Input.GetMouseButton(0)) { TwTime = 0; }
         }
 
         return wkEntSw;
