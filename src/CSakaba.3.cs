@@ -2449,6 +2449,10 @@ public partial class CSakaba : MonoBehaviour
 					{
 						GameObject.Find("Cursor290").transform.position = new Vector3(position.x, 152f, -110f);
 						this.HnListPos -= 2;
+						if (this.HnListPos < 0)
+						{
+							this.HnListPos = 0;
+						}
 						if (this.CtrlSW == 32)
 						{
 							text3 = string.Concat(new object[]
