@@ -1158,6 +1158,10 @@ public partial class CBattle : MonoBehaviour
 				else if (position.y == 152f && this.MgListPos != 0)
 				{
 					this.MgListPos -= 2;
+					if (this.MgListPos < 0)
+					{
+						this.MgListPos = 0;
+					}
 					valueStr2 = string.Concat(new object[]
 					{
 						"6,",
