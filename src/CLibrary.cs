@@ -1627,6 +1627,9 @@ public class CLibrary : MonoBehaviour {
                                           if (CtrlSW == 4) {
                                                  yListPos = (short)(yListPos - 1);
                                           }
+                                          if (yListPos < 0) {
+                                                 yListPos = 0;
+                                          }
                                           // 表示
                                           if (CtrlSW == 1) {
                                                  wkPST = "81," + yListPos + "," + yListSnd;
