@@ -229,6 +229,17 @@ public class YadoyaJiinTests {
 		Assert.Equal(500, CDB.CDB01PC.GP[i]);
 	}
 
+	// The share key (top left) opens its link only on a long press: a press on it that slides off
+	// and is let go elsewhere leaves no timer that a later drag over the key would set off.
+	[Fact]
+	public void ASharePressLetGoElsewhereOpensNoLink() {
+		using var p = Begin(1);
+		p.Do(TownInn, "wait 60");
+		string inn = p.Do("drag 60 60 700 15", "wait 70", "drag 700 15 60 60", "wait 70") + p.Screen();
+		Assert.Contains("宿屋ねむり猫", inn);
+		Assert.DoesNotContain("OpenURL", inn);
+	}
+
 	// The inn's check: an ailing member gets no rest and no bill, and is sent to the temple. Save:
 	// a poisoned member.
 	[Fact]
