@@ -2859,15 +2859,14 @@ public partial class CMagicInBattlePc : MonoBehaviour
 					num83 *= 2;
 				}
 				// The contest is decided in this order, and only the first test that matches sets
-				// the outcome. A caster roll at or above the resistance gives 3, full damage. Any
-				// other roll is then tested against resistance + 30, which gives 1 and zeroes the
-				// damage. Outcome 2, which halves the damage, is only reached if neither test
-				// above set the outcome first.
+				// the outcome. A caster roll at or above the resistance gives 3, full damage. A
+				// roll below resistance - 30 gives 1 and zeroes the damage. Any other roll below
+				// the resistance gives 2, which halves the damage.
 				if ((int)num84 == 0 && (int)num77 >= (int)num78)
 				{
 					num84 = 3;
 				}
-				if ((int)num84 == 0 && (int)num77 < (int)num78 + 30)
+				if ((int)num84 == 0 && (int)num77 < (int)num78 - 30)
 				{
 					num84 = 1;
 					num82 = 0;
@@ -2881,7 +2880,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				{
 					num85 = 3;
 				}
-				if ((int)num85 == 0 && (int)num77 < (int)num79 + 30)
+				if ((int)num85 == 0 && (int)num77 < (int)num79 - 30)
 				{
 					num85 = 1;
 					num83 = 0;
@@ -4026,7 +4025,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 						{
 							array32[(int)num137] = 3;
 						}
-						if ((int)array32[(int)num137] == 0 && (int)num110 < (int)array27[(int)num137] + 30)
+						if ((int)array32[(int)num137] == 0 && (int)num110 < (int)array27[(int)num137] - 30)
 						{
 							array32[(int)num137] = 1;
 							array26[(int)num137] = 0;
@@ -4056,7 +4055,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 						{
 							array33[(int)num138] = 3;
 						}
-						if ((int)array33[(int)num138] == 0 && (int)num110 < (int)array28[(int)num138] + 30)
+						if ((int)array33[(int)num138] == 0 && (int)num110 < (int)array28[(int)num138] - 30)
 						{
 							array33[(int)num138] = 1;
 							array31[(int)num138] = 0;
@@ -4942,7 +4941,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 									{
 										array40[(int)num193] = 3;
 									}
-									if ((int)array40[(int)num193] == 0 && (int)num149 < (int)array36[(int)num193] + 30)
+									if ((int)array40[(int)num193] == 0 && (int)num149 < (int)array36[(int)num193] - 30)
 									{
 										array40[(int)num193] = 1;
 									}
@@ -5112,7 +5111,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 									{
 										array44[(int)num195] = 3;
 									}
-									if ((int)array44[(int)num195] == 0 && (int)num149 < (int)array37[(int)num195] + 30)
+									if ((int)array44[(int)num195] == 0 && (int)num149 < (int)array37[(int)num195] - 30)
 									{
 										array44[(int)num195] = 1;
 									}
@@ -5673,7 +5672,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 							{
 								array48[(int)num217] = 3;
 							}
-							if ((int)array48[(int)num217] == 0 && (int)num199 < (int)array46[(int)num217] + 30)
+							if ((int)array48[(int)num217] == 0 && (int)num199 < (int)array46[(int)num217] - 30)
 							{
 								array48[(int)num217] = 1;
 							}
@@ -5788,7 +5787,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 							{
 								array53[(int)num219] = 3;
 							}
-							if ((int)array53[(int)num219] == 0 && (int)num199 < (int)array47[(int)num219] + 30)
+							if ((int)array53[(int)num219] == 0 && (int)num199 < (int)array47[(int)num219] - 30)
 							{
 								array53[(int)num219] = 1;
 							}
@@ -6367,7 +6366,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 										{
 											num248 = 3;
 										}
-										if ((int)num248 == 0 && (int)num244 < (int)num245 + 30)
+										if ((int)num248 == 0 && (int)num244 < (int)num245 - 30)
 										{
 											num248 = 1;
 											num247 = 0;
