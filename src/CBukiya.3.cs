@@ -989,9 +989,8 @@ short yFw = yListPos;
 short yb  = (short)(Screen.height / 8);
 float yn6 = 0;
 //M-----Touch
-if (!mouseSW) {
-      // GetTouch(0) is read before the touchCount check. Unity throws when there are no touches,
-      // so this path assumes at least one active touch whenever mouseSW is false.
+if (!mouseSW && Input.touchCount > 0) {
+      // GetTouch(0) throws when there are no touches, so this path runs only while one is active.
       Vector2 ytouch = Input.GetTouch(0).position;
       // Touch and mouse y are flipped to GUI space, where the origin is top-left, to match the
       // rects.
@@ -1107,8 +1106,8 @@ xAtPosC[1] = xAtPosC[0];
 if (PSW == -3 ) { yn2 = 3; xSyuten = 40; xSiten = 5; yBw = -9999; }
 if (PSW == -4 ) { yn2 = 3; xSyuten = 40; xSiten = 5; yBz = +9999; }
 //M-----Touch
-if (!mouseSW) {
-      // As in the scroll code, this reads touch 0 with no count check.
+if (!mouseSW && Input.touchCount > 0) {
+      // As in the scroll code, touch 0 is read only while a touch is active.
       Vector2 xtouch = Input.GetTouch(0).position;
       xtouch.y = Screen.height - xtouch.y;
 if ((CllSLx[4] <= xtouch.x) && (CllSLx[4]+CllSLx[6] >= xtouch.x) &&
