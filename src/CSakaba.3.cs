@@ -1678,7 +1678,7 @@ public partial class CSakaba : MonoBehaviour
 			num7 = 0f;
 			float num8;
 			num8 = 0f;
-			if (!this.mouseSW)
+			if (!this.mouseSW && Input.touchCount > 0)
 			{
 				Vector2 position2;
 				position2 = Input.GetTouch(0).position;
@@ -1977,7 +1977,7 @@ public partial class CSakaba : MonoBehaviour
 			this.xCnPos[1] = this.xCnPos[0];
 			this.xBfPos[1] = this.xBfPos[0];
 			this.xAtPos[1] = this.xAtPos[0];
-			if (!this.mouseSW)
+			if (!this.mouseSW && Input.touchCount > 0)
 			{
 				Vector2 position4;
 				position4 = Input.GetTouch(0).position;
