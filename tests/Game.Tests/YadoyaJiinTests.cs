@@ -229,6 +229,27 @@ public class YadoyaJiinTests {
 		Assert.Equal(500, CDB.CDB01PC.GP[i]);
 	}
 
+	// A member who dies of old age at a whole-party stay is buried even when a later member's
+	// birthday point ends the stay; the others stay on. Save: no vitality for the first, the 349th
+	// day and luck for the second.
+	[Fact]
+	public void OldAgeDeathIsBuriedWhenABirthdayEndsTheStay() {
+		using var p = Begin(2, () => {
+			CDB.CDB01PC.Vit[Pc(Bolteia)] = 0;
+			CDB.CDB01PC.Day[Pc(Alan)] = 349;
+			CDB.CDB01PC.Luc[Pc(Alan)] = 40;
+		});
+		p.Do(TownInn, "wait 60", Stay, Stable);
+		Assert.Contains("ボルテアは老衰で亡くなりました", p.Screen());
+		p.Do("key Return", "wait 30");
+		Assert.Contains("お誕生日おめでとう！", p.Screen());
+		p.Do("key Return", FirstPoint, "wait 30");
+		LeaveAndReadSave(p, "key X");
+
+		Assert.Equal(-1, Pc(Bolteia));
+		Assert.Equal(21, CDB.CDB01PC.Age[Pc(Alan)]);
+	}
+
 	// The share key (top left) opens its link only on a long press: a press on it that slides off
 	// and is let go elsewhere leaves no timer that a later drag over the key would set off.
 	[Fact]
