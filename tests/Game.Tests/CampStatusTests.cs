@@ -431,6 +431,30 @@ public class CampStatusTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
+	// The tavern's storage opens the same screen to store (預ける): the worn sword must come off
+	// first; "no" keeps it worn, and storing it again asks again.
+	[Fact]
+	public void StoreTheWornSwordAsksAgainAfterNo() {
+		using var p = new Play();
+		p.BootToMenu();
+		p.Do("key Return", "click 390 100", "click 375 100", "click 375 180");	// the tavern, party formation, a new party
+		p.ClickText("I011a");							// Bolteia
+		p.Do("click 290 587");							// decide
+		p.ClickText("GuiPt7R");							// 確認終了
+		p.Do("click 585 340", "click 585 180", "click 480 140");		// back, the storage, deposit
+		p.ClickText("SukMn01");							// Bolteia
+		p.ClickText("SukAc02");
+		for (int i = 0; i < 2; i++) {
+			p.ClickText("GuiItem01");					// ＥＬｏｎｇ Ｓｗｏｒｄ
+			p.ClickText("Gui12B");						// 預ける
+			Assert.Contains("装備を解除して預けますか？", p.Screen());
+			p.Do("key Return");						// no
+		}
+		Assert.Equal("2192E 3041E 3120E", ItemsOf(Bolteia));
+		Assert.Equal(0, CDB.CDB12Souko.sItID[0]);
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// ---- the rules these jobs rest on ----
 
 	// Equipping (CDBSort.CDB02Soubi, the 装備 of the item menu): what comes off for what goes on,
