@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 10: the battle (Battle01), reached by an encounter in the Dungeon, and its end, each played
+// The battle (Battle01), reached by an encounter in the Dungeon, and its end, each played
 // from the title as a user would.
 public class BattleTests {
 	// Return, as a user reads the messages, until `until` shows on the screen (at most n keys).

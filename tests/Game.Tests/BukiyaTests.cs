@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 8: the shop (Bukiya01), each job run from the start as a user would: the default party of
+// The shop (Bukiya01), each job run from the start as a user would: the default party of
 // Bolteia, Alan, Narnies and Freia is formed at the tavern, then the shop is entered from the town.
 // Where a job needs what only the dungeon gives (gold, materials, an unidentified find), the save
 // is first written with it by the game's own code, as a return from the dungeon would leave it.

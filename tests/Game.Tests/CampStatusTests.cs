@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 9: the Camp and the member status screen (PcStatus01) reached from it, each job run from
+// The Camp and the member status screen (PcStatus01) reached from it, each job run from
 // the start as a user plays it: the tavern's party of the six default adventurers, the outskirts,
 // the Camp's menu, and the keys. Where a job needs what only the dungeon gives (wounds, spent MP, a
 // find), the first save is written with it by the game's own code, as a return from the dungeon

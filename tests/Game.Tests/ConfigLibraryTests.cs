@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 11: Config, Library, help, the key layout and quick status keys, and the data editor CheckIt,
+// Config, Library, help, the key layout and quick status keys, and the data editor CheckIt,
 // each run from the start as a user plays them. Config's buttons have no labels of their own (the
 // scene's texts are not here), so they are clicked at the middle of the game's own button
 // rectangles (CConfig.cs B..Ps), which the 960x640 screen shows unscaled.

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issues 5, 6 and 9: the Dungeon scene (CDungeon with CDungeon1-3 and CZenmetu) and the AutoMapping
+// The Dungeon scene (CDungeon with CDungeon1-3 and CZenmetu) and the AutoMapping
 // scene, each played from the start as a user: the tavern's party goes out through the camp into
 // floor 1 of the tower, entering at (19,1) facing north (a step is 2 map units; 0 north, 1 south,
 // 2 east, 3 west). Floor 1 (UDB30Map): (19,3) hub with (21,3) and (23,3) G101 east of it, (19,5)
@@ -87,7 +87,7 @@ public class DungeonTests {
 		throw new Xunit.Sdk.XunitException("nothing met in 300 turns");
 	}
 
-	// ---- issue 5 and 9: exploring ----
+	// ---- exploring ----
 
 	[Fact]
 	public void StepsTurnsAndSideStepsMoveThePartyAndGrowTheSavedMapRecord() {
@@ -250,7 +250,7 @@ public class DungeonTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	// ---- issue 14: the ruins unlocked ----
+	// ---- the ruins unlocked ----
 
 	// The note in the room south of (21,7) (event 22) unlocks the ruins (CDB50ETC.SW[5]), which the
 	// saves keep. Back in town by the exit, the outskirts' "go adventuring" offers the tower or the
@@ -280,7 +280,7 @@ public class DungeonTests {
 		Assert.Equal(0, p.Session.Exceptions);
 	}
 
-	// ---- issue 6: the map ----
+	// ---- the map ----
 
 	// Where the map marks the party on room (x,y): rooms 28 apart, room (1,1) at -266
 	// (CAutoMapping.AmItiGet).

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 8: the tavern (Sakaba01), each job run from the start as a user would: the town, the
+// The tavern (Sakaba01), each job run from the start as a user would: the town, the
 // tavern's door, then its menus by clicks and keys. The first save holds six adventurers and no
 // party. Where a job needs what only the dungeon gives (gold, a spell book, materials), the save is
 // first written with it by the game's own code, as a return from the dungeon would leave it.

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 7: what the game asks of its web server, each run from the start with the server stand-in
+// What the game asks of its web server, each run from the start with the server stand-in
 // running on the address the engine uses by default (GAME_SERVER unset: http://127.0.0.1:8765).
 public sealed class ServerTests : IDisposable {
 	readonly string data = Path.Combine(Path.GetTempPath(), "game-server-" + Guid.NewGuid().ToString("N"));

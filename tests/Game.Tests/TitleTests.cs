@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 3: the start of the game and the title menu, each run from the start as a user would.
+// The start of the game and the title menu, each run from the start as a user would.
 public class TitleTests {
 	[Fact]
 	public void FirstStartAsksPrivacyThenShowsTheMenu() {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 8 (first third): the town, the adventurers' guild and the outskirts, each job run from the
+// The town, the adventurers' guild and the outskirts, each job run from the
 // start as a user plays it. Menu items whose labels live in the missing scenes are clicked at the
 // centres of the game's own button rectangles (CTown tw01Ps.., CGuild Btn..Pos, CStatus Btp0..,
 // CCamp Top06B), which the 960x640 screen shows unscaled; items with a text are clicked on it.

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 9, Treasure: the chest after a won battle, each played from the title as a user would.
+// Treasure: the chest after a won battle, each played from the title as a user would.
 // On these frames the wandering Giant Rat, Kobold and Fire Lizard leave a chest of the Giant Rat,
 // whose trap is Trap 1 (a blow to one member), holding a Potion.
 public class TreasureTests {

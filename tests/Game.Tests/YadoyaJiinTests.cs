@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-// Issue 8: the inn (Yadoya01) and the temple (Jiin01), each job run from the start as a user
+// The inn (Yadoya01) and the temple (Jiin01), each job run from the start as a user
 // would: the town, the tavern where the party is formed, then the inn's or the temple's menus by
 // clicks and keys. What a new game lacks and this part can't reach (gold, experience, wounds,
 // ailments, a birthday near, a party lost in the dungeon) is first written into the save by the
