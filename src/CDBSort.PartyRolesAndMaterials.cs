@@ -10,50 +10,50 @@ public partial class CDBSort : MonoBehaviour {
 
 		Int16 wPTIx = (Int16)System.Array.IndexOf(CDB.CDB05Syozoku.PTID,wPtID);
 
-		Int16  []wBukiIx = new Int16[6];
-		// A score of -300 acts as "no candidate". Unused slots keep it, so any real weapon
+		Int16  []wPcID = new Int16[6];
+		// A score of -300 acts as "no candidate". Unused slots keep it, so any real member
 		// outranks them.
 		Int16  []wTanto1 = {-300,-300,-300,-300,-300,-300};
 		Int16  []wTanto2 = {-300,-300,-300,-300,-300,-300};
 
 		Int16 wMax1 = -300;
 		Int16 wMax2 = -300;
-		// The index stays -1 when no slot holds a weapon.
+		// The index stays -1 when no slot holds a member.
 		Int16 wMax1Ix = -1;
 		Int16 wMax2Ix = -1;
 
 
 		for (Int16 bb = 0;bb < 6; bb++){
 			if (bb == 0)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC01[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC01[wPTIx];
 			if (bb == 1)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC02[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC02[wPTIx];
 			if (bb == 2)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC03[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC03[wPTIx];
 			if (bb == 3)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC04[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC04[wPTIx];
 			if (bb == 4)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC05[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC05[wPTIx];
 			if (bb == 5)
-				wBukiIx[bb] = CDB.CDB05Syozoku.PC06[wPTIx];
+				wPcID[bb] = CDB.CDB05Syozoku.PC06[wPTIx];
 
 			// An ID of 0 or below ends the scan, so any slots after the first empty one are never
 			// scored.
-			if (wBukiIx[bb] <= 0)
+			if (wPcID[bb] <= 0)
 				break;
-			Int16 wAIx=(Int16)System.Array.IndexOf(CDB.CDB01PC.ID,wBukiIx[bb]);
-			string[] wBukiAddList = CKansu.ItemHosei(wBukiIx[bb]).Split(',');
-			string[] wBukiClsAddList = CKansu.SzkClsHosei(wBukiIx[bb]).Split(',');
+			Int16 wAIx=(Int16)System.Array.IndexOf(CDB.CDB01PC.ID,wPcID[bb]);
+			string[] wItemHosei = CKansu.ItemHosei(wPcID[bb]).Split(',');
+			string[] wSzkClsHosei = CKansu.SzkClsHosei(wPcID[bb]).Split(',');
 
-			Int16 wDex = (Int16)(CDB.CDB01PC.Dex[wAIx] + Int16.Parse(wBukiAddList[1]));
-			Int16 wQui = (Int16)(CDB.CDB01PC.Qui[wAIx] + Int16.Parse(wBukiAddList[2]));
-			Int16 wInt = (Int16)(CDB.CDB01PC.Int[wAIx] + Int16.Parse(wBukiAddList[5]));
-			Int16 wLuc = (Int16)(CDB.CDB01PC.Luc[wAIx] + Int16.Parse(wBukiAddList[10]));
+			Int16 wDex = (Int16)(CDB.CDB01PC.Dex[wAIx] + Int16.Parse(wItemHosei[1]));
+			Int16 wQui = (Int16)(CDB.CDB01PC.Qui[wAIx] + Int16.Parse(wItemHosei[2]));
+			Int16 wInt = (Int16)(CDB.CDB01PC.Int[wAIx] + Int16.Parse(wItemHosei[5]));
+			Int16 wLuc = (Int16)(CDB.CDB01PC.Luc[wAIx] + Int16.Parse(wItemHosei[10]));
 
 			// The score is the integer mean of Dex, Qui and Luc plus a class bonus. For example,
 			// Dex 30, Qui 24 and Luc 17 give 71 / 3 = 23, and a bonus of 5 makes 28.
-			wTanto1[bb] = (Int16)((wDex + wQui + wLuc) / 3 + Int16.Parse(wBukiClsAddList[12]));
-			wTanto2[bb] = (Int16)(wInt + Int16.Parse(wBukiClsAddList[13]));
+			wTanto1[bb] = (Int16)((wDex + wQui + wLuc) / 3 + Int16.Parse(wSzkClsHosei[12]));
+			wTanto2[bb] = (Int16)(wInt + Int16.Parse(wSzkClsHosei[13]));
 
 			// Strict less-than means that on equal scores the earlier slot keeps the pick.
 			if (wMax1 < wTanto1[bb])
@@ -69,9 +69,9 @@ public partial class CDBSort : MonoBehaviour {
 		}
 		//短刀重複チェック
 		if(wTanSW == 1){
-			CDB.CDB05Syozoku.Tanto1[wPTIx] = wBukiIx[wMax1Ix];
+			CDB.CDB05Syozoku.Tanto1[wPTIx] = wPcID[wMax1Ix];
 
-			// If the best pick equals the other dagger, that slot is knocked out with -300 and the
+			// If the best pick is already the other role's member, that slot is knocked out with -300 and the
 			// next best is chosen instead.
 			if (CDB.CDB05Syozoku.Tanto1[wPTIx]==CDB.CDB05Syozoku.Tanto2[wPTIx])
 			{
@@ -84,11 +84,11 @@ public partial class CDBSort : MonoBehaviour {
 						wMax1Ix = cc;
 					}
 				}
-				CDB.CDB05Syozoku.Tanto1[wPTIx] = wBukiIx[wMax1Ix];
+				CDB.CDB05Syozoku.Tanto1[wPTIx] = wPcID[wMax1Ix];
 			}
 		}
 		if (wTanSW == 2){
-			CDB.CDB05Syozoku.Tanto2[wPTIx] = wBukiIx[wMax2Ix];
+			CDB.CDB05Syozoku.Tanto2[wPTIx] = wPcID[wMax2Ix];
 
 			if (CDB.CDB05Syozoku.Tanto1[wPTIx]==CDB.CDB05Syozoku.Tanto2[wPTIx])
 			{
@@ -101,14 +101,14 @@ public partial class CDBSort : MonoBehaviour {
 						wMax2Ix = cc;
 					}
 				}
-				CDB.CDB05Syozoku.Tanto2[wPTIx] = wBukiIx[wMax2Ix];
+				CDB.CDB05Syozoku.Tanto2[wPTIx] = wPcID[wMax2Ix];
 			}
 		}
 		if (wTanSW == 3){
-			CDB.CDB05Syozoku.Tanto1[wPTIx] = wBukiIx[wMax1Ix];
-			CDB.CDB05Syozoku.Tanto2[wPTIx] = wBukiIx[wMax2Ix];
+			CDB.CDB05Syozoku.Tanto1[wPTIx] = wPcID[wMax1Ix];
+			CDB.CDB05Syozoku.Tanto2[wPTIx] = wPcID[wMax2Ix];
 
-			// Both are set in mode 3, and on a clash only dagger 2 gives way; dagger 1 keeps its
+			// Both are set in mode 3, and on a clash only role 2 gives way; role 1 keeps its
 			// top score.
 			if (CDB.CDB05Syozoku.Tanto1[wPTIx]==CDB.CDB05Syozoku.Tanto2[wPTIx])
 			{
@@ -121,7 +121,7 @@ public partial class CDBSort : MonoBehaviour {
 						wMax2Ix = cc;
 					}
 				}
-				CDB.CDB05Syozoku.Tanto2[wPTIx] = wBukiIx[wMax2Ix];
+				CDB.CDB05Syozoku.Tanto2[wPTIx] = wPcID[wMax2Ix];
 			}
 		}
 	}
