@@ -640,7 +640,7 @@ public class CBattle2 : MonoBehaviour
             {
                 // PC名のメンバーの条件検索
                 short hantPcID = -1;
-                short h1234 = -1;
+                short hantPcIx = -1;
                 short hFB = -1;
                 if (PcPti == 0) { hantPcID = CDB.CDB05Syozoku.PC01[cSyozokuIx]; hFB = CDB.CDB05Syozoku.PC01FB[cSyozokuIx]; }
                 if (PcPti == 1) { hantPcID = CDB.CDB05Syozoku.PC02[cSyozokuIx]; hFB = CDB.CDB05Syozoku.PC02FB[cSyozokuIx]; }
@@ -648,19 +648,19 @@ public class CBattle2 : MonoBehaviour
                 if (PcPti == 3) { hantPcID = CDB.CDB05Syozoku.PC04[cSyozokuIx]; hFB = CDB.CDB05Syozoku.PC04FB[cSyozokuIx]; }
                 if (PcPti == 4) { hantPcID = CDB.CDB05Syozoku.PC05[cSyozokuIx]; hFB = CDB.CDB05Syozoku.PC05FB[cSyozokuIx]; }
                 if (PcPti == 5) { hantPcID = CDB.CDB05Syozoku.PC06[cSyozokuIx]; hFB = CDB.CDB05Syozoku.PC06FB[cSyozokuIx]; }
-                h1234 = (short)Array.IndexOf(CDB.CDB01PC.ID, hantPcID);
+                hantPcIx = (short)Array.IndexOf(CDB.CDB01PC.ID, hantPcID);
                 // Skips empty slots, IDs missing from the character table and the attacker
                 // themself.
-                if (hantPcID <= 0 || h1234 <= -1 || hantPcID == PcID) { continue; }
+                if (hantPcID <= 0 || hantPcIx <= -1 || hantPcID == PcID) { continue; }
                 // 状態異常チェック
-                if (CDB.CDB01PC.Jty01[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty03[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty05[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty06[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty07[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty08[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.Jty09[h1234] >= 1) { continue; }
-                if (CDB.CDB01PC.NowHP[h1234] <= 0) { continue; }             // HPが０以下なら発動しない
+                if (CDB.CDB01PC.Jty01[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty03[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty05[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty06[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty07[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty08[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.Jty09[hantPcIx] >= 1) { continue; }
+                if (CDB.CDB01PC.NowHP[hantPcIx] <= 0) { continue; }             // HPが０以下なら発動しない
                 // 信頼度の算定表
                 short kRans = CKansu2.SinraiSum(PcID, hantPcID);
                 short kHant = CRan.CreRan(1, 100);
@@ -1157,12 +1157,12 @@ public class CBattle2 : MonoBehaviour
                 if (hantei >= 1)
                 {
                     string hanPC = hanPCName + "が" + MonName + "の気をそらした,";
-                    short l1234 = (short)hanPC.Length;
-                    if (l1234 >= 20)
+                    short hanPCLen = (short)hanPC.Length;
+                    if (hanPCLen >= 20)
                     {
                         hanPC = hanPCName + "が," + MonName + "の気をそらした,";
                     }
-                    if (l1234 < 20)
+                    if (hanPCLen < 20)
                     {
                         hanPC = hanPCName + "が" + MonName + "の気をそらした,";
                     }

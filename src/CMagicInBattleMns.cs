@@ -77,8 +77,8 @@ public class CMagicInBattleMns : MonoBehaviour
     {
         string s_tmp = string.Empty;
 
-        short _cdb50etcSW3 = CDB.CDB50ETC.SW[3];
-        short _pty1mmb = (short)(Array.IndexOf(CDB.CDB05Syozoku.PTID, _cdb50etcSW3));
+        short _ptID = CDB.CDB50ETC.SW[3];
+        short _ptIx = (short)(Array.IndexOf(CDB.CDB05Syozoku.PTID, _ptID));
         short _useIx = -1;
 
         // Any MnsPos outside the four 1..9 ranges leaves MnsLine at its value from the previous
@@ -1493,7 +1493,7 @@ public class CMagicInBattleMns : MonoBehaviour
 
         if (mTaiKbn == 5) /* 味方全体 */
         {
-            // Whole party. _pty1mmb is the party row found from SW[3], and slots PC01..PC06 give
+            // Whole party. _ptIx is the party row found from SW[3], and slots PC01..PC06 give
             // member IDs, where 0 or less means empty.
             string[] _sec1 = new string[53];
             string[] _sec2 = new string[14];
@@ -1512,12 +1512,12 @@ public class CMagicInBattleMns : MonoBehaviour
             //補正設定
             for (short mLoopx = 0; mLoopx < 6; mLoopx++)
             {
-                if (mLoopx == 0) { _umID[mLoopx] = CDB.CDB05Syozoku.PC01[_pty1mmb]; }
-                if (mLoopx == 1) { _umID[mLoopx] = CDB.CDB05Syozoku.PC02[_pty1mmb]; }
-                if (mLoopx == 2) { _umID[mLoopx] = CDB.CDB05Syozoku.PC03[_pty1mmb]; }
-                if (mLoopx == 3) { _umID[mLoopx] = CDB.CDB05Syozoku.PC04[_pty1mmb]; }
-                if (mLoopx == 4) { _umID[mLoopx] = CDB.CDB05Syozoku.PC05[_pty1mmb]; }
-                if (mLoopx == 5) { _umID[mLoopx] = CDB.CDB05Syozoku.PC06[_pty1mmb]; }
+                if (mLoopx == 0) { _umID[mLoopx] = CDB.CDB05Syozoku.PC01[_ptIx]; }
+                if (mLoopx == 1) { _umID[mLoopx] = CDB.CDB05Syozoku.PC02[_ptIx]; }
+                if (mLoopx == 2) { _umID[mLoopx] = CDB.CDB05Syozoku.PC03[_ptIx]; }
+                if (mLoopx == 3) { _umID[mLoopx] = CDB.CDB05Syozoku.PC04[_ptIx]; }
+                if (mLoopx == 4) { _umID[mLoopx] = CDB.CDB05Syozoku.PC05[_ptIx]; }
+                if (mLoopx == 5) { _umID[mLoopx] = CDB.CDB05Syozoku.PC06[_ptIx]; }
                 _pcix[mLoopx] = (short)Array.IndexOf(CDB.CDB01PC.ID, _umID[mLoopx]);
                 if (_umID[mLoopx] <= 0) { continue; }
                 // Skipped members keep 0 in the v-arrays and _motHP. Later loops skip them by
@@ -2643,12 +2643,12 @@ public class CMagicInBattleMns : MonoBehaviour
 
             for (short mLoopx = 0; mLoopx < 6; mLoopx++)
             {
-                if (mLoopx == 0) { _umID[mLoopx] = CDB.CDB05Syozoku.PC01[_pty1mmb]; }
-                if (mLoopx == 1) { _umID[mLoopx] = CDB.CDB05Syozoku.PC02[_pty1mmb]; }
-                if (mLoopx == 2) { _umID[mLoopx] = CDB.CDB05Syozoku.PC03[_pty1mmb]; }
-                if (mLoopx == 3) { _umID[mLoopx] = CDB.CDB05Syozoku.PC04[_pty1mmb]; }
-                if (mLoopx == 4) { _umID[mLoopx] = CDB.CDB05Syozoku.PC05[_pty1mmb]; }
-                if (mLoopx == 5) { _umID[mLoopx] = CDB.CDB05Syozoku.PC06[_pty1mmb]; }
+                if (mLoopx == 0) { _umID[mLoopx] = CDB.CDB05Syozoku.PC01[_ptIx]; }
+                if (mLoopx == 1) { _umID[mLoopx] = CDB.CDB05Syozoku.PC02[_ptIx]; }
+                if (mLoopx == 2) { _umID[mLoopx] = CDB.CDB05Syozoku.PC03[_ptIx]; }
+                if (mLoopx == 3) { _umID[mLoopx] = CDB.CDB05Syozoku.PC04[_ptIx]; }
+                if (mLoopx == 4) { _umID[mLoopx] = CDB.CDB05Syozoku.PC05[_ptIx]; }
+                if (mLoopx == 5) { _umID[mLoopx] = CDB.CDB05Syozoku.PC06[_ptIx]; }
                 _pcix[mLoopx] = (short)Array.IndexOf(CDB.CDB01PC.ID, _umID[mLoopx]);
             }
 
@@ -2889,12 +2889,12 @@ public class CMagicInBattleMns : MonoBehaviour
                 short _umID = 0;
                 short _pcix = -1;
 
-                if (mLoopx == 0) { _umID = CDB.CDB05Syozoku.PC01[_pty1mmb]; }
-                if (mLoopx == 1) { _umID = CDB.CDB05Syozoku.PC02[_pty1mmb]; }
-                if (mLoopx == 2) { _umID = CDB.CDB05Syozoku.PC03[_pty1mmb]; }
-                if (mLoopx == 3) { _umID = CDB.CDB05Syozoku.PC04[_pty1mmb]; }
-                if (mLoopx == 4) { _umID = CDB.CDB05Syozoku.PC05[_pty1mmb]; }
-                if (mLoopx == 5) { _umID = CDB.CDB05Syozoku.PC06[_pty1mmb]; }
+                if (mLoopx == 0) { _umID = CDB.CDB05Syozoku.PC01[_ptIx]; }
+                if (mLoopx == 1) { _umID = CDB.CDB05Syozoku.PC02[_ptIx]; }
+                if (mLoopx == 2) { _umID = CDB.CDB05Syozoku.PC03[_ptIx]; }
+                if (mLoopx == 3) { _umID = CDB.CDB05Syozoku.PC04[_ptIx]; }
+                if (mLoopx == 4) { _umID = CDB.CDB05Syozoku.PC05[_ptIx]; }
+                if (mLoopx == 5) { _umID = CDB.CDB05Syozoku.PC06[_ptIx]; }
                 _pcix = (short)Array.IndexOf(CDB.CDB01PC.ID, _umID);
 
                 if (_umID <= 0 || _pcix <= -1) { continue; }
@@ -3018,8 +3018,8 @@ public class CMagicInBattleMns : MonoBehaviour
     {
         string s_tmp = string.Empty;
 
-        short _cdb50etcSW3 = CDB.CDB50ETC.SW[3];
-        short _pty1mmb = (short)(Array.IndexOf(CDB.CDB05Syozoku.PTID, _cdb50etcSW3));
+        short _ptID = CDB.CDB50ETC.SW[3];
+        short _ptIx = (short)(Array.IndexOf(CDB.CDB05Syozoku.PTID, _ptID));
         short _stHit = 0;
 
         MnsPos = Btl.BtlSpNo[Btl.BtlSpIx];
@@ -3089,12 +3089,12 @@ public class CMagicInBattleMns : MonoBehaviour
 
         for (short mLoopx = 0; mLoopx < 6; mLoopx++)
         {
-            if (mLoopx == 0) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC01[_pty1mmb]; }
-            if (mLoopx == 1) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC02[_pty1mmb]; }
-            if (mLoopx == 2) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC03[_pty1mmb]; }
-            if (mLoopx == 3) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC04[_pty1mmb]; }
-            if (mLoopx == 4) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC05[_pty1mmb]; }
-            if (mLoopx == 5) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC06[_pty1mmb]; }
+            if (mLoopx == 0) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC01[_ptIx]; }
+            if (mLoopx == 1) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC02[_ptIx]; }
+            if (mLoopx == 2) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC03[_ptIx]; }
+            if (mLoopx == 3) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC04[_ptIx]; }
+            if (mLoopx == 4) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC05[_ptIx]; }
+            if (mLoopx == 5) { _pcix[mLoopx] = CDB.CDB05Syozoku.PC06[_ptIx]; }
             _pcix2[mLoopx] = (short)Array.IndexOf(CDB.CDB01PC.ID, _pcix[mLoopx]);
             if (_pcix[mLoopx] <= 0) { continue; }
             if (_pcix2[mLoopx] <= -1) { continue; }
