@@ -11,59 +11,59 @@ public partial class CJiin : MonoBehaviour
     /// </summary>
     private void JiinPTMember(short optSW)
     {
-        short num = CDB50ETC.SW[3];
-        short num2 = (short)Array.IndexOf(CDB05Syozoku.PTID, num);
-        short num3 = 0;
-        string text = "───不在───（──）\n　　　ＨＰ：----／----\n　　　ＭＰ：----／----";
-        string text2 = "───不在───　\n所持金：--------Ｇ";
+        short partyId = CDB50ETC.SW[3];
+        short partyIndex = (short)Array.IndexOf(CDB05Syozoku.PTID, partyId);
+        short pcId = 0;
+        string absentHpMpText = "───不在───（──）\n　　　ＨＰ：----／----\n　　　ＭＰ：----／----";
+        string absentGoldText = "───不在───　\n所持金：--------Ｇ";
         for (short num4 = 1; num4 < 7; num4++)
         {
             if (optSW == 1 || optSW == 3)
             {
-                GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().text = text;
+                GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().text = absentHpMpText;
             }
             if (optSW == 2 || optSW == 4)
             {
-                GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().text = text2;
+                GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().text = absentGoldText;
             }
             GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().material.color = (Color)KDB.Iro[4];
             // Without a current party, JinPcID keeps its old values. Only the text is reset.
-            if (num2 == -1)
+            if (partyIndex == -1)
             {
                 continue;
             }
             if (num4 == 1)
             {
-                num3 = CDB05Syozoku.PC01[num2];
+                pcId = CDB05Syozoku.PC01[partyIndex];
             }
             if (num4 == 2)
             {
-                num3 = CDB05Syozoku.PC02[num2];
+                pcId = CDB05Syozoku.PC02[partyIndex];
             }
             if (num4 == 3)
             {
-                num3 = CDB05Syozoku.PC03[num2];
+                pcId = CDB05Syozoku.PC03[partyIndex];
             }
             if (num4 == 4)
             {
-                num3 = CDB05Syozoku.PC04[num2];
+                pcId = CDB05Syozoku.PC04[partyIndex];
             }
             if (num4 == 5)
             {
-                num3 = CDB05Syozoku.PC05[num2];
+                pcId = CDB05Syozoku.PC05[partyIndex];
             }
             if (num4 == 6)
             {
-                num3 = CDB05Syozoku.PC06[num2];
+                pcId = CDB05Syozoku.PC06[partyIndex];
             }
-            JinPcID[num4 - 1] = num3;
+            JinPcID[num4 - 1] = pcId;
             if (optSW == 1 || optSW == 3)
             {
-                if (num3 > 0)
+                if (pcId > 0)
                 {
-                    short num5 = (short)Array.IndexOf(CDB01PC.ID, num3);
+                    short num5 = (short)Array.IndexOf(CDB01PC.ID, pcId);
                     string text3 = CDB01PC.Name[num5];
-                    string[] array = JiinJyoTai(num3).Split(',');
+                    string[] array = JiinJyoTai(pcId).Split(',');
                     short num6 = short.Parse(array[1]);
                     // Name plus ailment is padded with full-width spaces and then cut to 12
                     // characters so the columns line up.
@@ -80,11 +80,11 @@ public partial class CJiin : MonoBehaviour
                     }
                 }
             }
-            if ((optSW == 2 || optSW == 4) && num3 > 0)
+            if ((optSW == 2 || optSW == 4) && pcId > 0)
             {
-                short num7 = (short)Array.IndexOf(CDB01PC.ID, num3);
+                short num7 = (short)Array.IndexOf(CDB01PC.ID, pcId);
                 string text4 = (CDB01PC.Name[num7] + "　　　　　　　　　").Substring(0, 9);
-                string[] array2 = CKansu.HaveItem2(num3, 2).Split(',');
+                string[] array2 = CKansu.HaveItem2(pcId, 2).Split(',');
                 text4 = text4 + "\n所持金：" + array2[2];
                 GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().text = text4;
                 GameObject.Find(PtObjNm[num4]).GetComponent<GUIText>().material.color = (Color)KDB.Iro[0];
@@ -386,35 +386,35 @@ public partial class CJiin : MonoBehaviour
     /// </summary>
     private short JiinJyoTaiParty()
     {
-        short num = CDB50ETC.SW[3];
-        short num2 = (short)Array.IndexOf(CDB05Syozoku.PTID, num);
+        short partyId = CDB50ETC.SW[3];
+        short partyIndex = (short)Array.IndexOf(CDB05Syozoku.PTID, partyId);
         short num3 = 1;
-        if (num <= 0)
+        if (partyId <= 0)
         {
             return -1;
         }
         for (short num4 = 0; num4 < 6; num4++)
         {
-            short num5 = CDB05Syozoku.PC01[num2];
+            short num5 = CDB05Syozoku.PC01[partyIndex];
             if (num4 == 1)
             {
-                num5 = CDB05Syozoku.PC02[num2];
+                num5 = CDB05Syozoku.PC02[partyIndex];
             }
             if (num4 == 2)
             {
-                num5 = CDB05Syozoku.PC03[num2];
+                num5 = CDB05Syozoku.PC03[partyIndex];
             }
             if (num4 == 3)
             {
-                num5 = CDB05Syozoku.PC04[num2];
+                num5 = CDB05Syozoku.PC04[partyIndex];
             }
             if (num4 == 4)
             {
-                num5 = CDB05Syozoku.PC05[num2];
+                num5 = CDB05Syozoku.PC05[partyIndex];
             }
             if (num4 == 5)
             {
-                num5 = CDB05Syozoku.PC06[num2];
+                num5 = CDB05Syozoku.PC06[partyIndex];
             }
             // Slots are filled from the front, so the first empty slot ends the scan.
             if (num5 <= 0)
@@ -431,7 +431,7 @@ public partial class CJiin : MonoBehaviour
         }
         if (num3 == 1)
         {
-            CDBSort.CDB05PtDelete(num, 0);
+            CDBSort.CDB05PtDelete(partyId, 0);
         }
         return num3;
     }
@@ -795,51 +795,51 @@ public partial class CJiin : MonoBehaviour
     private string JiinTryoOFuseStr(short JPcID)
     {
         string[] array = new string[3] { string.Empty, string.Empty, string.Empty };
-        short num = (short)Array.IndexOf(CDB01PC.ID, JPcID);
-        short num2 = (short)CDB01PC.Lv[num];
-        short num3 = (short)(CDB01PC.MaxHP[num] - CDB01PC.NowHP[num]);
-        short num4 = (short)(CDB01PC.MaxMP[num] - CDB01PC.NowMP[num]);
+        short pcIx = (short)Array.IndexOf(CDB01PC.ID, JPcID);
+        short lv = (short)CDB01PC.Lv[pcIx];
+        short lostHP = (short)(CDB01PC.MaxHP[pcIx] - CDB01PC.NowHP[pcIx]);
+        short lostMP = (short)(CDB01PC.MaxMP[pcIx] - CDB01PC.NowMP[pcIx]);
         // The HP/MP fee is 2 gold per missing point. For example, 30 HP and 10 MP missing gives
         // 80.
-        int num5 = (num3 + num4) * 2;
+        int num5 = (lostHP + lostMP) * 2;
         int num6 = 0;
-        if (num2 >= 100)
+        if (lv >= 100)
         {
-            num2 = 100;
+            lv = 100;
         }
         // The ailment fee is the level (capped at 100) times a multiplier for the worst ailment.
         // For example, a dead member at level 40 costs 40 × 150 = 6000.
-        if (CDB01PC.Jty08[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty08[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 300;
+            num6 = lv * 300;
         }
-        if (CDB01PC.Jty07[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty07[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 150;
+            num6 = lv * 150;
         }
-        if (CDB01PC.Jty06[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty06[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 100;
+            num6 = lv * 100;
         }
-        if (CDB01PC.Jty05[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty05[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 50;
+            num6 = lv * 50;
         }
-        if (CDB01PC.Jty04[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty04[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 20;
+            num6 = lv * 20;
         }
-        if (CDB01PC.Jty03[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty03[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 10;
+            num6 = lv * 10;
         }
-        if (CDB01PC.Jty02[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty02[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 5;
+            num6 = lv * 5;
         }
-        if (CDB01PC.Jty01[num] > 0 && num6 == 0)
+        if (CDB01PC.Jty01[pcIx] > 0 && num6 == 0)
         {
-            num6 = num2 * 5;
+            num6 = lv * 5;
         }
         // On festival days both fees are divided by 3 using integer division. Fees of 3 or less
         // are kept as they are, so 80 becomes 26 but 3 stays 3.
@@ -873,40 +873,40 @@ public partial class CJiin : MonoBehaviour
             }
             array[1] = " " + array[1];
         }
-        if (CDB01PC.Jty07[num] > 0 || CDB01PC.Jty08[num] > 0)
+        if (CDB01PC.Jty07[pcIx] > 0 || CDB01PC.Jty08[pcIx] > 0)
         {
             string[] array2 = CKansu.ItemHosei(JPcID).Split(',');
-            short num9 = (short)(CDB01PC.Vit[num] + short.Parse(array2[4]));
-            num2 = (short)CDB01PC.Lv[num];
-            if (num2 > 100)
+            short num9 = (short)(CDB01PC.Vit[pcIx] + short.Parse(array2[4]));
+            lv = (short)CDB01PC.Lv[pcIx];
+            if (lv > 100)
             {
-                num2 = 100;
+                lv = 100;
             }
-            if (CDB01PC.Jty07[num] > 0)
+            if (CDB01PC.Jty07[pcIx] > 0)
             {
                 // The revive rate is 88 plus (vitality with item bonus minus level, capped at 100)
                 // minus 10 for the dead or 20 for ash. It is clamped to 30–95 for the dead and
                 // 30–80 for ash. For example, a dead member with vitality 18 at level 20 gets 88 +
                 // (18 − 20 − 10) = 76.
-                SseiRate = (short)(88 + (num9 - num2 - 10));
+                SseiRate = (short)(88 + (num9 - lv - 10));
             }
-            if (CDB01PC.Jty08[num] > 0)
+            if (CDB01PC.Jty08[pcIx] > 0)
             {
-                SseiRate = (short)(88 + (num9 - num2 - 20));
+                SseiRate = (short)(88 + (num9 - lv - 20));
             }
-            if (CDB01PC.Jty07[num] > 0 && SseiRate > 95)
+            if (CDB01PC.Jty07[pcIx] > 0 && SseiRate > 95)
             {
                 SseiRate = 95;
             }
-            if (CDB01PC.Jty08[num] > 0 && SseiRate > 80)
+            if (CDB01PC.Jty08[pcIx] > 0 && SseiRate > 80)
             {
                 SseiRate = 80;
             }
-            if (CDB01PC.Jty07[num] > 0 && SseiRate < 30)
+            if (CDB01PC.Jty07[pcIx] > 0 && SseiRate < 30)
             {
                 SseiRate = 30;
             }
-            if (CDB01PC.Jty08[num] > 0 && SseiRate < 30)
+            if (CDB01PC.Jty08[pcIx] > 0 && SseiRate < 30)
             {
                 SseiRate = 30;
             }

@@ -19,9 +19,9 @@ public partial class CMagicInBattlePc : MonoBehaviour
 		// SW[3] must be a member of CDB05Syozoku.PTID, and the acting character must be in
 		// CDB01PC.ID. A missing entry gives an index of -1, and the lookups that follow would
 		// throw.
-		short num = CDB50ETC.SW[3];
-		short num2 = (short)Array.IndexOf<short>(CDB05Syozoku.PTID, num);
-		string str = CDB05Syozoku.PTName[(int)num2];
+		short partyId = CDB50ETC.SW[3];
+		short partyIndex = (short)Array.IndexOf<short>(CDB05Syozoku.PTID, partyId);
+		string partyName = CDB05Syozoku.PTName[partyIndex];
 		this.eSiPos = -1;
 		this.eSiRate = new float[6];
 		this.eSiKouk = new float[6];
@@ -1375,7 +1375,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				if (num38 >= 1)
 				{
 					string text26 = this.mPcNm + "は" + this.mActNm + "を使用した";
-					string text27 = str + "は" + text25 + "から回復した！";
+					string text27 = partyName + "は" + text25 + "から回復した！";
 					if (text26.Length >= 20)
 					{
 						text26 = string.Concat(new object[]
@@ -1389,7 +1389,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 					}
 					if (text27.Length >= 20)
 					{
-						text27 = str + "は" + ',' + text25 + "から回復した！";
+						text27 = partyName + "は" + ',' + text25 + "から回復した！";
 					}
 					if ((int)this.eSiPos >= 0)
 					{
@@ -1420,7 +1420,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 			{
 				this.StatusClearPc();
 				string text29 = this.mPcNm + "は" + this.mActNm + "を使用した";
-				string text30 = str + "に影響する魔法が消え去った……";
+				string text30 = partyName + "に影響する魔法が消え去った……";
 				if (text29.Length >= 20)
 				{
 					text29 = string.Concat(new object[]
@@ -1434,7 +1434,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				}
 				if (text30.Length >= 20)
 				{
-					text30 = str + "に影響する" + ',' + "魔法が消え去った……";
+					text30 = partyName + "に影響する" + ',' + "魔法が消え去った……";
 				}
 				if ((int)this.eSiPos >= 0)
 				{
@@ -1447,7 +1447,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 			{
 				wkArea.wkAreaInt[3] = 1;
 				string text31 = this.mPcNm + "は" + this.mActNm + "を使用した";
-				string text32 = str + "は戦闘から離脱した……";
+				string text32 = partyName + "は戦闘から離脱した……";
 				if (text31.Length >= 20)
 				{
 					text31 = string.Concat(new object[]
@@ -1461,7 +1461,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				}
 				if (text32.Length >= 20)
 				{
-					text32 = str + "は" + ',' + "戦闘から離脱した……";
+					text32 = partyName + "は" + ',' + "戦闘から離脱した……";
 				}
 				if ((int)this.eSiPos >= 0)
 				{
@@ -1910,7 +1910,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				}
 				// The message is built whatever the number of members that qualified.
 				string text40 = this.mPcNm + "は" + this.mActNm + "を使用した";
-				string text41 = str + "は" + text39 + "に対する障壁を展開！";
+				string text41 = partyName + "は" + text39 + "に対する障壁を展開！";
 				if (text40.Length >= 20)
 				{
 					text40 = string.Concat(new object[]
@@ -1924,7 +1924,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 				}
 				if (text41.Length >= 20)
 				{
-					text41 = str + "は" + ',' + text39 + "に対する障壁を展開！";
+					text41 = partyName + "は" + ',' + text39 + "に対する障壁を展開！";
 				}
 				if ((int)this.eSiPos >= 0)
 				{
@@ -2087,7 +2087,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 					}
 					if (text44.Length >= 20)
 					{
-						text44 = str + "それぞれの武器に" + ',' + "「" + text42 + "」が宿った！";
+						text44 = partyName + "それぞれの武器に" + ',' + "「" + text42 + "」が宿った！";
 					}
 					if ((int)this.eSiPos >= 0)
 					{
