@@ -463,9 +463,9 @@ public partial class CStatus : MonoBehaviour
 	private short SikibetuAutoSect()
 	{
 		short num = (short)CDB.CDB02SyojiItem.ID.Length;
-		short num2 = CDB.CDB50ETC.SW[3];
-		short num3 = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, num2);
-		short num4 = CDB.CDB05Syozoku.Tanto2[(int)num3];
+		short partyId = CDB.CDB50ETC.SW[3];
+		short partyIndex = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, partyId);
+		short num4 = CDB.CDB05Syozoku.Tanto2[partyIndex];
 		short num5 = (short)Array.IndexOf<short>(CDB.CDB01PC.ID, num4);
 		short num6 = UDB.Matagi.ItemShort[0];
 		short num7 = this.wkSjPos;
@@ -486,27 +486,27 @@ public partial class CStatus : MonoBehaviour
 			short num13 = 0;
 			if (num12 == 0)
 			{
-				num13 = CDB.CDB05Syozoku.PC01[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC01[partyIndex];
 			}
 			if (num12 == 1)
 			{
-				num13 = CDB.CDB05Syozoku.PC02[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC02[partyIndex];
 			}
 			if (num12 == 2)
 			{
-				num13 = CDB.CDB05Syozoku.PC03[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC03[partyIndex];
 			}
 			if (num12 == 3)
 			{
-				num13 = CDB.CDB05Syozoku.PC04[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC04[partyIndex];
 			}
 			if (num12 == 4)
 			{
-				num13 = CDB.CDB05Syozoku.PC05[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC05[partyIndex];
 			}
 			if (num12 == 5)
 			{
-				num13 = CDB.CDB05Syozoku.PC06[(int)num3];
+				num13 = CDB.CDB05Syozoku.PC06[partyIndex];
 			}
 			// Slots are read in order, and the first empty slot ends the walk.
 			if (num13 == 0)
@@ -590,9 +590,9 @@ public partial class CStatus : MonoBehaviour
 	private string SikibetuAutoStr()
 	{
 		string text = string.Empty;
-		short num = CDB.CDB50ETC.SW[3];
-		short num2 = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, num);
-		short num3 = CDB.CDB05Syozoku.Tanto2[(int)num2];
+		short partyId = CDB.CDB50ETC.SW[3];
+		short partyIndex = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, partyId);
+		short num3 = CDB.CDB05Syozoku.Tanto2[partyIndex];
 		short num4 = (short)Array.IndexOf<short>(CDB.CDB01PC.ID, num3);
 		short num5 = (short)Array.IndexOf<short>(CDB.CDB01PC.ID, this.zSkPCID[(int)this.zSkTbIx]);
 		short num6 = -1;

@@ -845,8 +845,8 @@ public class CStatus2 : MonoBehaviour
     /// </summary>
     private void ColorJtyPtMen()
     {
-        short num = CDB.CDB50ETC.SW[3];
-        short num2 = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, num);
+        short partyId = CDB.CDB50ETC.SW[3];
+        short partyIndex = (short)Array.IndexOf<short>(CDB.CDB05Syozoku.PTID, partyId);
         for (short num3 = 0; num3 < 6; num3 += 1)
         {
             short num4 = 0;
@@ -863,27 +863,27 @@ public class CStatus2 : MonoBehaviour
             string text = string.Empty;
             if (num3 == 0)
             {
-                num4 = CDB.CDB05Syozoku.PC01[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC01[partyIndex];
             }
             if (num3 == 1)
             {
-                num4 = CDB.CDB05Syozoku.PC02[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC02[partyIndex];
             }
             if (num3 == 2)
             {
-                num4 = CDB.CDB05Syozoku.PC03[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC03[partyIndex];
             }
             if (num3 == 3)
             {
-                num4 = CDB.CDB05Syozoku.PC04[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC04[partyIndex];
             }
             if (num3 == 4)
             {
-                num4 = CDB.CDB05Syozoku.PC05[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC05[partyIndex];
             }
             if (num3 == 5)
             {
-                num4 = CDB.CDB05Syozoku.PC06[(int)num2];
+                num4 = CDB.CDB05Syozoku.PC06[partyIndex];
             }
             num5 = (short)Array.IndexOf<short>(CDB.CDB01PC.ID, num4);
             // Empty slots (0) and IDs missing from CDB01PC are skipped. Their labels keep their
