@@ -71,8 +71,8 @@ public partial class CDBSort : MonoBehaviour {
 		if(wTanSW == 1){
 			CDB.CDB05Syozoku.Tanto1[wPTIx] = wPcID[wMax1Ix];
 
-			// If the best pick is already the other role's member, that slot is knocked out with -300 and the
-			// next best is chosen instead.
+			// If the best pick is already the other role's member, that slot is knocked out with -300
+			// and the next best is chosen instead.
 			if (CDB.CDB05Syozoku.Tanto1[wPTIx]==CDB.CDB05Syozoku.Tanto2[wPTIx])
 			{
 				wTanto1[wMax1Ix] = -300;
