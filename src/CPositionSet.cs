@@ -41,13 +41,13 @@ public class CPositionSet : MonoBehaviour {
         if (tmpAbsY < 0.0f) {
             tmpAbsY *= -1.0f;
         }
-        // When both axes are non-zero, exactly one is cleared, because the second test sees LX
-        // already zeroed. If |X| > |Y| the horizontal value is cleared; otherwise, ties included,
-        // the vertical value is cleared.
-        if (LY != 0.0f && LX != 0.0f && tmpAbsX > tmpAbsY) {
+        // When both axes are non-zero, the smaller one is cleared and exactly one survives, because
+        // the second test sees LX already zeroed. If |X| < |Y| the horizontal value is cleared;
+        // otherwise, ties included, the vertical value is cleared.
+        if (LY != 0.0f && LX != 0.0f && tmpAbsX < tmpAbsY) {
             LX = 0.0f;
         }
-        if (LY != 0.0f && LX != 0.0f && tmpAbsX <= tmpAbsY) {
+        if (LY != 0.0f && LX != 0.0f && tmpAbsX >= tmpAbsY) {
             LY = 0.0f;
         }
         // While the repeat counter runs down, stick directions are skipped, but the buttons below
@@ -69,8 +69,8 @@ public class CPositionSet : MonoBehaviour {
                     return Ans;
                 }
             }
-            // Horizontal is tested before vertical. Only one axis survives the clearing above, so
-            // the order decides nothing unless that step changes.
+            // Horizontal is tested before vertical. Only the larger axis (horizontal on a tie)
+            // survives the clearing above, so the order decides nothing unless that step changes.
             if (LX <= -0.8f) {
                 Ans = 3;
                 KDB.LDBData10 = WaitTim;
