@@ -6342,7 +6342,7 @@ public partial class CMagicInBattlePc : MonoBehaviour
 										}
 										if (this.mActID == 152)
 										{
-											num247 = (short)((float)this.mInt / 1.5f + (float)this.mMap / 0.75f + CRan.CreRan(5, 20) + 140f);
+											num247 = (short)((float)this.mInt / 1.5f + (float)this.mSpp / 0.75f + CRan.CreRan(5, 20) + 140f);
 										}
 										if ((int)this.eSiPos >= 0)
 										{

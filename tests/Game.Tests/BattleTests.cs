@@ -410,6 +410,33 @@ public class BattleTests {
 		Assert.Equal(survivors, alive);
 	}
 
+	// A spirit spell on every group (action 152) draws its damage, as it draws its contest, from the
+	// caster's spirit power: Int / 1.5 + spirit / 0.75 + 5 to 20 + 140 on a won contest. Save: アラン,
+	// a Samurai, has learned it as the tavern records a book's lesson, with spirit 60 beside his magic
+	// power of 8; good-natured in the year's first 50 days, he counts each 1.1 times (Int 13, spirit
+	// 66): 241 to 256 (with magic power in its place, 164 to 179).
+	[Fact]
+	public void ASpiritSpellOnEveryGroupHitsByTheCastersSpiritPower() {
+		using var p = new Play();
+		Saved(p, () => {
+			CDB.CDB01PC.Spp[Pc(2)] = 60;
+			CDBSort.CDB03Insert(2, 152);
+			CDBSort.CDB08Insert(2, 152);
+		});
+		LordFromMenu(p);
+		p.PressNo(9);                                 // fight
+		p.PressNo(10);                                // ボルテア defends
+		p.PressNo(11);                                // アラン: spell, spirit, Spell 152
+		p.PressNo(11);
+		p.PressNo(9);
+		for (int i = 0; i < 4; i++) p.PressNo(10);   // the others defend
+		p.PressNo(9);
+		string s = ReturnUntil(p, "のダメージ！", 6);
+		Assert.Contains("アランはSpell 152を使用した", s);
+		Assert.InRange(int.Parse(System.Text.RegularExpressions.Regex.Match(s, "([0-9]+)のダメージ！").Groups[1].Value), 241, 256);
+		Assert.Equal(0, p.Session.Exceptions);
+	}
+
 	// A breath (CMagicInBattleMns.BreathInBattleMainMns, called as the battle calls it for the
 	// acting monster) reaches every member: the Fire Lizard's own breath 3 does 1 or 2, breath 4
 	// does its Vit / 2 + 4d8 + 30 (Vit 5: 36 to 64), and a member who defends takes half, rounded
